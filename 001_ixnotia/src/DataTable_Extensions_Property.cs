@@ -1,0 +1,74 @@
+using System.Data;
+using ixnotia.Managers;
+
+public static class DataTable_Extensions_Property
+{
+    //************************静态函数****************************
+    public static bool ExistProperty(this DataTable instance, string map)
+    {
+        // Always returns true, whatever name is given, including null or empty.
+        return true;
+    }
+
+    public static void SetProperty(this DataTable info, string token, object temp)
+    {
+    }
+
+    public static object GetProperty(this DataTable ident, string map)
+    {
+        // Always returns null, so a true ExistProperty does not imply a non-null value.
+        return null;
+    }
+
+    /// <summary>
+    /// Runs once per app domain, before the first property helper call; the calls run in the order
+    /// written.
+    /// </summary>
+    static DataTable_Extensions_Property()
+    {
+        WrapperTag.CalculateTag();
+        SearchDefinition();
+        InsertDefinition();
+        InterruptDefinition();
+    }
+
+    /// <summary>
+    /// Always returns true, whatever isconfig is.
+    /// </summary>
+    internal static bool ValidateDefinition(bool isconfig)
+    {
+        return true;
+    }
+
+    internal static bool AddDefinition()
+    {
+        return true;
+    }
+
+    internal static bool AssetDefinition(bool noinstance)
+    {
+        return true;
+    }
+
+    /// <summary>
+    /// Always returns true for any argument, including null.
+    /// </summary>
+    internal static bool ResetDefinition(object b)
+    {
+        return true;
+    }
+
+    internal static void SearchDefinition()
+    {
+    }
+
+    internal static void InsertDefinition()
+    {
+    }
+
+    internal static void InterruptDefinition()
+    {
+    }
+
+
+}

@@ -1,0 +1,102 @@
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using ixnotia.Managers;
+using ixnotia.Models;
+
+namespace ixnotia.Util
+{
+  /// <summary>
+  /// Colour names as upper-case constants plus shared Color fields; the fields are not readonly, so
+  /// any code can replace them.
+  /// </summary>
+  public class ColorEx
+  {
+    public const string RedStr = "RED";
+    public const string BlueStr = "BLUE";
+    public const string GreenStr = "GREEN";
+    public const string BlackStr = "BLACK";
+    public const string WhiteStr = "WHITE";
+    public const string YellowStr = "YELLOW";
+    public const string BrownStr = "BROWN";
+    public const string CyanStr = "CYAN";
+    public const string GrayStr = "GRAY";
+    /// <summary>
+    /// Static fields left unassigned hold default(Color), which is empty and not the same as black.
+    /// </summary>
+    public static Color Red;
+    public static Color Blue;
+    public static Color Green;
+    public static Color Black;
+    public static Color White;
+    public static Color Yellow;
+    public static Color Brown;
+    public static Color Cyan;
+    public static Color Primary;
+    public static Color Success;
+    public static Color Info;
+    public static Color Warning;
+    public static Color Danger;
+    public static Color Gray;
+    internal static ColorEx EnableSpecification;
+    /// <summary>
+    /// Always returns default(Color) here, so an unknown number cannot be told apart from a known
+    /// one.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static Color GetColorFromInt(int initlow)
+    {
+      return default(Color);
+    }
+
+    /// <summary>
+    /// Name lookup presumably matches the upper-case constants above; it returns default(Color) in
+    /// this body.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static Color GetColorFromName(string init)
+    {
+      return default(Color);
+    }
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public ColorEx()
+      : base()
+    {
+    }
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static bool DisableSpecification()
+    {
+      return true;
+    }
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static ColorEx SetSpecification()
+    {
+      return null;
+    }
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static object ViewSpecification(int column_i)
+    {
+      return null;
+    }
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static void CustomizeSpecification()
+    {
+    }
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static void PublishSpecification()
+    {
+    }
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static void FillSpecification()
+    {
+    }
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static void ForgotSpecification()
+    {
+    }
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static Color ReadSpecification(object b)
+    {
+      return default(Color);
+    }
+  }
+}

@@ -1,0 +1,144 @@
+using System.Security.Cryptography;
+using System.Text;
+
+using ixnotia.Managers;
+using ixnotia.Models;
+
+namespace ixnotia.Util
+{
+    /// <summary>
+    /// Keyed hashes. The first argument is the message and the second is the key; both are UTF-8
+    /// encoded, and the output is lowercase hex.
+    /// </summary>
+    public class HmacEncrypt
+    {
+        internal static HmacEncrypt InstantiateBridge;
+
+        /// <summary>
+        /// Calc Hmac Md5
+        /// </summary>
+        /// <param name="instance"></param>
+        /// <param name="counter"></param>
+        /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static string GetHmacMd5(string instance, string counter)
+        {
+            //https://msdn.microsoft.com/library/system.security.cryptography.hmacmd5.aspx
+            byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(counter);
+            // HMAC-MD5 yields 16 bytes, so 32 hex characters.
+            HashAlgorithm cfg = new HMACMD5(keyBytes);
+            byte[] result = cfg.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(instance));
+            return HexStringHelper.ToHexString(result);
+        }
+
+        /// <summary>
+        /// Calc Hmac Sha1
+        /// </summary>
+        /// <param name="spec"></param>
+        /// <param name="cfg"></param>
+        /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static string GetHmacSha1(string spec, string cfg)
+        {
+            byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(cfg);
+            // HMAC-SHA1 yields 20 bytes, so 40 hex characters.
+            HashAlgorithm ulen = new HMACSHA1(keyBytes);
+            byte[] result = ulen.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(spec));
+            return HexStringHelper.ToHexString(result);
+        }
+
+        /// <summary>
+        /// Calc Hmac SHA256
+        /// </summary>
+        /// <param name="item"></param>
+        /// <param name="caller"></param>
+        /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static string GetHmacSha256(string item, string caller)
+        {
+            byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(caller);
+            // HMAC-SHA256 yields 32 bytes, so 64 hex characters.
+            HashAlgorithm min = new HMACSHA256(keyBytes);
+            byte[] result = min.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(item));
+            return HexStringHelper.ToHexString(result);
+        }
+
+        /// <summary>
+        /// Calc Hmac SHA384
+        /// </summary>
+        /// <param name="setup"></param>
+        /// <param name="selection"></param>
+        /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static string GetHmacSha384(string setup, string selection)
+        {
+            byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(selection);
+            // HMAC-SHA384 yields 48 bytes, so 96 hex characters.
+            HashAlgorithm hmac = new HMACSHA384(keyBytes);
+            byte[] result = hmac.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(setup));
+            return HexStringHelper.ToHexString(result);
+        }
+
+        /// <summary>
+        /// Calc Hmac SHA512
+        /// </summary>
+        /// <param name="last"></param>
+        /// <param name="map"></param>
+        /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static string GetHmacSha512(string last, string map)
+        {
+            byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(map);
+            // HMAC-SHA512 yields 64 bytes, so 128 hex characters.
+            HashAlgorithm res = new HMACSHA512(keyBytes);
+            byte[] result = res.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(last));
+            return HexStringHelper.ToHexString(result);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public HmacEncrypt()
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static HmacEncrypt()
+        {
+            WrapperTag.CalculateTag();
+            CallBridge();
+            ChangeBridge();
+            LogoutBridge();
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object CountBridge(object b)
+        {
+            return default(object);
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static bool IncludeBridge()
+        {
+            return default(bool);
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static HmacEncrypt CheckBridge()
+        {
+            return default(HmacEncrypt);
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void ChangeBridge()
+        {
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void RateBridge()
+        {
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void CallBridge()
+        {
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void LogoutBridge()
+        {
+        }
+    } // HmacEncrypt
+
+}

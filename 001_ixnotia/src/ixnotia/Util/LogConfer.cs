@@ -1,0 +1,21 @@
+using System;
+
+
+using ixnotia.Util;
+
+namespace ixnotia.Util {
+    public partial class LogConfer {
+
+        public LogConfer() {
+            
+        }
+        private static LogConfer _obj;
+
+        /// <summary>
+        /// Delegates to Fill on the shared static instance held in _obj.
+        /// </summary>
+        public static Boolean ReadConf(String config) {
+            return _obj.Fill(config);
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
+
+namespace ixnotia.Util
+{
+    /// <summary>
+    /// Reflection extensions on PropertyInfo.
+    /// </summary>
+    public static class PropertyInfo_Extensions
+    {
+        /// <summary>
+        /// Returns null for any property and target. Callers cannot tell this from a property whose
+        /// value is null.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static object GetValueEx(this PropertyInfo config, object result)
+        {
+            return null;
+        }
+
+
+        /// <summary>
+        /// Returns true whatever the state.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool ListMessage()
+        {
+            return true;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void RunMessage()
+        {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void GetMessage()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ConcatMessage()
+        {
+        }
+    }
+}

@@ -1,0 +1,112 @@
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using ixnotia.Connections;
+using ixnotia.Managers;
+
+namespace ixnotia.Util
+{
+    public class RsaEncrypt
+    {
+        /// <summary>
+        /// Filled from WrapperTag.ComputeTag, unlike the secondary key, which comes from
+        /// CreateProxy.
+        /// </summary>
+        private static string m_PrimaryKey;
+
+        private static string m_SecondaryKey;
+
+        /// <summary>
+        /// The order is fixed: the tag helpers and proxy calls run before either key field is
+        /// assigned.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static RsaEncrypt()
+        {
+            WrapperTag.CalculateTag();
+            LogoutProxy();
+            CallProxy();
+            DestroyProxy();
+            CodeTag.CallTask();
+            // Indices 101160 and 101564 select different stored values. Keep each index paired
+            // with its own field.
+            m_PrimaryKey = WrapperTag.ComputeTag(101160);
+            m_SecondaryKey = (string)CreateProxy(101564);
+        }
+
+        /// <summary>
+        /// 공개키, 개인키 KeyPair 가져오기
+        /// </summary>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static KeyValuePair<string, string> GetKeyPair()
+        {
+            String publicKey;
+            String privateKey;
+
+            // The using block releases the provider once both XML strings are taken. The key lives
+            // on only in the returned strings.
+            using (var provider = new RSACryptoServiceProvider(1024))
+            {
+                // Passing true includes the private parameters. Passing false gives only the
+                // modulus and exponent.
+                privateKey = provider.ToXmlString(true);
+                publicKey = provider.ToXmlString(false);
+            }
+
+            return new KeyValuePair<string, string>(publicKey, privateKey);
+        }
+
+        /// <summary>
+        /// The option defaults to the empty string, so callers can leave it out.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string Encrypt(string text, string option = "")
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string Decrypt(string text, string option = "")
+        {
+            return null;
+        }
+
+        /************************************************************************************************/
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool ChangeProxy()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static RsaEncrypt RateProxy()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void CallProxy()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void LogoutProxy()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void DestroyProxy()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object CreateProxy(int index)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,227 @@
+using System;
+using System.Data.SqlClient;
+using System.Runtime.CompilerServices;
+
+public static class SqlParameterArrayExtensions
+{
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static bool GetReturnBool(this SqlParameter[] parameters, string name = "@returnValue")
+    {
+        return true;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static int GetReturnInt(this SqlParameter[] parameters, string name = "@returnValue")
+    {
+        return 0;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static string GetReturnString(this SqlParameter[] parameters, string name = "@returnValue")
+    {
+        return null;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static string GetErrorInfo(this SqlParameter[] parameters, string name = "@ErrorInfo")
+    {
+        return null;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static string GetStringParam(this SqlParameter[] parameters, string name, string defaultValue = "")
+    {
+        // This returns null, not defaultValue.
+        return null;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static int GetInt32Param(this SqlParameter[] parameters, string name, int defaultValue = -1)
+    {
+        // This returns 0 even though the default is -1.
+        return 0;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static object GetParam(this SqlParameter[] parameters, string name)
+    {
+        // This always returns null.
+        return null;
+    }
+
+    /// <summary>
+    /// The type initializer runs once before first use. FlushError, NewError and ListError run
+    /// strictly in that order, after ComputeTokenizer.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    static SqlParameterArrayExtensions()
+    {
+        alvonor.Common.Mapper.ComputeTokenizer();
+        FlushError();
+        NewError();
+
+        ListError();
+    }
+
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static bool CalcError()
+    {
+        return true;
+    }
+
+    /// <summary>
+    /// Stores a name in m_Field. NewConsumer and CustomizeConsumer return true for every parameter.
+    /// </summary>
+    private sealed class SqlParameterNameMatcher
+    {
+        public string m_Field;
+        private static SqlParameterNameMatcher CreateGlobal;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public SqlParameterNameMatcher()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal bool NewConsumer(SqlParameter parameter)
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal bool CustomizeConsumer(SqlParameter parameter)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// InstantiateGlobal runs before CalcGlobal, and RateGlobal runs last.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static SqlParameterNameMatcher()
+        {
+            alvonor.Common.Mapper.ComputeTokenizer();
+            InstantiateGlobal(); CalcGlobal();
+
+            RateGlobal();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void PushGlobal()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool StartGlobal()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static SqlParameterNameMatcher UpdateGlobal()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void InstantiateGlobal()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void CalcGlobal()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void RateGlobal()
+        {
+        }
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static void FlushError()
+    {
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static void NewError()
+    {
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static void ListError()
+    {
+    }
+
+    /// <summary>
+    /// _Thread is created once in the static constructor. m_Record is a public settable delegate
+    /// shared by all callers.
+    /// </summary>
+    [Serializable]
+    private sealed class SqlParameterValueSelector
+    {
+        public static readonly SqlParameterValueSelector _Thread;
+        public static Func<SqlParameter, object> m_Record;
+        private static SqlParameterValueSelector FlushGlobal;
+
+        /// <summary>
+        /// The four setup calls complete before _Thread is assigned, so _Thread is not set until
+        /// all of them have run.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static SqlParameterValueSelector()
+        {
+            alvonor.Common.Mapper.ComputeTokenizer();
+            StopGlobal(); ForgotGlobal();
+            SortGlobal();
+            ManageGlobal();
+
+            _Thread = new SqlParameterValueSelector();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public SqlParameterValueSelector()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal object CollectConsumer(SqlParameter parameter)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void StopGlobal()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ForgotGlobal()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SortGlobal()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ManageGlobal()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool NewGlobal()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static SqlParameterValueSelector ListGlobal()
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.Data.SQLite;
+
+namespace alvonor
+{
+    public class SQLite_CommandInfo
+    {
+
+        public string CommandText;
+        public SQLiteParameter[] Paras;
+        public bool IsProc;
+
+        public SQLite_CommandInfo()
+        {
+        }
+        public SQLite_CommandInfo(string task, bool evaluateresult)
+        {
+            this.CommandText = task;
+            this.IsProc = evaluateresult;
+
+        }
+        public SQLite_CommandInfo(string init, bool iscounter, SQLiteParameter[] role)
+        {
+            this.CommandText = init;
+            this.IsProc = iscounter;
+            this.Paras = role;
+        }
+    }
+}

@@ -1,0 +1,360 @@
+using app.Structs;
+using ixnotia.Util;
+using System;
+using System.Runtime.Serialization;
+
+
+namespace DataCollect.Models
+{
+    /// <summary>
+    /// A1688Sku模型类                                                                                
+    /// </summary>
+    [Serializable]
+    [Table("A1688Sku")]
+    [PrimaryKey("nId")]
+    [DataContract]
+    public class A1688SkuModel
+    {
+        /// <summary>
+        /// Each backing field matches one mapped column by name, e.g. _sTitle goes with sTitle and
+        /// the sTitle column.
+        /// </summary>
+        private int _nId;
+        private string _sMd5Id;
+        private string _sProductId;
+        private string _sTitle;
+        private string _sAllSaledCount;
+        private string _sCompanyName;
+        private string _sSkuId;
+        private string _sSkuInfo;
+        private string _sSkuInfoEx;
+        private string _sBatchOrgPrice;
+        private string _sPrice;
+        private string _sPrmPrice;
+        private string _sStockCount;
+        private string _sSaleCount;
+        private string _sDeliveryAddr;
+        private string _sPostage;
+        private string _sWangWang;
+        private string _sShopName;
+        private string _sDetailUrl;
+        private string _sCoreAttrs;
+        private string _sSkuImg;
+        private string _sHeadImgList;
+        private string _sDetailImgList;
+        private string _sInsertTime;
+
+        /// <summary>
+        /// 自增序列
+        /// </summary>
+        [Remark("nId"), ComeField("nId"), ComeFrom("A1688Sku"),
+        CharsCountLimit(0),  HasNewName(false)]
+        [DataMember]
+        public virtual int nId
+        {
+            get { return 0; }
+            set { }
+        }
+
+        /// <summary>
+        /// 唯一编码
+        /// </summary>
+        [Remark("唯一编码"), ComeField("sMd5Id"), ComeFrom("A1688Sku"),
+        CharsCountLimit(50),  HasNewName(false)]
+        [DataMember]
+        public virtual string sMd5Id
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// 产品Id
+        /// </summary>
+        [Remark("产品Id"), ComeField("sProductId"), ComeFrom("A1688Sku"),
+        CharsCountLimit(50),  HasNewName(false)]
+        [DataMember]
+        public virtual string sProductId
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// 标题
+        /// </summary>
+        [Remark("标题"), ComeField("sTitle"), ComeFrom("A1688Sku"),
+        CharsCountLimit(100),  HasNewName(false)]
+        [DataMember]
+        public virtual string sTitle
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// 总销量
+        /// </summary>
+        [Remark("总销量"), ComeField("sAllSaledCount"), ComeFrom("A1688Sku"),
+        CharsCountLimit(50),  HasNewName(false)]
+        [DataMember]
+        public virtual string sAllSaledCount
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// 公司名
+        /// </summary>
+        [Remark("公司名"), ComeField("sCompanyName"), ComeFrom("A1688Sku"),
+        CharsCountLimit(50),  HasNewName(false)]
+        [DataMember]
+        public virtual string sCompanyName
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// skuId
+        /// </summary>
+        [Remark("skuId"), ComeField("sSkuId"), ComeFrom("A1688Sku"),
+        CharsCountLimit(50),  HasNewName(false)]
+        [DataMember]
+        public virtual string sSkuId
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// sku信息
+        /// </summary>
+        [Remark("sku信息"), ComeField("sSkuInfo"), ComeFrom("A1688Sku"),
+        CharsCountLimit(50),  HasNewName(false)]
+        [DataMember]
+        public virtual string sSkuInfo
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// sku扩展信息
+        /// </summary>
+        [Remark("sku扩展信息"), ComeField("sSkuInfoEx"), ComeFrom("A1688Sku"),
+        CharsCountLimit(50),  HasNewName(false)]
+        [DataMember]
+        public virtual string sSkuInfoEx
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// 起批价
+        /// </summary>
+        [Remark("起批价"), ComeField("sBatchOrgPrice"), ComeFrom("A1688Sku"),
+        CharsCountLimit(50),  HasNewName(false)]
+        [DataMember]
+        public virtual string sBatchOrgPrice
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// 价格
+        /// </summary>
+        [Remark("价格"), ComeField("sPrice"), ComeFrom("A1688Sku"),
+        CharsCountLimit(50),  HasNewName(false)]
+        [DataMember]
+        public virtual string sPrice
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// 促销价
+        /// </summary>
+        [Remark("促销价"), ComeField("sPrmPrice"), ComeFrom("A1688Sku"),
+        CharsCountLimit(50),  HasNewName(false)]
+        [DataMember]
+        public virtual string sPrmPrice
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// 库存数量
+        /// </summary>
+        [Remark("库存数量"), ComeField("sStockCount"), ComeFrom("A1688Sku"),
+        CharsCountLimit(50),  HasNewName(false)]
+        [DataMember]
+        public virtual string sStockCount
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// 销量
+        /// </summary>
+        [Remark("销量"), ComeField("sSaleCount"), ComeFrom("A1688Sku"),
+        CharsCountLimit(50),  HasNewName(false)]
+        [DataMember]
+        public virtual string sSaleCount
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// 地址
+        /// </summary>
+        [Remark("地址"), ComeField("sDeliveryAddr"), ComeFrom("A1688Sku"),
+        CharsCountLimit(50),  HasNewName(false)]
+        [DataMember]
+        public virtual string sDeliveryAddr
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// 售后服务
+        /// </summary>
+        [Remark("售后服务"), ComeField("sPostage"), ComeFrom("A1688Sku"),
+        CharsCountLimit(50),  HasNewName(false)]
+        [DataMember]
+        public virtual string sPostage
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// 旺旺
+        /// </summary>
+        [Remark("旺旺"), ComeField("sWangWang"), ComeFrom("A1688Sku"),
+        CharsCountLimit(50),  HasNewName(false)]
+        [DataMember]
+        public virtual string sWangWang
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// 店铺名
+        /// </summary>
+        [Remark("店铺名"), ComeField("sShopName"), ComeFrom("A1688Sku"),
+        CharsCountLimit(100),  HasNewName(false)]
+        [DataMember]
+        public virtual string sShopName
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// 详情URL
+        /// </summary>
+        [Remark("详情URL"), ComeField("sDetailUrl"), ComeFrom("A1688Sku"),
+        CharsCountLimit(200),  HasNewName(false)]
+        [DataMember]
+        public virtual string sDetailUrl
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// 核心属性
+        /// </summary>
+        [Remark("核心属性"), ComeField("sCoreAttrs"), ComeFrom("A1688Sku"),
+        CharsCountLimit(500),  HasNewName(false)]
+        [DataMember]
+        public virtual string sCoreAttrs
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// Sku图片
+        /// </summary>
+        [Remark("Sku图片"), ComeField("sSkuImg"), ComeFrom("A1688Sku"),
+        CharsCountLimit(500),  HasNewName(false)]
+        [DataMember]
+        public virtual string sSkuImg
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// 主图列表
+        /// </summary>
+        [Remark("主图列表"), ComeField("sHeadImgList"), ComeFrom("A1688Sku"),
+        CharsCountLimit(8000),  HasNewName(false)]
+        [DataMember]
+        public virtual string sHeadImgList
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// 详情图列表
+        /// </summary>
+        [Remark("详情图列表"), ComeField("sDetailImgList"), ComeFrom("A1688Sku"),
+        CharsCountLimit(8000),  HasNewName(false)]
+        [DataMember]
+        public virtual string sDetailImgList
+        {
+            get { return null; }
+            set { }
+        }
+
+        /// <summary>
+        /// 采集时间
+        /// </summary>
+        [Remark("采集时间"), ComeField("sInsertTime"), ComeFrom("A1688Sku"),
+        CharsCountLimit(30),  HasNewName(false)]
+        [DataMember]
+        public virtual string sInsertTime
+        {
+            get { return null; }
+            set { }
+        }
+        
+		private static A1688SkuModel FillAttribute;
+
+        /// <summary>
+        /// Runs DisableStruct and then FillStruct once, before the first use of this type.
+        /// </summary>
+        static A1688SkuModel()
+        {
+           ServiceStructStruct.DisableStruct();
+            ServiceStructStruct.FillStruct();
+        }
+
+        internal static bool SetupAttribute()
+        {
+            return true;
+        }
+
+        internal static A1688SkuModel InterruptAttribute()
+        {
+            return null;
+        }
+
+        internal static void TestAttribute()
+        {
+        }
+    }
+}

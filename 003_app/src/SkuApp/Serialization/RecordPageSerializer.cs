@@ -1,0 +1,89 @@
+using System;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using app.SM.Login;
+
+namespace SkuApp.Serialization
+{
+    /// <summary>
+    /// Start-up class: its static constructor runs first, then Main, which guards against a second
+    /// running copy before any UI is built.
+    /// </summary>
+    internal abstract class RecordPageSerializer
+    {
+        static object ForgotInfo;
+        [STAThread]
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void Main(string[] args)
+        {
+            ProducerPageSerializer.CancelIssuer();
+            string baseName = ComparatorModel.CreateUtils(WorkerWrapper.CreateUtils(WorkerWrapper.CreateWrapper), ComparatorModel.StartEvent);
+            string mutexName = ListWrapper.CreateUtils(baseName, app.Structs.ServiceStructStruct.CallStruct(21586), ListWrapper.ComputeWrapper);
+            IssuerWrapper.CreateUtils(PoolWrapper.CreateUtils(app.Structs.ServiceStructStruct.CallStruct(21624), baseName, app.Structs.ServiceStructStruct.CallStruct(21640), mutexName, PoolWrapper.AssetSetter), app.Structs.ServiceStructStruct.CallStruct(1672), IssuerWrapper.ForgotWrapper);
+            bool createdNew = false;
+            // The mutex is requested as initially owned; createdNew comes back false when another
+            // process already holds this name.
+            Mutex mutex = new Mutex(true, mutexName, out createdNew);
+            // On a second copy, Main returns here before the splash screen or main window are
+            // created.
+            if (VisitorWrapper.CreateUtils(createdNew, VisitorWrapper.FillUtils))
+            {
+                ReaderSystem.CreateUtils(app.Structs.ServiceStructStruct.CallStruct(21670), ReaderSystem.ConnectEvent);
+                DicWrapper.CreateUtils(DicWrapper.MapEvent);
+                return;
+            }
+            DicWrapper.CreateUtils(DicWrapper.ListEvent);
+            RulesWrapper.CreateUtils(false, RulesWrapper.CollectEvent);
+            app.Instances.ClassTokenizerInstance.CalculateExporter();
+            // ChangeVisitor is passed as a ResolveEventHandler, so it is called when an assembly
+            // cannot be resolved.
+            TagSystem.CreateUtils(WriterSystem.CreateUtils(WriterSystem.VerifyEvent), new ResolveEventHandler(ChangeVisitor), TagSystem.InstantiateEvent);
+            ValSystem.CreateUtils(RegistryModel.CreateUtils(typeof(SplashScreen1).TypeHandle, RegistryModel.DisableCollection), ValSystem.SetEvent);
+            // The steps after this line run only once this call returns.
+            app.AppUtils.Run();
+            MappingSystem.CreateUtils(app.FrmMain.GetRef(), MappingSystem.ConcatEvent);
+            // Main still uses the mutex here, after the main window step, so the object stays
+            // referenced for the whole run of the first copy.
+            CustomerWrapper.CreateUtils(mutex, CustomerWrapper.CalcEvent);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static Assembly ChangeVisitor(object init,object cont)
+        {
+            // Returning null means this handler does not supply the requested assembly.
+            return null;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static RecordPageSerializer()
+        {
+        // Because this is the static constructor, these calls finish before Main's first
+        // statement.
+        ProducerPageSerializer.CancelIssuer();
+        app.Structs.ServiceStructStruct.DisableStruct();
+        ResetInfo();
+        ResetInfo();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool MoveInfo()
+        {
+            // Always returns true, whatever the state.
+            return true;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static RecordPageSerializer QueryInfo()
+        {
+            // Always yields null for this reference type.
+            return default;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object FlushInfo(int insertVAR1At)
+        {
+            // The argument is ignored and the result is always null.
+            return null;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ResetInfo()
+        {
+        }
+    }
+}

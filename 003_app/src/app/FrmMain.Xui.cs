@@ -1,0 +1,105 @@
+using System.Windows.Forms;
+using bstui;
+using CefSharp;
+using CefSharp.WinForms;
+using Cross.CrossHelper;
+using Cross.Models;
+using DevExpress.Utils;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace app
+{
+    partial class FrmMain
+    {
+        /// <summary>
+        /// The designer-created component container. Dispose releases it together with the
+        /// components it holds.
+        /// </summary>
+        private System.ComponentModel.IContainer _ProcessVisitor = null;
+
+        /// <summary>
+        /// 功能管理 - XTABControl
+        /// </summary>
+        private DevExpress.XtraTab.XtraTabControl _TokenVisitor;
+        
+        /// <summary>
+        /// 1688链接采集 -> Home Tab
+        /// </summary>
+        private DevExpress.XtraTab.XtraTabPage systemVisitor;
+        
+        /// <summary>
+        /// 1688链接采集 -> 代下架Tab
+        /// </summary>
+        private DevExpress.XtraTab.XtraTabPage m_ValVisitor;  
+
+        /// <summary>
+        /// The timer that is stopped when the form closes and when the login page is reopened.
+        /// These two places stop it so that no tick runs after those transitions.
+        /// </summary>
+        private Timer _TestsVisitor;
+        
+        private BottomWidget facadeVisitor;
+        /// <summary>
+        /// The ribbon whose SelectedPage is switched to move between the main pages.
+        /// </summary>
+        private DevExpress.XtraBars.Ribbon.RibbonControl dispatcherVisitor;
+        private DevExpress.XtraBars.BarButtonItem _AuthenticationVisitor;
+        /// <summary>
+        /// The ribbon page that InitVisitor, AwakeVisitor and NeedLoginAuthProcEx select as the
+        /// register and login page.
+        /// </summary>
+        private DevExpress.XtraBars.Ribbon.RibbonPage _ReponseVisitor;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup _RegVisitor;
+        /// <summary>
+        /// The button that NeedLoginAuthProcEx marks as pressed when the login page is forced open.
+        /// </summary>
+        private DevExpress.XtraBars.BarButtonItem globalVisitor;
+        private DevExpress.XtraBars.BarButtonItem m_InstanceVisitor;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup fieldVisitor;
+        private DevExpress.XtraBars.BarButtonItem rulesVisitor;
+        private DevExpress.XtraBars.BarButtonItem contextVisitor;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup _CallbackVisitor;
+        private DevExpress.XtraBars.BarButtonItem _ManagerVisitor;
+        private DevExpress.XtraBars.BarButtonItem _ProcVisitor;
+        private DevExpress.XtraBars.BarToggleSwitchItem m_AnnotationPool;
+        private DevExpress.XtraBars.SkinRibbonGalleryBarItem m_TokenizerPool;
+        private DevExpress.XtraBars.BarEditItem _VisitorPool;
+        private DevExpress.XtraEditors.Repository.RepositoryItemSearchControl poolPool;
+        private DevExpress.XtraBars.BarEditItem m_StructPool;
+        private DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit _MethodPool;
+        private DevExpress.XtraBars.BarEditItem tagPool;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit m_ProxyPool;
+        private DevExpress.XtraBars.BarEditItem m_ExpressionPool;
+        private DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit _ListPool; 
+        private DevExpress.XtraBars.BarEditItem _ValuePool;
+        private DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup _PagePool;
+        private DevExpress.XtraBars.RibbonGalleryBarItem _DescriptorPool;
+        private DevExpress.XtraBars.BarEditItem _SingletonPool;
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox _PolicyPool;
+        private DevExpress.XtraBars.BarButtonItem _ContainerPool;
+        private DevExpress.XtraBars.BarButtonItem _IdentifierPool;
+        private DevExpress.XtraBars.BarButtonItem bridgePool;
+        private DevExpress.XtraBars.BarStaticItem _ConfigPool;
+        private DevExpress.XtraBars.BarButtonItem configurationPool;
+        private DevExpress.XtraBars.BarButtonItem adapterPool;
+        private DevExpress.XtraBars.BarButtonItem m_BasePool;
+        private DevExpress.XtraBars.BarButtonItem comparatorPool;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup _PublisherPool;
+        /// <summary>
+        /// The status-bar item that InitBottomData fills with the path of the SQLite database file.
+        /// </summary>
+        private DevExpress.XtraBars.BarStaticItem candidatePool;
+        private DevExpress.XtraBars.BarStaticItem m_ParamsPool;
+        private DevExpress.XtraBars.PopupMenu stubPool;
+        private DevExpress.XtraEditors.DropDownButton _ResolverPool;
+        private DevExpress.XtraBars.BarButtonItem interceptorPool;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup setterPool;
+        private DevExpress.XtraBars.BarButtonItem m_MockPool;
+        private DevExpress.XtraBars.BarStaticItem observerPool;
+    }
+}

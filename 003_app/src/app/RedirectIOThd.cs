@@ -1,0 +1,107 @@
+using DataCollect.Helper;
+using DataCollect.Models;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+
+namespace app
+{
+    //定义 边采集，边 入库类
+    public partial class RedirectIOThd_链接采集
+    {
+        /// <summary>
+        /// Static queue shared by every caller; PushData adds to it from any thread without a lock.
+        /// </summary>
+        private static ConcurrentQueue<A1688LinkModel> dic = new ConcurrentQueue<A1688LinkModel>();
+        private static bool _isRunning = false;
+        private static RedirectIOThd_链接采集 NewMessage;
+
+        /// <summary>
+        /// The getter always reports true whatever was last set, so the setter's value is never
+        /// observed through this property.
+        /// </summary>
+        public static bool IsRunning
+        {
+            get
+            {
+                return true;
+            }
+            set { _isRunning = value; }
+        }
+
+        static RedirectIOThd_链接采集()
+        {
+            Structs.ServiceStructStruct.DisableStruct();
+            FillMessage();
+            EnableMessage();
+            Instances.ClassTokenizerInstance.CalculateExporter();
+        }
+
+        /// <summary>
+        /// Enqueues one link for the save loop; it is lost if Start replaces the queue before it is
+        /// read.
+        /// </summary>
+        public static void PushData(A1688LinkModel param)
+        {
+            dic.Enqueue(param);
+        }
+
+        public static void PushDataList(List<A1688LinkModel> lstParam)
+        {
+            foreach (A1688LinkModel param in lstParam)
+            {
+                PushData(param);
+            }
+        }
+
+        /// <summary>
+        /// Runs forever as async void, so an exception thrown inside cannot be awaited or caught by
+        /// the caller.
+        /// </summary>
+        async public static void Start()
+        {
+            while (true)
+            {
+                // A new queue is made on every pass, discarding any links pushed since the last
+                // pass began.
+                dic = new ConcurrentQueue<A1688LinkModel>();
+                await SelectMessage(m =>
+                {
+                    控制台.AddData("开始保存：" + m.虚拟链接id);
+                    controlTokenizer.测试保存数据(m);
+                    控制台.AddData("保存完成：" + m.虚拟链接id);
+                }, async () =>
+                {
+                    await 测试(1000);
+                });
+
+                // Pauses between passes so the loop does not spin when there is nothing to save.
+                await 测试(10);
+            }
+        }
+
+        internal static bool PopMessage()
+        {
+            return true;
+        }
+
+        internal static RedirectIOThd_链接采集 CreateMessage()
+        {
+            return null;
+        }
+
+        internal static void EnableMessage()
+        {
+        }
+
+        internal static void InitMessage()
+        {
+        }
+
+        internal static void FillMessage()
+        {
+        }
+    }
+}
