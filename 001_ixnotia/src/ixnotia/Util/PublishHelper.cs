@@ -1,6 +1,3 @@
-using ixnotia.Models.Config.Database;
-using ixnotia.Models.ConfigModel;
-using ixnotia.Models.Entity.Administration;
 using Newtonsoft.Json;
 
 namespace ixnotia.Util

@@ -1,14 +1,7 @@
-using ixnotia.Models.process;
-using ixnotia.Models.isys;
-using ixnotia.Controllers;
 using System.Timers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ixnotia.vos;
 using System.Windows.Forms;
-using ixnotia.Models.processQueueMessage;
-using ixnotia.Models.controlInventory;
-using ixnotia.Models.services.TTS;
 using ixnotia.Managers;
 ///////////////////////////////////////////////////////
 namespace ixnotia.Models.logicInventory

@@ -2,20 +2,9 @@ using System.Windows.Forms;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ixnotia.Models.process;
-using ixnotia.Models.isys;
-using ixnotia.Models.servPosts;
-using ixnotia.Models.samples;
-using ixnotia.Models.processTreeView;
 using ixnotia.Models.processPublic;
-using ixnotia.Models.diychart;
-using static ixnotia.Models.isys.GenericLog;
-using ixnotia.enums;
-using ixnotia.vos;
-using ixnotia.Controllers;
 using ixnotia.Models.logicInventory;
 
-using ixnotia.Models.r_ui;
 using ixnotia.Managers;
 ///////////////////////////////////////////////////////
 namespace ixnotia.Models.processIoT

@@ -1,8 +1,5 @@
 using System;
 using ixnotia.Managers;
-using ixnotia.Controllers;
-using ixnotia.Models.diychart;
-using ixnotia.Models.isys;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.IO.Compression;
@@ -26,7 +23,6 @@ using Image = SixLabors.ImageSharp.Image;
 using Size = SixLabors.ImageSharp.Size;
 using System.Web.Hosting;
 
-using ixnotia.Models.process;
 ///////////////////////////////////////////////////////
 namespace ixnotia.Models.processPublic
 {

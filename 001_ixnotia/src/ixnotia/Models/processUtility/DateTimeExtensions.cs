@@ -1,9 +1,5 @@
 using System;
-using ixnotia.Models.process;
-using ixnotia.Models.isys;
-using ixnotia.Controllers;
 using System.Globalization;
-using ixnotia.enums;
 using System.Windows.Forms;
 using System.Windows;
 using ixnotia.Managers;

@@ -1,9 +1,5 @@
 using System;
-using ixnotia.Models.process;
 using System.Collections.Generic;
-using ixnotia.Models.isys;
-using ixnotia.enums;
-using ixnotia.Controllers;
 using System.Data.SqlClient;
 using ixnotia.Managers;
 ///////////////////////////////////////////////////////

@@ -1,18 +1,7 @@
-using ixnotia.Models.process;
 
-using ixnotia.vos;
-using ixnotia.Models.isys;
-using ixnotia.Models.logicPublishSubscribe;
-using ixnotia.Controllers;
 using System.Windows.Forms;
-using ixnotia.Models.sources;
 using ixnotia.Models.processPublic;
-using ixnotia.Models.processTreeView;
-using ixnotia.Models.controlInventory;
-using ixnotia.Models.models.TableModel;
 using ixnotia.Models.logicInventory;
-using ixnotia.enums;
-using ixnotia.Models.bridges;
 using ixnotia.Managers;
 ///////////////////////////////////////////////////////
 namespace ixnotia.Models.processUtility

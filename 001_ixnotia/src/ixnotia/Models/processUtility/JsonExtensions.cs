@@ -1,22 +1,10 @@
 using System;
-using ixnotia.Models.process;
 using Newtonsoft.Json.Linq;
-using ixnotia.Controllers;
-using ixnotia.Models.isys;
 using System.Windows.Forms;
-using ixnotia.vos;
-using ixnotia.Models.examples_SsoOauth2;
 
 using ixnotia.Models.logicInventory;
 
-using ixnotia.Models.logicPublishSubscribe;
-using static ixnotia.Models.isys.GenericLog;
-using ixnotia.Models.services.UTIL;
-using ixnotia.enums;
-using ixnotia.Models.helpers.EDIHelper_;
-using ixnotia.Models.cfg;
 using Newtonsoft.Json;
-using static ixnotia.Models.isys.CfgF.CfgType;
 
 using ixnotia.Managers;
 ///////////////////////////////////////////////////////

@@ -1,22 +1,10 @@
 using System;
-using ixnotia.Models.process;
 using System.Windows.Forms;
-using ixnotia.vos;
-using ixnotia.Models.logicControl;
-using ixnotia.Models.isys;
-using ixnotia.Models.samples;
 using ixnotia.Models.processPublic;
-using ixnotia.Models.controlInventory;
-using ixnotia.Models.models.TableModel;
 using ixnotia.Models.logicInventory;
-using ixnotia.enums;
-using ixnotia.Models.diychart;
 
 using Newtonsoft.Json.Linq;
-using ixnotia.Controllers;
-using ixnotia.Models.logicPublishSubscribe;
 using Newtonsoft.Json;
-using ixnotia.Models.servPosts;
 using System.Data.SqlClient;
 using ixnotia.Managers;
 ///////////////////////////////////////////////////////

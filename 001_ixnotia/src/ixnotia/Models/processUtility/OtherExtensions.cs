@@ -1,21 +1,9 @@
 using ixnotia.Models.processIoT;
 
-using ixnotia.Models.process;
-using ixnotia.Models.isys;
-using ixnotia.vos;
-using ixnotia.Controllers;
-using ixnotia.Models.models.TableModel;
-using ixnotia.Models.open.weixin.model;
 using System.Windows.Forms;
 
-using ixnotia.Models.handler;
-using ixnotia.Models.logicPublishSubscribe;
-using ixnotia.Models.cfg;
 
-using ixnotia.Models.servPosts;
-using ixnotia.Models.logicTree;
 using Newtonsoft.Json.Linq;
-using static ixnotia.Models.isys.CfgF.CfgType;
 
 using ixnotia.Managers;
 ///////////////////////////////////////////////////////

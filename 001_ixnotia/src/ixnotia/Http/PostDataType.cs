@@ -1,0 +1,12 @@
+namespace ixnotia.Http
+{
+    /// <summary>
+    /// 提交数据的类型
+    /// </summary>
+    public enum PostDataType
+    {
+        String,
+        Byte,
+        FilePath
+    }
+}

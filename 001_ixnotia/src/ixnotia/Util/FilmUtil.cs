@@ -1,0 +1,19 @@
+using System.Text.RegularExpressions;
+
+namespace ixnotia.Util
+{
+    internal static class FilmUtil
+    {
+        internal static readonly Regex complement = new Regex(@"\s+");
+
+        internal static string links = " ";
+
+        /// <summary>
+        /// 用正则把文本中的空白替换为 replacement
+        /// </summary>
+        internal static string MyReplace(this Regex regex, string replacement, string text)
+        {
+            return regex.Replace(text, replacement);
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using ixnotia.Models.processUtility;
+using ixnotia.Util;
+using Xunit;
+
+namespace tests.ixnotia
+{
+    public class DateTimeExtensionsTests
+    {
+        [Fact]
+        public void DayIndexOfWeekFollowsSevenDayBlocksOfTheYear()
+        {
+            // 2024-03-05 is day 65: its block runs from day 64 (March 4) to day 70.
+            var day = new DateTime(2024, 3, 5);
+            Assert.Equal(2, day.GetDayIndexOfWeek());
+            Assert.Equal(new DateTime(2024, 3, 4), day.GetThisWeek1());
+        }
+
+        [Fact]
+        public void LastMonthAndYearStartFromThePreviousPeriod()
+        {
+            var day = new DateTime(2024, 3, 5);
+            Assert.Equal(new DateTime(2024, 2, 1), day.GetLastMonth1());
+            Assert.Equal(new DateTime(2024, 2, 29), day.GetLastMonth30());
+            Assert.Equal(new DateTime(2023, 1, 1), day.GetLastYear1());
+            Assert.Equal(new DateTime(2023, 12, 31), day.GetLastYear365());
+        }
+
+        [Fact]
+        public void ExtTypeComesFromTheExtension()
+        {
+            Assert.Equal(EExtType.EXCEL, ExtTypeHelper.GetExtType("a.XLSX"));
+            Assert.Equal(EExtType.CSV, ExtTypeHelper.GetExtType("a.csv"));
+            Assert.Equal(EExtType.OTHER, ExtTypeHelper.GetExtType("a"));
+            Assert.Equal(EExtType.COMMON, ExtTypeHelper.GetExtType(null));
+        }
+    }
+}
