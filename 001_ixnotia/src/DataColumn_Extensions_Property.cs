@@ -6,18 +6,18 @@ public static class DataColumn_Extensions_Property
     //************************静态函数****************************
     public static bool ExistProperty(this DataColumn param, string attr)
     {
-        // Always returns true, whatever name is given.
-        return true;
+        return param.ExtendedProperties.ContainsKey(attr);
     }
 
     public static void SetProperty(this DataColumn config, string caller, object role)
     {
+        config.ExtendedProperties[caller] = role;
     }
 
     public static object GetProperty(this DataColumn instance, string cont)
     {
-        // Always returns null, even when ExistProperty reports true.
-        return null;
+        // 不存在时返回null
+        return instance.ExtendedProperties[cont];
     }
 
     /// <summary>

@@ -1,17 +1,32 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using ixnotia.Managers;
 
 public static class DataRow_Extensions
 {
+    /// <summary>
+    /// 按列顺序把col中的值填入行(null填DBNull)
+    /// </summary>
     public static void AddListData(this DataRow row, List<object> col)
     {
-
+        for (int i = 0; i < col.Count; i++)
+        {
+            row[i] = col[i] ?? DBNull.Value;
+        }
     }
 
+    /// <summary>
+    /// 获得行中各列值的文本集合
+    /// </summary>
     public static List<string> GetFieldList(this DataRow def)
     {
-        return null;
+        List<string> list = new List<string>();
+        foreach (object o in def.ItemArray)
+        {
+            list.Add(o.ToString());
+        }
+        return list;
     }
 
     /// <summary>

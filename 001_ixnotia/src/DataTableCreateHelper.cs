@@ -6,25 +6,46 @@ public class DataTableCreateHelper
 {
     //***********************静态方法***************************
 
+    /// <summary>
+    /// 根据列模型(英文名,中文名)创建table
+    /// </summary>
     public static DataTable CreateDataTable(List<TColumnModel> first)
     {
-        return null;
+        DataTable dt = new DataTable();
+        foreach (TColumnModel m in first)
+        {
+            dt.AddColumnEx(m.sFieldName, m.sCaption);
+        }
+        return dt;
     }
 
     /// <summary>
-    /// Takes two counts and a callback that maps an int to a string.
+    /// 创建res_high列、row_caller个空行的table,列名由c(列序号)给出
     /// </summary>
     public static DataTable CreateDataTable(int res_high, int row_caller, Func<int, string> c)
     {
-        return null;
+        DataTable dt = CreateDataTable(res_high, c);
+        for (int i = 0; i < row_caller; i++)
+        {
+            dt.Rows.Add(dt.NewRow());
+        }
+        return dt;
     }
 
     /// <summary>
-    /// When cont is omitted, it is passed as null.
+    /// 创建spec_low列的table,列名由cont(列序号,从0起)给出;cont为null时用默认列名Column1,Column2...
     /// </summary>
     public static DataTable CreateDataTable(int spec_low, Func<int, string> cont = null)
     {
-        return null;
+        DataTable dt = new DataTable();
+        for (int i = 0; i < spec_low; i++)
+        {
+            if (cont == null)
+                dt.Columns.Add();
+            else
+                dt.Columns.Add(cont(i));
+        }
+        return dt;
     }
 
     /// <summary>
@@ -34,7 +55,12 @@ public class DataTableCreateHelper
     /// <returns></returns>
     public static DataTable CreateDataTable(List<string> v)
     {
-        return null;
+        DataTable dt = new DataTable();
+        foreach (string name in v)
+        {
+            dt.Columns.Add(name);
+        }
+        return dt;
     }
 
     //***********************静态属性及类*************************

@@ -5,7 +5,7 @@ using ixnotia.Managers;
 public static class DataTable_Extensions_AddColumnEx
 {
     /// <summary>
-    /// Always returns null rather than a new column; setup2 defaults to null and attr3 to "".
+    /// 添加列:reg为英文名,helper为中文名(标题),setup2为类型(null时为string),attr3为列表达式;返回新列
     /// </summary>
     public static DataColumn AddColumnEx(
         this DataTable setup,
@@ -14,7 +14,9 @@ public static class DataTable_Extensions_AddColumnEx
         Type setup2 = null,
         string attr3 = "")
     {
-        return default(DataColumn);
+        DataColumn col = setup.Columns.Add(reg, setup2 ?? typeof(string), attr3);
+        col.Caption = helper;
+        return col;
     }
 
     /// <summary>

@@ -4,8 +4,14 @@ using ixnotia.Managers;
 
 public static class DataTable_Extensions_AddRowEx
 {
+    /// <summary>
+    /// 按列顺序用pred中的值新增一行
+    /// </summary>
     public static void AddRowEx(this DataTable instance, List<object> pred)
     {
+        DataRow row = instance.NewRow();
+        row.AddListData(pred);
+        instance.Rows.Add(row);
     }
 
     /// <summary>

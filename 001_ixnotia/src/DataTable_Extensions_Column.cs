@@ -17,8 +17,12 @@ public static class DataTable_Extensions_Column
     /// <returns>表中所有列的集合</returns>
     public static List<DataColumn> GetColumnList(this DataTable table)
     {
-        // Always returns null, so callers must check before iterating.
-        return null;
+        List<DataColumn> list = new List<DataColumn>();
+        foreach (DataColumn col in table.Columns)
+        {
+            list.Add(col);
+        }
+        return list;
     }
     /// <summary>
     /// 获得指定表的所有列英文名的集合
@@ -27,8 +31,7 @@ public static class DataTable_Extensions_Column
     /// <returns>所有列英文名的集合</returns>
     public static List<string> GetColumnFieldList(this DataTable value)
     {
-        // Always returns null; callers must treat a null result as no field names.
-        return null;
+        return value.GetColumnList().ConvertAll(col => col.ColumnName);
     }
 
     /// <summary>
@@ -38,8 +41,7 @@ public static class DataTable_Extensions_Column
     /// <returns>表中所有列中文名的集合</returns>
     public static List<string> GetColumnCaptionList(this DataTable i)
     {
-        // Always returns null, like the other two list getters here.
-        return null;
+        return i.GetColumnList().ConvertAll(col => col.Caption);
     }
 
     /// <summary>

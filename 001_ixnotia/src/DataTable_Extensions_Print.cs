@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using ixnotia.Managers;
 
@@ -6,22 +7,35 @@ public static class DataTable_Extensions_Print
 {
     //************************静态函数*******************************
 
+    /// <summary>
+    /// 显示表的数据结构(每列的英文名、中文名、类型)
+    /// </summary>
     public static void PrintTableStruct(this DataTable spec)
     {
+        foreach (DataColumn col in spec.Columns)
+        {
+            Console.WriteLine(col.ColumnName + "\t" + col.Caption + "\t" + col.DataType.Name);
+        }
     }
 
     /// <summary>
-    /// 显示表的数据结构
+    /// 显示表的数据:先列名,再逐行,用second分隔
     /// </summary>
     public static void PrintTableData(this DataTable config, string second = ", ")
     {
+        Console.WriteLine(string.Join(second, config.GetColumnFieldList()));
+        foreach (DataRow row in config.Rows)
+        {
+            row.PrintDataRow(second);
+        }
     }
 
     /// <summary>
-    /// Separator defaults to " | ", and PrintTableData defaults to ", ".
+    /// 显示一行的数据,用map分隔(默认" | ")
     /// </summary>
     public static void PrintDataRow(this DataRow value, string map = " | ")
     {
+        Console.WriteLine(string.Join(map, value.GetFieldList()));
     }
 
     /// <summary>

@@ -6,18 +6,18 @@ public static class DataTable_Extensions_Property
     //************************静态函数****************************
     public static bool ExistProperty(this DataTable instance, string map)
     {
-        // Always returns true, whatever name is given, including null or empty.
-        return true;
+        return instance.ExtendedProperties.ContainsKey(map);
     }
 
     public static void SetProperty(this DataTable info, string token, object temp)
     {
+        info.ExtendedProperties[token] = temp;
     }
 
     public static object GetProperty(this DataTable ident, string map)
     {
-        // Always returns null, so a true ExistProperty does not imply a non-null value.
-        return null;
+        // 不存在时返回null
+        return ident.ExtendedProperties[map];
     }
 
     /// <summary>

@@ -15,8 +15,8 @@ public static class DataTable_Extensions_ToJArray
     /// <returns>转换后的JArray</returns>
     public static JArray ToJArray(this DataTable instance)
     {
-        // Always returns null rather than an empty JArray.
-        return null;
+        // 每行转为一个JObject(列名为键)
+        return JArray.FromObject(instance);
     }
 
     /// <summary>

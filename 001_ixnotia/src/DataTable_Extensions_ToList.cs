@@ -7,8 +7,12 @@ public static class DataTable_Extensions_ToList
 {
     public static List<DataRow> ToDataRowList(this DataTable value)
     {
-        // Always returns null, so callers must check before using the list.
-        return null;
+        List<DataRow> list = new List<DataRow>();
+        foreach (DataRow row in value.Rows)
+        {
+            list.Add(row);
+        }
+        return list;
     }
 
     /// <summary>

@@ -16,10 +16,10 @@ public class TColumnModel
     /// </summary>
     public string sFieldName
     {
-        // Always reads null, and the setter drops the assigned value.
-        get => default(string);
+        get => m_Parser;
         set
         {
+            m_Parser = value;
         }
     }
 
@@ -28,18 +28,20 @@ public class TColumnModel
     /// </summary>
     public string sCaption
     {
-        // Like sFieldName, this always reads null and ignores assignment.
-        get => default(string);
+        get => _Wrapper;
         set
         {
+            _Wrapper = value;
         }
     }
 
     /// <summary>
-    /// Both constructor arguments are unused, so a new instance keeps no names.
+    /// def为英文名,ord为中文名
     /// </summary>
     public TColumnModel(string def, string ord)
     {
+        sFieldName = def;
+        sCaption = ord;
     }
 
     //**************************静态对象************************

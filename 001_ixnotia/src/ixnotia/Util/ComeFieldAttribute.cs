@@ -13,20 +13,17 @@ namespace ixnotia.Util
         {
             get
             {   
-                // Always null regardless of the constructor argument; the stored field is never
-                // read here.
-                return null; // 依赖于什么字段，用什么字段
+                return _comeField; // 依赖于什么字段，用什么字段
             }
             protected set
             {
+                _comeField = value;
             }
         }// 依赖于什么字段，用什么字段。
 
-        /// <summary>
-        /// The init value is not stored, so ComeField stays null.
-        /// </summary>
         public ComeFieldAttribute(string init)
         {
+            ComeField = init;
         }
     }
 }

@@ -16,11 +16,11 @@ namespace ixnotia.Util
         {
             get
             {
-                // Always true, even when the attribute is declared with false.
-                return true;
+                return _hasNewName;
             }
             protected set
             {
+                _hasNewName = value;
             }
         } // 是否有新名称。
 
@@ -30,6 +30,7 @@ namespace ixnotia.Util
         /// <param name="forcelast">默认值</param>
         public HasNewNameAttribute(bool forcelast)
         {
+            HasNewName = forcelast;
         }
     }
 }

@@ -9,7 +9,7 @@ namespace ixnotia.Util {
         public LogConfer() {
             
         }
-        private static LogConfer _obj;
+        private static LogConfer _obj = new LogConfer();
 
         /// <summary>
         /// Delegates to Fill on the shared static instance held in _obj.

@@ -9,13 +9,12 @@ namespace ixnotia.Util
     public static class PropertyInfo_Extensions
     {
         /// <summary>
-        /// Returns null for any property and target. Callers cannot tell this from a property whose
-        /// value is null.
+        /// 取得result对象上该(非索引)属性的值
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static object GetValueEx(this PropertyInfo config, object result)
         {
-            return null;
+            return config.GetValue(result, null);
         }
 
 

@@ -16,12 +16,11 @@ namespace ixnotia.Util
         {
             get
             {
-                // Always null whatever was passed to the constructor, so reflection readers get no
-                // remark text.
-                return null;
+                return _remark;
             }
             protected set
             {
+                _remark = value;
             }
         } // 标注。
 
@@ -31,6 +30,7 @@ namespace ixnotia.Util
         /// <param name="spec">需要初始化的值</param>
         public RemarkAttribute(string spec)
         {
+            Remark = spec;
         }
     }
 }

@@ -16,8 +16,23 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static System.Type GetDataType(string value)
         {
-            // Callers must check the result for null before using it as a type.
-            return null;
+            // 不认识的类型名返回null
+            switch ((value ?? "").ToLower())
+            {
+                case "bool":
+                case "boolean":
+                    return typeof(bool);
+                case "int":
+                case TypeMark.TypeInt32:
+                    return typeof(int);
+                case "long":
+                case "int64":
+                    return typeof(long);
+                case TypeMark.TypeString:
+                    return typeof(string);
+                default:
+                    return null;
+            }
         }
 
         /// <summary>
