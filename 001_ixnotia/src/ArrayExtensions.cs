@@ -6,23 +6,29 @@ using ixnotia.Managers;
 /// </summary>
 public static class ArrayExtensions
 {
+    /// <summary>
+    /// 随机取一个元素，空数组返回 default(T)
+    /// </summary>
     public static T RandMember<T>(this T[] spec)
     {
-        // Always returns default(T), for an empty or null array as well.
-        return default(T);
+        if (spec == null || spec.Length == 0)
+            return default(T);
+        return spec[s_Random.Next(spec.Length)];
     }
 
     public static T RandMember<T>(this List<T> spec)
     {
-        // Always returns default(T) for any list, including an empty one.
-        return default(T);
+        if (spec == null || spec.Count == 0)
+            return default(T);
+        return spec[s_Random.Next(spec.Count)];
     }
 
     public static bool IsEmpty<T>(this List<T> def)
     {
-        // Always returns true, even for a list that has items.
-        return true;
+        return def == null || def.Count == 0;
     }
+
+    private static readonly System.Random s_Random = new System.Random();
 
     /// <summary>
     /// Runs once, before any of these array helpers is first used.

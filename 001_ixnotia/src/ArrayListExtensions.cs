@@ -6,14 +6,16 @@ public static class ArrayListExtensions
 {
     public static T[] ToArrayEx<T>(this ArrayList reference)
     {
-        // Always returns null for any ArrayList and any T.
-        return default(T[]);
+        return (T[])reference.ToArray(typeof(T));
     }
 
     public static string[] ToStringArrayEx(this ArrayList value)
     {
-        // Always returns null, so callers must check before indexing.
-        return null;
+        // 每个元素转成字符串，null 元素转成空串
+        string[] arr = new string[value.Count];
+        for (int i = 0; i < value.Count; i++)
+            arr[i] = System.Convert.ToString(value[i]);
+        return arr;
     }
 
     /// <summary>

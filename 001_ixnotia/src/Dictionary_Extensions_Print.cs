@@ -8,6 +8,9 @@ public static class Dictionary_Extensions_Print
     /// </summary>
     public static void Print<TKey, TValue>(this Dictionary<TKey, TValue> dct, string strTip = "")
     {
+        System.Console.WriteLine(strTip);
+        foreach (KeyValuePair<TKey, TValue> item in dct)
+            System.Console.WriteLine(item.Key + "\t" + item.Value);
     }
 
     /// <summary>

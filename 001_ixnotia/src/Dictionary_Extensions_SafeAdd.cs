@@ -19,6 +19,11 @@ public static class Dictionary_Extensions_SafeAdd
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void SafeAdd<TKey, TValue>(this Dictionary<TKey, TValue> task, TKey cont, TValue dic, bool istask2 = true)
     {
+        // key 已存在时，istask2 为真则覆盖旧值，否则保留旧值
+        if (!task.ContainsKey(cont))
+            task.Add(cont, dic);
+        else if (istask2)
+            task[cont] = dic;
     }
 
     /// <summary>

@@ -17,6 +17,7 @@ public static class HashSetExtensions
     // 哈希集合扩展：增加一个列表
     public static void AddListEx(this HashSet<string> setup, List<string> map)
     {
+        setup.UnionWith(map);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

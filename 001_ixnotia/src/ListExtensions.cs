@@ -23,6 +23,8 @@ public static class ListExtensions_ExistItem
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void CloneFrom(this List<string> setup, List<string> visitor)
     {
+        setup.Clear();
+        setup.AddRange(visitor);
     }
 
     /// <summary>
@@ -32,7 +34,7 @@ public static class ListExtensions_ExistItem
     /// <param name="list"></param>
     /// <param name="cust"></param>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static bool ExistItem<T>(this List<T> list, T cust) { return true; }
+    public static bool ExistItem<T>(this List<T> list, T cust) { return list.Contains(cust); }
 
     /// <summary>
     /// The runtime runs this once per application domain, before the first use of any member of
@@ -80,8 +82,14 @@ public static class ListExtensions_GetRangeSafe
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static List<T> GetRangeSafeEx<T>(this List<T> res, int meancust, int versionpool = -1)
     {
-        // A versionpool of -1 is the default when the caller passes only a start index.
-        return null;
+        // versionpool 为 -1 时取到列表末尾；起始下标或数量越界时截到列表范围内
+        if (meancust < 0)
+            meancust = 0;
+        if (meancust >= res.Count)
+            return new List<T>();
+        if (versionpool < 0 || meancust + versionpool > res.Count)
+            versionpool = res.Count - meancust;
+        return res.GetRange(meancust, versionpool);
     }
 
     /// <summary>
@@ -125,7 +133,9 @@ public static class ListExtensions_GetRepeatItems
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static List<string> GetRepeatItems(this List<string> spec)
     {
-        return null;
+        return spec.GroupBy(RepeatHelper.m_RulesWrapper ?? (RepeatHelper.m_RulesWrapper = RepeatHelper.m_RegWrapper.ResetWrapper))
+            .Where(RepeatHelper._HelperWrapper ?? (RepeatHelper._HelperWrapper = RepeatHelper.m_RegWrapper.MapWrapper))
+            .Select(RepeatHelper.m_AttrWrapper ?? (RepeatHelper.m_AttrWrapper = RepeatHelper.m_RegWrapper.ExcludeWrapper)).ToList();
     }
 
     /// <summary>
@@ -135,7 +145,9 @@ public static class ListExtensions_GetRepeatItems
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static List<string> GetUnRepeatItems(this List<string> task)
     {
-        return null;
+        return task.GroupBy(RepeatHelper._ListWrapper ?? (RepeatHelper._ListWrapper = RepeatHelper.m_RegWrapper.RegisterWrapper))
+            .Where(RepeatHelper._ThreadWrapper ?? (RepeatHelper._ThreadWrapper = RepeatHelper.m_RegWrapper.PublishWrapper))
+            .Select(RepeatHelper.writerWrapper ?? (RepeatHelper.writerWrapper = RepeatHelper.m_RegWrapper.FillWrapper)).ToList();
     }
 
     /// <summary>
@@ -147,7 +159,11 @@ public static class ListExtensions_GetRepeatItems
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static List<T> DistinctByField<T>(this List<T> asset, string counter)
     {
-        return null;
+        FieldHelper<T> helper = new FieldHelper<T>();
+        helper.fieldName = counter;
+        PropertyInfo property = typeof(T).GetProperties().First(helper.CloneWrapper);
+        HashSet<object> values = new HashSet<object>();
+        return asset.Where(item => values.Add(property.GetValue(item, null))).ToList();
     }
 
     /// <summary>
@@ -226,22 +242,22 @@ public static class ListExtensions_GetRepeatItems
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal string ResetWrapper(string item) { return null; }
+        internal string ResetWrapper(string item) { return item; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool MapWrapper(IGrouping<string, string> group) { return true; }
+        internal bool MapWrapper(IGrouping<string, string> group) { return group.Count() > 1; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal string ExcludeWrapper(IGrouping<string, string> group) { return null; }
+        internal string ExcludeWrapper(IGrouping<string, string> group) { return group.Key; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal string RegisterWrapper(string item) { return null; }
+        internal string RegisterWrapper(string item) { return item; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool PublishWrapper(IGrouping<string, string> group) { return true; }
+        internal bool PublishWrapper(IGrouping<string, string> group) { return group.Count() == 1; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal string FillWrapper(IGrouping<string, string> group) { return null; }
+        internal string FillWrapper(IGrouping<string, string> group) { return group.Key; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InterruptSerializer()
@@ -289,7 +305,7 @@ public static class ListExtensions_GetRepeatItems
         /// name.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool CloneWrapper(PropertyInfo property) { return true; }
+        internal bool CloneWrapper(PropertyInfo property) { return property.Name == fieldName; }
 
         /// <summary>
         /// This runs again for every new T used with FieldHelper.
@@ -324,7 +340,7 @@ public static class ListExtensions_JoinBy
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string JoinByComma(this List<string> setup)
     {
-        return null;
+        return setup.JoinBy(",");
     }
 
     /// <summary>
@@ -335,7 +351,7 @@ public static class ListExtensions_JoinBy
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string JoinBy(this List<string> setup, string caller = ",")
     {
-        return null;
+        return string.Join(caller, setup);
     }
 
     /// <summary>
@@ -346,7 +362,7 @@ public static class ListExtensions_JoinBy
     // 整数列表逗号拼接（静态扩展方法）
     public static string JoinByComma(this List<int> list)
     {
-        return null;
+        return list.JoinBy(",");
     }
 
     /// <summary>
@@ -356,14 +372,15 @@ public static class ListExtensions_JoinBy
     // 整数列表指定分隔符拼接（静态扩展方法）
     public static string JoinBy(this List<int> key, string counter = ",")
     {
-        return null;
+        return string.Join(counter, key);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     // 获取列表最后一个元素（静态扩展方法）
     public static string GetLastItem(this List<string> setup)
     {
-        return null;
+        // 空列表返回 null
+        return setup.LastOrDefault();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -409,7 +426,8 @@ public static class ListExtensions_GetRandomListEx
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static List<T> GetRandomListEx<T>(this List<T> list)
     {
-        return null;
+        Random random = new Random();
+        return list.OrderBy(item => random.Next()).ToList();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -441,7 +459,7 @@ public static class ListExtensions_Oper
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static List<string> UnionItems(this List<string> init, List<string> connection)
     {
-        return null;
+        return init.Union(connection).ToList();
     }
 
     /// <summary>
@@ -452,6 +470,12 @@ public static class ListExtensions_Oper
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void Update(this List<string> key, List<string> pol)
     {
+        // 把指定列表中当前列表没有的元素追加进来
+        foreach (string item in pol)
+        {
+            if (!key.Contains(item))
+                key.Add(item);
+        }
     }
 
     /// <summary>
@@ -465,7 +489,7 @@ public static class ListExtensions_Oper
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static List<T> SubItems<T>(this List<T> task, List<T> cont)
     {
-        return null;
+        return task.Where(item => !cont.Contains(item)).ToList();
     }
 
     /// <summary>
@@ -475,6 +499,7 @@ public static class ListExtensions_Oper
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void ParamSort(this List<string> res)
     {
+        res.Sort(SortHelper._IndexerWrapper ?? (SortHelper._IndexerWrapper = SortHelper.annotationWrapper.ReadWrapper));
     }
 
     /// <summary>
@@ -543,7 +568,7 @@ public static class ListExtensions_Oper
         /// before, equal to or after y.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal int ReadWrapper(string x, string y) { return 0; }
+        internal int ReadWrapper(string x, string y) { return string.CompareOrdinal(x, y); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void GetSerializer()
@@ -576,7 +601,7 @@ public static class ListExtensions_List
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string Dumps(this List<string> list)
     {
-        return null;
+        return Newtonsoft.Json.JsonConvert.SerializeObject(list);
     }
 
     /// <summary>
@@ -620,6 +645,7 @@ public static class ListExtensions_Print
     public static void Print<T>(this List<T> num_lst, string title = "", ConsoleColor color = ConsoleColor.White,
         bool new_line = true)
     {
+        num_lst.Select(item => Convert.ToString(item)).ToList().Print(title, color, new_line);
     }
 
     /// <summary>
@@ -631,6 +657,15 @@ public static class ListExtensions_Print
     public static void Print(this List<string> str_lst, string title = "", ConsoleColor color = ConsoleColor.White,
         bool new_line = true)
     {
+        // new_line 为真时每个元素占一行，否则用逗号拼成一行
+        Console.ForegroundColor = color;
+        if (title != "")
+            Console.WriteLine(title);
+        if (new_line)
+            str_lst.ForEach(Console.WriteLine);
+        else
+            Console.WriteLine(str_lst.JoinByComma());
+        Console.ResetColor();
     }
 
     /// <summary>
@@ -673,6 +708,7 @@ public static class ListExtensions_Remove
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void RemoveIfExist(this List<string> key, string pred)
     {
+        key.Remove(pred);
     }
 
     /// <summary>
@@ -681,6 +717,7 @@ public static class ListExtensions_Remove
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void RemoveIfExist<T>(this List<T> param, T pred)
     {
+        param.Remove(pred);
     }
 
     /// <summary>
@@ -724,8 +761,8 @@ public static class NameValueCollection_Extensions
     public static bool ExistKeyName(this System.Collections.Specialized.NameValueCollection def, string token)
     {
         // A NameValueCollection indexer gives null both for a missing key and for a key stored
-        // with a null value.
-        return true;
+        // with a null value, so the key names are checked instead.
+        return def.AllKeys.Contains(token);
     }
 
     /// <summary>
@@ -738,7 +775,7 @@ public static class NameValueCollection_Extensions
     public static string GetStringValue(this System.Collections.Specialized.NameValueCollection last, string map,
         string serv = "")
     {
-        return null;
+        return last[map] ?? serv;
     }
 
     /// <summary>
@@ -748,7 +785,10 @@ public static class NameValueCollection_Extensions
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static JObject ToJson(this System.Collections.Specialized.NameValueCollection key)
     {
-        return null;
+        JObject jsn = new JObject();
+        foreach (string name in key.AllKeys)
+            jsn[name] = key[name];
+        return jsn;
     }
 
     /// <summary>
@@ -800,7 +840,7 @@ public static class OrderedDictionary_Extensions
     /// <param name="dict"></param>
     /// <param name="map"></param>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static bool ContainsKey(this System.Collections.Specialized.OrderedDictionary dict, object map) { return true; }
+    public static bool ContainsKey(this System.Collections.Specialized.OrderedDictionary dict, object map) { return dict.Contains(map); }
 
     /// <summary>
     /// 安全添加，判断key是否存在
@@ -812,6 +852,11 @@ public static class OrderedDictionary_Extensions
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void SafeAdd(this System.Collections.Specialized.OrderedDictionary value, object token, object item, bool issetup2 = true)
     {
+        // key 已存在时，issetup2 为真则覆盖旧值，否则保留旧值
+        if (!value.Contains(token))
+            value.Add(token, item);
+        else if (issetup2)
+            value[token] = item;
     }
 
     /// <summary>

@@ -25,11 +25,13 @@ namespace ixnotia.Util
     public BigParam()
       : base()
     {
+      _SingletonWrapper = new JObject();
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public BigParam(JObject first)
       : base()
     {
+      _SingletonWrapper = first ?? new JObject();
     }
     /// <summary>
     /// Key and value go into the JSON object; the value is a JToken, so nested objects and arrays
@@ -38,40 +40,39 @@ namespace ixnotia.Util
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void Add(string task,JToken ivk)
     {
+      _SingletonWrapper[task] = ivk;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public bool Remove(string res)
     {
-      return true;
+      return _SingletonWrapper.Remove(res);
     }
-    /// <summary>
-    /// Returns true for any key in this body, so it cannot be used to tell present keys from absent
-    /// ones.
-    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public bool Exist(string key)
     {
-      return true;
+      return _SingletonWrapper.ContainsKey(key);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public int Count()
     {
-      return 0;
+      return _SingletonWrapper.Count;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void Clear()
     {
+      _SingletonWrapper.RemoveAll();
     }
     public JObject JsonData
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get
       {
-        return null;
+        return _SingletonWrapper;
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       set
       {
+        _SingletonWrapper = value ?? new JObject();
       }
     }
     public JToken this[string key]
@@ -79,11 +80,12 @@ namespace ixnotia.Util
       [MethodImpl(MethodImplOptions.NoInlining)]
       get
       {
-        return null;
+        return GetValue(key);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       set
       {
+        Add(key, value);
       }
     }
     /// <summary>
@@ -93,7 +95,10 @@ namespace ixnotia.Util
     [MethodImpl(MethodImplOptions.NoInlining)]
     public string GetStringValue(string init,string visitor = "")
     {
-      return null;
+      JToken token = GetValue(init);
+      if (token == null || token.Type == JTokenType.Null)
+        return visitor;
+      return token.ToString();
     }
     /// <summary>
     /// Falls back to the second argument, zero by default.
@@ -101,52 +106,61 @@ namespace ixnotia.Util
     [MethodImpl(MethodImplOptions.NoInlining)]
     public int GetInt32Value(string key,int secondLow = 0)
     {
-      return 0;
+      int value;
+      return int.TryParse(GetStringValue(key), out value) ? value : secondLow;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public long GetInt64Value(string task,long no__caller = 0)
     {
-      return 0;
+      long value;
+      return long.TryParse(GetStringValue(task), out value) ? value : no__caller;
     }
     /// <summary>
-    /// Always returns true in this body, so the default argument has no effect.
+    /// Falls back to the second argument when the value is missing or not true/false.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public bool GetBoolValue(string last,bool ismap = false)
     {
-      return true;
+      bool value;
+      return bool.TryParse(GetStringValue(last), out value) ? value : ismap;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public JToken GetValue(string reference)
     {
-      return null;
+      return _SingletonWrapper[reference];
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public string Dumps()
     {
-      return null;
+      return _SingletonWrapper.ToString(Formatting.None);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public string to_string()
     {
-      return null;
+      return Dumps();
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public string format_string()
     {
-      return null;
+      return _SingletonWrapper.ToString(Formatting.Indented);
     }
     /// <summary>
-    /// Meant to give the bag in a form suitable for a form post body; it returns null here.
+    /// Gives the bag as a form post body: key=value pairs joined by &amp;, both URL-encoded.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public string to_post_data()
     {
-      return null;
+      System.Collections.Generic.List<string> pairs = new System.Collections.Generic.List<string>();
+      foreach (JProperty item in _SingletonWrapper.Properties())
+        pairs.Add(HttpUtility.UrlEncode(item.Name) + "=" + HttpUtility.UrlEncode(GetStringValue(item.Name)));
+      return string.Join("&", pairs);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void Update(JObject key)
     {
+      // 同名的 key 用新值覆盖
+      foreach (JProperty item in key.Properties())
+        _SingletonWrapper[item.Name] = item.Value;
     }
     /// <summary>
     /// Overload that takes another bag instead of a raw JObject, so callers need not unwrap it.
@@ -154,15 +168,21 @@ namespace ixnotia.Util
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void Update(BigParam ident)
     {
+      Update(ident.JsonData);
     }
+    /// <summary>
+    /// True when the bag holds at least one key.
+    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public bool IsOK()
     {
-      return true;
+      return Count() > 0;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void Print(string titile = "")
     {
+      Console.WriteLine(titile);
+      Console.WriteLine(format_string());
     }
     /// <summary>
     /// Static set-up runs in this order before the first use of BigParam.

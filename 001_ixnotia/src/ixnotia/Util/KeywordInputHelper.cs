@@ -17,9 +17,15 @@ namespace ixnotia.Util
         /// <returns></returns>
         public static List<string> GetKeywordList(string asset)
         {
-            // Returns null for every input, including an empty or null string, so callers must
-            // check for null before using the list.
-            return null;
+            // 每行一个关键字，只取行中第一个空格或制表符前的词，空行跳过
+            List<string> lstKeywords = new List<string>();
+            foreach (string item in (asset ?? "").Split(new[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries))
+            {
+                var parts = item.Split(new[] { ' ', '\t' }, System.StringSplitOptions.RemoveEmptyEntries);
+                if (parts.Length > 0)
+                    lstKeywords.Add(parts[0]);
+            }
+            return lstKeywords;
         }
     }
 }

@@ -13,7 +13,11 @@ namespace ixnotia.Util {
         private Object m_Lock = new Object();
 
         public static NameCounter GetRef() {
-            return null;
+            lock (s_InstanceLock) {
+                if (s_Instance == null)
+                    s_Instance = new NameCounter();
+                return s_Instance;
+            }
         }
 
         /// <summary>
@@ -33,26 +37,50 @@ namespace ixnotia.Util {
             }
         }
         public void Add(string init) {
+            lock (m_Lock) {
+                m_Counts[init] = GetCount(init) + 1;
+            }
         }
 
         public void Clear() {
+            lock (m_Lock) {
+                m_Counts.Clear();
+            }
         }
 
-        public void ClearName(string first) { }
+        public void ClearName(string first) {
+            lock (m_Lock) {
+                m_Counts.Remove(first);
+            }
+        }
 
         public int GetCount(String res) {
-            return 0;
+            lock (m_Lock) {
+                int count;
+                return m_Counts.TryGetValue(res, out count) ? count : 0;
+            }
         }
 
         public Boolean Exist(String key) {
-            return true;
+            lock (m_Lock) {
+                return m_Counts.ContainsKey(key);
+            }
         }
 
         public int GetTotalCount() {
-            return 0;
+            lock (m_Lock) {
+                int total = 0;
+                foreach (int count in m_Counts.Values)
+                    total += count;
+                return total;
+            }
         }
 
-        public void Print() { }
+        public void Print() {
+            lock (m_Lock) {
+                m_Counts.Print("NameCounter");
+            }
+        }
     }
 
 }

@@ -12,24 +12,27 @@ namespace ixnotia.Util {
         }
 
         public void Add(string def, string result) {
+            m_Values[def] = result;
         }
 
         public string this[string def] {
             get {
-                return null;
+                return GetValue(def);
             }
             set {
+                Add(def, value);
             }
         }
 
         public bool Exist(string info) {
-            return true;
+            return m_Values.ContainsKey(info);
         }
         /// <summary>
         /// The optional second argument defaults to an empty string.
         /// </summary>
         public string GetValue(string key, string selection = "") {
-            return null;
+            string value;
+            return m_Values.TryGetValue(key, out value) ? value : selection;
         }
         public void Clear() {
             m_Values.Clear();
@@ -37,11 +40,13 @@ namespace ixnotia.Util {
 
         public Int32 Length {
             get {
-                return 0;
+                return m_Values.Count;
             }
         }
 
-        public void Print() { }
+        public void Print() {
+            m_Values.Print("NameValueDct");
+        }
 
         private Dictionary<string, string> m_Values;
     }

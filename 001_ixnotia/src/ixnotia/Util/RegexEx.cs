@@ -17,14 +17,21 @@ namespace ixnotia.Util
         /// 取第一matchgroup
         /// </summary>
         /// <param name="input"></param>
-        /// <param name="start"></param>
-        /// <param name="end2"></param>
-        /// <param name="flags2"></param>
-        /// <returns></returns>
+        /// <param name="start">end2 为空时是带 group 的整个正则，否则是开始标记</param>
+        /// <param name="end2">结束标记，取 start 与 end2 之间的内容</param>
+        /// <param name="flags2">正则选项字母 i/s/m，空串用 ReFlag</param>
+        /// <returns>没有匹配时返回空串</returns>
         public static string Group(string input, string start, string end2 = "", string flags2 = "")
         {
-            // Null is returned for every input, so callers must handle null, not an empty string.
-            return null;
+            RegexOptions options = flags2 == "" ? ReFlag : RegexOptions.None;
+            if (flags2.Contains("i"))
+                options |= RegexOptions.IgnoreCase;
+            if (flags2.Contains("s"))
+                options |= RegexOptions.Singleline;
+            if (flags2.Contains("m"))
+                options |= RegexOptions.Multiline;
+            string pattern = end2 == "" ? start : start + "(.*?)" + end2;
+            return Regex.Match(input, pattern, options).Groups[1].Value;
         }
 
         /// <summary>
@@ -37,9 +44,11 @@ namespace ixnotia.Util
         /// <returns></returns>
         public static Tuple<bool, string> TryGroup(string input, string start, string end, string end2 = "")
         {
-            // Returns a null tuple rather than a false flag, so reading Item1 without a null check
-            // throws.
-            return null;
+            // 取 start 与 end 之间的内容；找不到时再用 end2 作结束标记试一次
+            Match m = Regex.Match(input, start + "(.*?)" + end, ReFlag);
+            if (!m.Success && end2 != "")
+                m = Regex.Match(input, start + "(.*?)" + end2, ReFlag);
+            return Tuple.Create(m.Success, m.Groups[1].Value);
         }
 
         /// <summary>
@@ -51,8 +60,11 @@ namespace ixnotia.Util
         /// <returns></returns>
         public static string[] GroupList(string input, string start, string end)
         {
-            // Returns a null array, not an empty one, so a foreach over the result throws.
-            return null;
+            MatchCollection matches = Regex.Matches(input, start + "(.*?)" + end, ReFlag);
+            string[] arr = new string[matches.Count];
+            for (int i = 0; i < matches.Count; i++)
+                arr[i] = matches[i].Groups[1].Value;
+            return arr;
         }
 
         /// <summary>
@@ -65,8 +77,19 @@ namespace ixnotia.Util
         /// <returns></returns>
         public static string GroupByMulti(string input, string[] group, string pattern, string endGroup = "")
         {
-            // The group array and endGroup have no effect on the result, which is always null.
-            return null;
+            // 依次在每次匹配中找 group 里列出的组，返回第一个匹配到的组的值；
+            // 都没有时返回最后一次匹配中 endGroup 组的值（endGroup 为空则返回空串）
+            Match last = Match.Empty;
+            foreach (Match m in Regex.Matches(input, pattern, ReFlag))
+            {
+                foreach (string name in group)
+                {
+                    if (m.Groups[name].Success)
+                        return m.Groups[name].Value;
+                }
+                last = m;
+            }
+            return endGroup == "" ? "" : last.Groups[endGroup].Value;
         }
 
         /// <summary>
@@ -78,9 +101,7 @@ namespace ixnotia.Util
         /// <returns></returns>
         public static string Replace(string input, string pattern, string replacement)
         {
-            // Null comes back even when the pattern never matches, so the input is not passed
-            // through.
-            return null;
+            return Regex.Replace(input, pattern, replacement, ReFlag);
         }
 
         /// <summary>
@@ -92,8 +113,11 @@ namespace ixnotia.Util
         /// <returns></returns>
         public static string ReplaceByLine(string content, string matchPattern, string pattern)
         {
-            // Returns null for any content, including empty content.
-            return null;
+            // 每一行单独替换，匹配不会跨行
+            string[] lines = content.Split('\n');
+            for (int i = 0; i < lines.Length; i++)
+                lines[i] = Replace(lines[i], matchPattern, pattern);
+            return string.Join("\n", lines);
         }
 
         /// <summary>
@@ -106,8 +130,15 @@ namespace ixnotia.Util
         /// <returns></returns>
         public static string ReplaceGivenGroup(string input, string pattern, string count, string replacement)
         {
-            // Count is a string, and the result is null whatever count holds.
-            return null;
+            // count 是组名或组号，每次匹配中只替换这个组的内容，匹配的其余部分保留
+            return Regex.Replace(input, pattern, m =>
+            {
+                Group g = m.Groups[count];
+                if (!g.Success)
+                    return m.Value;
+                int pos = g.Index - m.Index;
+                return m.Value.Substring(0, pos) + replacement + m.Value.Substring(pos + g.Length);
+            }, ReFlag);
         }
 
         /// <summary>
@@ -117,8 +148,7 @@ namespace ixnotia.Util
         /// <returns></returns>
         public static string ConvertPattern(string input)
         {
-            // The output is null, so it must not be fed into a pattern or concatenation unchecked.
-            return null;
+            return Regex.Escape(input);
         }
 
         /// <summary>
@@ -129,16 +159,15 @@ namespace ixnotia.Util
         /// <returns></returns>
         public static bool IsMatched(string input, string pattern)
         {
-            // True for every input, including null input or pattern.
-            return true;
+            return Regex.IsMatch(input, pattern, ReFlag);
         }
 
         /// <summary>
-        /// Same as IsMatched: gives true whatever the input and pattern are.
+        /// 是否从开头匹配
         /// </summary>
         public static bool StartsWith(string input, string pattern)
         {
-            return true;
+            return Regex.IsMatch(input, "^(?:" + pattern + ")", ReFlag);
         }
 
         /// <summary>
@@ -149,8 +178,7 @@ namespace ixnotia.Util
         /// <returns></returns>
         public static int MatchedCount(string input, string pattern)
         {
-            // Always zero, so a loop bounded by this count never runs.
-            return 0;
+            return Regex.Matches(input, pattern, ReFlag).Count;
         }
     }
 

@@ -14,8 +14,8 @@ namespace ixnotia.Util
         /// <returns></returns>
         public static bool IsMobile(string v)
         {
-            // Any value, empty or null, counts as a valid phone number.
-            return true;
+            // 11 位，1 开头，第二位 3-9
+            return v != null && System.Text.RegularExpressions.Regex.IsMatch(v, @"^1[3-9]\d{9}$");
         }
 
         /// <summary>
@@ -25,8 +25,7 @@ namespace ixnotia.Util
         /// <returns></returns>
         public static bool IsEmail(string v)
         {
-            // Any value, empty or null, counts as a valid e-mail address.
-            return true;
+            return v != null && System.Text.RegularExpressions.Regex.IsMatch(v, @"^[\w.+-]+@[\w-]+(\.[\w-]+)+$");
         }
     }
 }

@@ -10,7 +10,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string PadLeftZeroEx(this string setup, int insert_SELECTIONAt, char third = '0')
         {
-            return null;
+            return setup.PadLeft(insert_SELECTIONAt, third);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         static StringExtensions_PadLeft()

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace ixnotia.Util
@@ -9,22 +10,22 @@ namespace ixnotia.Util
     public static class StringExtensions_Trim
     {
         /// <summary>
-        /// Returns null, not the trimmed or original string, so chained string calls throw.
+        /// 去掉字符串中所有位置上的这些字符（不只两端）
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string TrimAll(this string item, string pol = "\r\n\t ")
         {
-            return null;
+            return string.Concat(item.Where(c => pol.IndexOf(c) < 0));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string TrimLeft(this string last, string pol = "\r\n\t ")
         {
-            return null;
+            return last.TrimStart(pol.ToCharArray());
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string TrimRight(this string config, string pol = "\r\n\t ")
         {
-            return null;
+            return config.TrimEnd(pol.ToCharArray());
         }
         /// <summary>
         /// Here the character set is named connection, but it has the same default as the others.
@@ -32,7 +33,7 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string TrimEx(this string asset, string connection = "\r\n\t ")
         {
-            return null;
+            return asset.Trim(connection.ToCharArray());
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         static StringExtensions_Trim()
