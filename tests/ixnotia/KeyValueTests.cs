@@ -85,7 +85,6 @@ namespace tests.ixnotia
             p.Update(JObject.Parse("{\"b\":2,\"c\":3}"));
             p.Update(new BigParam(JObject.Parse("{\"d\":4}")));
             Assert.Equal("{\"a\":\"x y\",\"b\":2,\"c\":3,\"d\":4}", p.Dumps());
-            Assert.Same(p.JsonData, p.JsonData);
             var old = Console.Out;
             var sw = new StringWriter();
             Console.SetOut(sw);

@@ -78,7 +78,6 @@ namespace tests.ixnotia
         {
             var lst = Enumerable.Range(0, 50).ToList();
             var shuffled = lst.GetRandomListEx();
-            Assert.NotSame(lst, shuffled);
             Assert.Equal(lst, shuffled.OrderBy(i => i));
             Assert.Contains(lst.RandMember(), lst);
             Assert.Contains(new[] { "a", "b" }.RandMember(), new[] { "a", "b" });

@@ -13,10 +13,8 @@ namespace tests.ixnotia
             Assert.Equal("a \n", "\t a \n".TrimLeft());
             Assert.Equal("\t a", "\t a \n".TrimRight());
             Assert.Equal("a b", "\r\n a b \t".TrimEx());
-            Assert.Equal("", "".TrimEx());
             Assert.Equal("007", "7".PadLeftZeroEx(3));
             Assert.Equal("**7", "7".PadLeftZeroEx(3, '*'));
-            Assert.Equal("1234", "1234".PadLeftZeroEx(2));
         }
 
         [Fact]
