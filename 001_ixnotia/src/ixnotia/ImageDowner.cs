@@ -1,6 +1,9 @@
 using ixnotia.Managers;
 using ixnotia.Models;
 using System;
+using System.IO;
+using System.Net;
+using ixnotia.Http;
 
 using System.Net.Http;
 
@@ -66,6 +69,15 @@ public class ImageDowner
         {
             // C# requires an out parameter to be assigned on every return path.
             cont3 = string.Empty;
+            // 下载图片 value，存到 sSavePath 下，文件名由 BuildImageName(second, tag, asset2) 得出
+            HttpResult result = RequestEx.Get(value, CrossPageData.nMaxRetry);
+            if (result.StatusCode != HttpStatusCode.OK)
+            {
+                return false;
+            }
+            Directory.CreateDirectory(CrossPageData.sSavePath);
+            cont3 = Path.Combine(CrossPageData.sSavePath, BuildImageName(second, tag, asset2));
+            File.WriteAllBytes(cont3, result.ResultByte);
             return true;
         }
     }

@@ -1,7 +1,14 @@
+using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Net;
 using System.Runtime.CompilerServices;
 using System.Text;
+using System.Text.RegularExpressions;
+using System.Web;
 using ixnotia.Managers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -39,19 +46,28 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static JArray BuildQueryJArrayOfCS(string init)
         {
-            return null;
+            JArray arr = new JArray();
+            NameValueCollection nvc = UrlEx.DecodeUrlParams(init);
+            foreach (string key in nvc)
+            {
+                foreach (string val in nvc.GetValues(key))
+                {
+                    arr.Add(new JArray(key, val));
+                }
+            }
+            return arr;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string BuildQueryListOfCS(string param)
         {
-            return null;
+            return "new NameValueCollection { " + string.Join(", ", BuildQueryJArrayOfCS(param).Select(p => "{ " + JsonConvert.ToString((string)p[0]) + ", " + JsonConvert.ToString((string)p[1]) + " }")) + " }";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string BuildQueryListOfPython(string instance)
         {
-            return null;
+            return "[" + string.Join(", ", BuildQueryJArrayOfCS(instance).Select(p => "(" + JsonConvert.ToString((string)p[0]) + ", " + JsonConvert.ToString((string)p[1]) + ")")) + "]";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -177,19 +193,19 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static HttpResult DoFastGetRequest(string v, string counter, string temp = "", int spec2_count = 10, bool isivk3 = false)
         {
-            return null;
+            return DoCommReq(v, new HttpItem { Cookie = counter, Referer = temp, Timeout = spec2_count * 1000, UseProxy = isivk3 });
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static HttpResult DoFastPostRequest(string spec, string map, string field, int result2counter = 10, bool iscounter3 = false)
         {
-            return null;
+            return DoCommReq(spec, new HttpItem { Method = "POST", Cookie = map, Postdata = field, ContentType = "application/x-www-form-urlencoded", Timeout = result2counter * 1000, UseProxy = iscounter3 });
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static HttpResult DoFastPostUtf8BuffRequest(string key, string cfg, byte[] template, int vis2amount = 10, bool iscol3 = false)
         {
-            return null;
+            return DoCommReq(key, new HttpItem { Method = "POST", Cookie = cfg, PostdataByte = template, PostDataType = PostDataType.Byte, ContentType = "application/x-www-form-urlencoded", Timeout = vis2amount * 1000, UseProxy = iscol3 });
         }
 
         /// <summary>
@@ -198,7 +214,12 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static HttpResult Get(string setup, int counter = 3, int field_X = 10)
         {
-            return null;
+            HttpResult result;
+            do
+            {
+                result = DoCommReq(setup, new HttpItem { Timeout = field_X * 1000 });
+            } while (result.StatusCode == 0 && --counter > 0);
+            return result;
         }
 
         /// <summary>
@@ -208,13 +229,74 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static HttpResult Post(string param, string cust, int ruleZ = 3, int cust2high = 10, string info3 = "application/x-www-form-urlencoded")
         {
-            return null;
+            HttpResult result;
+            do
+            {
+                result = DoCommReq(param, new HttpItem { Method = "POST", Postdata = cust, ContentType = info3, Timeout = cust2high * 1000 });
+            } while (result.StatusCode == 0 && --ruleZ > 0);
+            return result;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static HttpResult DoCommReq(string url, HttpItem cfg)
         {
-            return null;
+            HttpResult result = new HttpResult();
+            try
+            {
+                HttpWebRequest req = (HttpWebRequest)WebRequest.Create(string.IsNullOrEmpty(url) ? cfg.URL : url);
+                req.Method = cfg.Method;
+                req.Timeout = cfg.Timeout;
+                req.ReadWriteTimeout = cfg.Timeout;
+                req.Headers.Add(cfg.Header);
+                if (!string.IsNullOrEmpty(cfg.Cookie))
+                {
+                    req.Headers[HttpRequestHeader.Cookie] = cfg.Cookie;
+                }
+                req.ContentType = cfg.ContentType;
+                req.UserAgent = cfg.UserAgent;
+                req.Referer = cfg.Referer;
+                req.Proxy = cfg.UseProxy ? WebRequest.DefaultWebProxy : null;
+                req.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
+                byte[] body = cfg.PostDataType == PostDataType.Byte ? cfg.PostdataByte
+                    : cfg.PostDataType == PostDataType.FilePath ? File.ReadAllBytes(cfg.Postdata)
+                    : cfg.Postdata == null ? null : (cfg.Encoding ?? Encoding.UTF8).GetBytes(cfg.Postdata);
+                if (body != null)
+                {
+                    req.ContentLength = body.Length;
+                    using (Stream stream = req.GetRequestStream())
+                    {
+                        stream.Write(body, 0, body.Length);
+                    }
+                }
+                HttpWebResponse resp;
+                try
+                {
+                    resp = (HttpWebResponse)req.GetResponse();
+                }
+                catch (WebException ex) when (ex.Response != null)
+                {
+                    // 4xx/5xx 也有回应：照样读出状态与内容
+                    resp = (HttpWebResponse)ex.Response;
+                }
+                using (resp)
+                using (MemoryStream ms = new MemoryStream())
+                {
+                    resp.GetResponseStream().CopyTo(ms);
+                    result.ResultByte = ms.ToArray();
+                    result.StatusCode = resp.StatusCode;
+                    result.StatusDescription = resp.StatusDescription;
+                    result.Header = resp.Headers;
+                    result.Cookie = resp.Headers[HttpResponseHeader.SetCookie];
+                    Match charset = Regex.Match(resp.ContentType ?? "", "charset=([\\w-]+)", RegexOptions.IgnoreCase);
+                    Encoding enc = cfg.Encoding ?? (charset.Success ? Encoding.GetEncoding(charset.Groups[1].Value) : Encoding.UTF8);
+                    result.Html = enc.GetString(result.ResultByte);
+                }
+            }
+            catch (Exception ex)
+            {
+                result.StatusDescription = ex.Message;
+            }
+            return result;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -351,7 +433,20 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string EncodeUrlParams(string config, NameValueCollection pred, Encoding consumer = null, string key2 = "")
         {
-            return null;
+            List<string> parts = new List<string>();
+            foreach (string key in pred)
+            {
+                foreach (string val in pred.GetValues(key))
+                {
+                    parts.Add(EncodeOneParam(key, consumer, key2) + "=" + EncodeOneParam(val, consumer, key2));
+                }
+            }
+            string query = string.Join("&", parts);
+            if (string.IsNullOrEmpty(config))
+            {
+                return query;
+            }
+            return config + (config.Contains("?") ? "&" : "?") + query;
         }
 
         /// <summary>
@@ -362,19 +457,42 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string EncodeUrlParams(string v, JObject counter, Encoding rule = null, string ident2 = "")
         {
-            return null;
+            NameValueCollection nvc = new NameValueCollection();
+            foreach (JProperty p in counter.Properties())
+            {
+                nvc.Add(p.Name, (string)p.Value);
+            }
+            return EncodeUrlParams(v, nvc, rule, ident2);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string EncodeUrlParams(string task, JArray pred, Encoding dir = null, string res2 = "")
         {
-            return null;
+            NameValueCollection nvc = new NameValueCollection();
+            foreach (JArray p in pred)
+            {
+                nvc.Add((string)p[0], (string)p[1]);
+            }
+            return EncodeUrlParams(task, nvc, dir, res2);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string EncodeOneParam(string i, Encoding col = null, string third = "")
         {
-            return null;
+            StringBuilder sb = new StringBuilder();
+            foreach (byte b in (col ?? Encoding.UTF8).GetBytes(i))
+            {
+                char c = (char)b;
+                if (b < 128 && (char.IsLetterOrDigit(c) || "-_.~".IndexOf(c) >= 0 || third.IndexOf(c) >= 0))
+                {
+                    sb.Append(c);
+                }
+                else
+                {
+                    sb.Append('%').Append(b.ToString("X2"));
+                }
+            }
+            return sb.ToString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -398,7 +516,8 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static NameValueCollection DecodeUrlParams(string setup, Encoding ivk = null)
         {
-            return null;
+            int q = setup.IndexOf('?');
+            return HttpUtility.ParseQueryString(q >= 0 ? setup.Substring(q + 1) : setup, ivk ?? Encoding.UTF8);
         }
 
         /// <summary>
@@ -408,25 +527,32 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static JObject DecodeUrlParams2(string task, Encoding cust = null)
         {
-            return null;
+            NameValueCollection nvc = DecodeUrlParams(task, cust);
+            JObject jo = new JObject();
+            foreach (string key in nvc)
+            {
+                jo[key] = nvc[key];
+            }
+            return jo;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string DecodeOneParam(string url, Encoding cust = null)
         {
-            return null;
+            return HttpUtility.UrlDecode(url, cust ?? Encoding.UTF8);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetAbsolutePath(string res)
         {
-            return null;
+            return new Uri(res).AbsolutePath;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetUrlFileName(string last)
         {
-            return null;
+            string path = GetAbsolutePath(last);
+            return path.Substring(path.LastIndexOf('/') + 1);
         }
 
         /// <summary>
@@ -435,13 +561,17 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string AutoScheme(string url, bool isb = false)
         {
-            return null;
+            if (url.Contains("://"))
+            {
+                return url;
+            }
+            return Formated(url.StartsWith("//") ? url : "//" + url, isb ? "https:" : "http:");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetBaseUrl(string reference)
         {
-            return null;
+            return new Uri(reference).GetLeftPart(UriPartial.Authority);
         }
 
         /// <summary>
@@ -451,25 +581,34 @@ namespace ixnotia.Http
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Formated(string instance, string ord = "https:")
         {
-            return null;
+            instance = instance.Trim();
+            return instance.StartsWith("//") ? ord + instance : instance;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetHostName(string instance)
         {
-            return null;
+            return new Uri(instance).Host;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetDomain(string init)
         {
-            return null;
+            string host = GetHostName(init);
+            string[] parts = host.Split('.');
+            if (parts.Length <= 2 || Uri.CheckHostName(host) == UriHostNameType.IPv4)
+            {
+                return host;
+            }
+            // 如 www.sina.com.cn 取 sina.com.cn
+            int n = parts[parts.Length - 1].Length == 2 && Array.IndexOf(new[] { "com", "net", "org", "gov", "edu", "co", "ac" }, parts[parts.Length - 2]) >= 0 ? 3 : 2;
+            return string.Join(".", parts, parts.Length - n, n);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool UrlExist(string asset)
         {
-            return true;
+            return RequestEx.DoCommReq(asset, new HttpItem { Method = "HEAD" }).StatusCode == HttpStatusCode.OK;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
