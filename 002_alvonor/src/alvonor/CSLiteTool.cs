@@ -7,7 +7,6 @@ using System.Data;
 using System.Data.SQLite;
 
 using alvonor.Common;
-using alvonor.Filter;
 
 
 
@@ -137,7 +136,7 @@ namespace alvonor
           
 
             var col = Db.GetCollection<T>();
-            var query = Query.Where(reference);
+            var query = BsonExpression.Create(reference);
             var orders = col.Find(query);
 
             foreach(var order in orders)

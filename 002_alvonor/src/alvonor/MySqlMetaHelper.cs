@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data.Common;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json.Linq;
-using alvonor.extend;
 namespace alvonor
 {
   /// <summary>
@@ -77,10 +76,10 @@ namespace alvonor
     /// <returns>注释</returns>
     public static string GetTableRemark(string ident, string col)
     {
-      MySqlConnection cnn_Value = new MySqlConnection(DBHelper.ConnectStr);
+      MySqlConnection cnn_Value = new MySqlConnection(MySqlHelper.ConnectStr);
 
       cnn_Value.Open();
-      // Matches the table by name in the current database of DBHelper.ConnectStr only, and the
+      // Matches the table by name in the current database of MySqlHelper.ConnectStr only, and the
       // name is escaped for the single-quoted literal.
       string strCmd = "show TABLE STATUS WHERE Name='" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(col ?? "") + "'";
       MySqlCommand cmd = new MySqlCommand(strCmd, cnn_Value);
@@ -112,7 +111,7 @@ namespace alvonor
       DataTable dt = new DataTable("table");
       // WHERE 1=0 returns no rows but still yields the column schema, so only metadata is read.
       string cmd = @"select * from `" + (tableName ?? "").Replace("`", "``") + @"` WHERE 1=0";
-      dt = MySqlHelper.GetDataTable1(cmd, false);
+      dt = MySqlHelper.GetDataTable(cmd, false);
       List<FieldMetaModel> mds = new List<FieldMetaModel>();
       foreach (DataColumn item in dt.Columns)
       {

@@ -16,7 +16,7 @@ namespace alvonor
         public static   List<string> GetTableList()
         {
             List<string> tableList = new List<string>();
-            DataTable dt = MysqlHelper.Query("SELECT name FROM sqlite_master WHERE type = 'table'");
+            DataTable dt = SQLiteHelper.GetDataTable("SELECT name FROM sqlite_master WHERE type = 'table'", CommandType.Text);
             foreach (DataRow dr in dt.Rows)
                 tableList.Add(dr[0].ToString());
             return tableList;
@@ -31,15 +31,15 @@ namespace alvonor
         public static   List<FieldMetaModel> GetTableFieldMetaList(string tableName)
         {
             List<FieldMetaModel> fmList = new List<FieldMetaModel>();
-            DataTable dt = MysqlHelper.Query("PRAGMA table_info('" + (tableName ?? "").Replace("'", "''") + "')");
+            DataTable dt = SQLiteHelper.GetDataTable("PRAGMA table_info('" + (tableName ?? "").Replace("'", "''") + "')", CommandType.Text);
             foreach (DataRow dr in dt.Rows)
             {
                 var m = new FieldMetaModel();
-                m.cid = Convert.ToInt32(dr["cid"]);
-                m.name = dr["name"].ToString();
-                m.type = SQLiteTypeHelper.ChangeToCSharpType(dr["type"].ToString());
-                m.pk = Convert.ToBoolean(dr["pk"]);
-                m.notnull = Convert.ToBoolean(dr["notnull"]);
+                m.nShowOrder = Convert.ToInt32(dr["cid"]);
+                m.sFieldName = dr["name"].ToString();
+                m.sFieldType = SQLiteTypeHelper.ChangeToCSharpType(dr["type"].ToString());
+                m.bIsPKey = Convert.ToBoolean(dr["pk"]);
+                m.bCanNull = !Convert.ToBoolean(dr["notnull"]);
                 fmList.Add(m);
             }
             return fmList;

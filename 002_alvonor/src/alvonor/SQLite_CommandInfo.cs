@@ -4,10 +4,9 @@ using System.Data.SQLite;
 
 namespace alvonor
 {
-    public class SQLite_CommandInfo
+    public partial class SQLite_CommandInfo
     {
 
-        public string CommandText;
         public SQLiteParameter[] Paras;
         public bool IsProc;
 

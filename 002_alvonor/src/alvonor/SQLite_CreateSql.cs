@@ -84,7 +84,7 @@ namespace alvonor
             sqlModel0.ParameterArray = dbParamters;
 
 
-            if (ERetunType.ReturnPriKey == rule)
+            if (ERetunType.ReturnLastId == rule)
             { 
                 sqlModel0.CommandText += $@"SELECT {priName} from [{_type.Name}] order by {priName} desc limit 0, 1";
             }

@@ -1,4 +1,3 @@
-using alvonor.extend;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Xml.Serialization;

@@ -6,7 +6,7 @@ namespace alvonor
   /// <summary>
   /// One command for ExecuteTrans; SQliteParams may be null when the command takes no parameters.
   /// </summary>
-  public class SQLite_CommandInfo
+  public partial class SQLite_CommandInfo
   {
     #region 类成员
     /// <summary>

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace alvonor.Common
+{
+    /// <summary>
+    /// 一个模型类型的映射信息：主键名、入库的属性、不入库的属性名
+    /// </summary>
+    public class MappingInfo
+    {
+        public string primaryKeys;
+        public PropertyInfo[] PropertiesPath;
+        public HashSet<string> unavailables = new HashSet<string>();
+    }
+}

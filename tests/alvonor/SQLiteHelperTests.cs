@@ -1,0 +1,34 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using alvonor;
+using Xunit;
+
+namespace tests.alvonor
+{
+    public class SQLiteHelperTests
+    {
+        [Fact]
+        public void TryConnectCreatesTheFileAndCommandsRunOnIt()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                string cfg = null;
+                Assert.True(SQLiteHelper.TryConnect(Path.Combine(dir, "t"), ref cfg));
+                Assert.True(File.Exists(Path.Combine(dir, "t.sqlite")));
+                SQLiteHelper.ConnectStr = cfg;
+                SQLiteHelper.ExecuteNonQuery("CREATE TABLE T (ID INTEGER PRIMARY KEY, Name TEXT)", CommandType.Text);
+                Assert.Equal(1, SQLiteHelper.ExecuteNonQuery("INSERT INTO T (Name) VALUES (@n)", CommandType.Text, new SQLiteParameter("@n", "a")));
+                Assert.Equal("a", SQLiteHelper.ExecuteScalar("SELECT Name FROM T WHERE ID = 1", CommandType.Text));
+            }
+            finally
+            {
+                SQLiteConnection.ClearAllPools();
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
