@@ -7,6 +7,7 @@ using Xunit;
 
 namespace tests.alvonor
 {
+    [Collection("SQLite")]
     public class SQLiteHelperTests
     {
         [Fact]

@@ -3,8 +3,8 @@ using BRIVONORCommon;
 namespace alvonor
 {
     /// <summary>
-    /// The HeaderCookies getter always returns null and its setter discards the value, so nothing
-    /// set here can be read back.
+    /// Holds the request header cookies: SetHeadCookies or the setter stores them, ClearHeaderCookies
+    /// drops them.
     /// </summary>
     public class Base_X_BLL
     {
@@ -14,18 +14,21 @@ namespace alvonor
         {
             get
             {
-                return null;
+                return _BModel;
             }
             set
             {
+                _BModel = value;
             }
         }
         public virtual bool SetHeadCookies(SHeaderCookies headen)
         {
+            _BModel = headen;
             return true;
         }
         public void ClearHeaderCookies()
         {
+            _BModel = null;
         }
     }
 }

@@ -37,7 +37,7 @@ namespace alvonor
                     {
                         m_Instance = new CSLiteTool();
 
-                        string _path_str = "db\\" +last;
+                        string _path_str = System.IO.Path.Combine("db", last);
 
                         m_Instance.m_Base = new LiteDatabase(_path_str);
                     }

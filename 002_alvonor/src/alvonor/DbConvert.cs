@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Collections.Concurrent;
 using System.Linq;
+using System.Reflection;
+using Newtonsoft.Json;
 
 namespace alvonor
 {
@@ -10,7 +12,7 @@ namespace alvonor
     {
         public static List<T> DataTableToList<T>(DataTable refTable, string getParemeter, string configFile = "")
         {
-            return null;
+            return refTable.Rows.Cast<DataRow>().Select(dr => DataRowToModel<T>(dr, getParemeter)).ToList();
         }
 
 
@@ -36,15 +38,35 @@ namespace alvonor
             DataColumnCollection columnList = (DataColumnCollection)columns;
             foreach (string attr in attrList)
             {
-                // Each name must be a column of the row's table, or the indexer throws. Note that
-                // the column's DataType is passed in the position named value.
-                RemoveConsumer<T>(inst, row[attr], columnList[attr].DataType);
+                // Each name must be a column of the row's table, or the indexer throws.
+                RemoveConsumer<T>(inst, attr, row[attr]);
             }
             return inst;
         }
 
         private static void RemoveConsumer<T>(T inst, object columns, object value)
         {
+            SetPropertyValue(inst, (string)columns, value);
+        }
+
+        /// <summary>
+        /// 把字段值写入同名属性（没有同名可写属性时跳过）；DBNull 写为 null，非原始类型的字符串按 JSON 解析（与 SQLite_CreateSql 入库方式对应）
+        /// </summary>
+        internal static void SetPropertyValue(object inst, string name, object value)
+        {
+            PropertyInfo p = inst.GetType().GetProperty(name);
+            if (p == null || p.CanWrite == false)
+                return;
+            Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+            if (value == null || value is DBNull)
+                value = null;
+            else if (t.IsEnum)
+                value = Enum.ToObject(t, value);
+            else if (value is string && t != typeof(string) && t.IsPrimitive == false)
+                value = JsonConvert.DeserializeObject((string)value, t);
+            else if (t.IsInstanceOfType(value) == false)
+                value = Convert.ChangeType(value, t);
+            p.SetValue(inst, value, null);
         }
     }
 }

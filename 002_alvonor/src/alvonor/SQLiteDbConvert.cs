@@ -23,18 +23,19 @@ namespace alvonor
             // T must have a public parameterless constructor, or CreateInstance throws.
             T inst = (T)Activator.CreateInstance(typeof(T));
             foreach (string attr in attrList)
-                FlushConsumer<T>(inst, dr[attr], dr.Table.Columns[attr].DataType);
+                FlushConsumer<T>(inst, dr[attr], attr);
 
             return inst;
         }
 
         public static List<T> DataTableToList<T>(DataTable refTable, string getParemeter)
         {
-            return null;
+            return refTable.Rows.Cast<DataRow>().Select(dr => DataRowToModel<T>(dr, getParemeter)).ToList();
         }
 
         private static void FlushConsumer<T>(T inst, object value, object columns)
         {
+            DbConvert.SetPropertyValue(inst, (string)columns, value);
         }
         #endregion
 
@@ -51,14 +52,20 @@ namespace alvonor
 
             T inst = (T)Activator.CreateInstance(typeof(T));
             foreach (string attr in attrList)
-                FlushConsumer<T>(inst, dr[attr], null);
+                FlushConsumer<T>(inst, dr[attr], attr);
 
             return inst;
         }
 
+        /// <summary>
+        /// 读完 reader 的其余各行；关闭 reader 由调用者负责
+        /// </summary>
         public static List<T> SQLiteDataReaderToList<T>(SQLiteDataReader dr, string getParemeter)
         {
-            return null;
+            List<T> list = new List<T>();
+            while (dr.Read())
+                list.Add(SQLiteDataReaderToModel<T>(dr, getParemeter));
+            return list;
         }
         #endregion
     }

@@ -157,7 +157,7 @@ namespace alvonor
         }
 
         //假如不是对象类型的字段，用set函数，对象类型就用JSON函数转为字符串
-        static SQLiteParameter[] DestroyConsumer<T>(object task, T map)      // 解析字段到数据库
+        static SQLiteParameter[] DestroyConsumer<T>(T task, object map)      // 解析字段到数据库
         {
             SQLiteParameter[] ret = null;
 
