@@ -20,10 +20,32 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Setting(string info)
         {
+            // 设置控制台标题并关闭快速编辑模式
+            try
+            {
+                Console.Title = info;
+            }
+            catch (Exception e)
+            {
+                DebugInfo.Print(e);
+            }
+            DisbleQuickEditMode();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void DisbleQuickEditMode()
         {
+            // STD_INPUT_HANDLE = -10, ENABLE_QUICK_EDIT_MODE = 0x40; 非 Windows 下 kernel32 不可用, 只打印异常
+            try
+            {
+                IntPtr hStdin = GetStdHandle(-10);
+                uint mode;
+                if (GetConsoleMode(hStdin, out mode))
+                    SetConsoleMode(hStdin, mode & ~0x40u);
+            }
+            catch (Exception e)
+            {
+                DebugInfo.Print(e);
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ConsoleHelper()

@@ -22,16 +22,27 @@ namespace ixnotia.Util
         /// <param name="baseParam">消息内容</param>
         public static void SendBigMsg(IntPtr hWnd, int flag, BigParam baseParam = null)
         {
-           
+            // 内容以 JSON 文本放在 SLParam 中; 非 Windows 下 user32 不可用, 只打印异常
+            var lParam = new SLParam { Data = baseParam == null ? null : baseParam.Dumps() };
+            try
+            {
+                SendMessage(hWnd, flag, 0, ref lParam);
+            }
+            catch (Exception e)
+            {
+                DebugInfo.Print(e);
+            }
         }
 
         /// <param name="m">消息</param>
         /// <returns></returns>
         public static BigParam GetBigMsg(Message m)
         {
-            // As written, every message yields null, so callers must check for null before using
-            // the result.
-            return null;
+            // 消息不带内容时返回空的 BigParam
+            var lParam = (SLParam)m.GetLParam(typeof(SLParam));
+            if (string.IsNullOrEmpty(lParam.Data))
+                return new BigParam();
+            return new BigParam(Newtonsoft.Json.Linq.JObject.Parse(lParam.Data));
         }
 
        

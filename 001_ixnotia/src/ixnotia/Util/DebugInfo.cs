@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Runtime.CompilerServices;
 
 
@@ -22,9 +23,12 @@ namespace ixnotia.Util {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsDebugMode()
         {
-            // Always true, in release builds as well, so it cannot be used to tell build types
-            // apart.
+            // 按本库的编译方式判断: Debug 版为 true, Release 版为 false
+#if DEBUG
             return true;
+#else
+            return false;
+#endif
         }
 
         #region Assert断言方式
@@ -36,60 +40,73 @@ namespace ixnotia.Util {
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void PrintType(object last)
         {
+            Console.WriteLine("{0}: {1}", last == null ? "null" : last.GetType().FullName, last);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void Print(string strLog)
         {
+            Console.WriteLine(strLog);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void Print(string[] arr, string strTip = "Array对象")
         {
+            PrintItems(strTip, arr);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void Print(List<string> lst, string strTip = "ArrayList对象")
         {
+            PrintItems(strTip, lst);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void Print(List<int> lst, string strTip = "ArrayList对象")
         {
+            PrintItems(strTip, lst);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void Print(System.Collections.Specialized.NameValueCollection nvCol, string strTip = "NameValueCollection对象")
         {
+            var lst = new List<string>();
+            foreach (string key in nvCol.AllKeys)
+                lst.Add(key + " = " + nvCol[key]);
+            PrintItems(strTip, lst);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void Print(Hashtable hashTbl, string strTip = "Hashtable对象")
         {
+            PrintItems(strTip, hashTbl);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void Print(HashSet<string> hashSet, string strTip = "Hashtable对象")
         {
+            PrintItems(strTip, hashSet);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void Print(Dictionary<string, object> dct, string strTip = "Dictionary对象")
         {
+            PrintItems(strTip, dct);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void Print(Dictionary<string, string> dct, string title = "Dictionary对象")
         {
+            PrintItems(title, dct);
         }
 
         /// <summary>
@@ -99,6 +116,8 @@ namespace ixnotia.Util {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Print(BigParam bigParam,  string title = "BigParam对象")
         {
+            Console.WriteLine(title);
+            Console.WriteLine(bigParam == null ? "null" : bigParam.Dumps());
         }
 
         /// <summary>
@@ -107,108 +126,127 @@ namespace ixnotia.Util {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Print(Exception e)
         {
+            WriteRed(e == null ? "" : e.GetType().Name + ": " + e.Message);
         }
         
+        /// <summary>
+        /// 打印异常及其调用栈
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void TracePrint(Exception param)
         {
+            WriteRed(param == null ? "" : param.ToString());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"),Conditional("DEBUG")]
         public static void WriteDebugFile(string asset, string second)
         {
+            // asset 为文件路径, second 为写入的内容
+            DiskObject.MakeDirIfNeed(Path.GetDirectoryName(Path.GetFullPath(asset)));
+            File.WriteAllText(asset, second);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"),Conditional("DEBUG")]
         public static void PrintWaring(string key)
         {
+            RevertParser(key, ConsoleColor.Yellow);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void Write(int valuecounter, string connection = "white")
         {
+            RevertParser(valuecounter, GetColor(connection));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"),Conditional("TRACE")]
         public static void WriteWithColor(object ident, System.ConsoleColor connection = ConsoleColor.White)
         {
+            RevertParser(ident, connection);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void Write(uint value_min, string caller = "white")
         {
+            RevertParser(value_min, GetColor(caller));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void Write(string value, string col = "white")
         {
+            RevertParser(value, GetColor(col));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void Write(string value, ConsoleColor selection)
         {
+            RevertParser(value, selection);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void WriteEx(string item, params object[] args)
         {
+            RevertParser(string.Format(item, args), ConsoleColor.White);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"),Conditional("DEBUG")]
-        public static void WriteGreen(string setup) { }
+        public static void WriteGreen(string setup) { RevertParser(setup, ConsoleColor.Green); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"),Conditional("TRACE")]
-        public static void WriteBlue(string last) { }
+        public static void WriteBlue(string last) { RevertParser(last, ConsoleColor.Blue); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"),Conditional("TRACE")]
-        public static void WriteYellow(string value) { }
+        public static void WriteYellow(string value) { RevertParser(value, ConsoleColor.Yellow); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"),Conditional("DEBUG")]
-        public static void WriteBrown(string info) { }
+        public static void WriteBrown(string info) { RevertParser(info, ConsoleColor.DarkYellow); }
 
         /// <summary>
         /// Unlike the other colour writers, WriteRed is not conditional, so its calls are compiled
         /// into every build.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteRed(string value) { }
+        public static void WriteRed(string value) { RevertParser(value, ConsoleColor.Red); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"), Conditional("DEBUG")]
-        public static void WriteRedEx(string setup, params object[] args) { }
+        public static void WriteRedEx(string setup, params object[] args) { RevertParser(string.Format(setup, args), ConsoleColor.Red); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"),Conditional("DEBUG")]
-        public static void WriteWithTid(string first, System.ConsoleColor cust = System.ConsoleColor.White) { }
+        public static void WriteWithTid(string first, System.ConsoleColor cust = System.ConsoleColor.White)
+        {
+            RevertParser("[" + System.Threading.Thread.CurrentThread.ManagedThreadId + "] " + first, cust);
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"),Conditional("TRACE")]
-        public static void WriteWithRedTid(string last) { }
+        public static void WriteWithRedTid(string last) { WriteWithTid(last, ConsoleColor.Red); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"),Conditional("TRACE")]
-        public static void WriteWithYellowTid(string reference) { }
+        public static void WriteWithYellowTid(string reference) { WriteWithTid(reference, ConsoleColor.Yellow); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"),Conditional("TRACE")]
-        public static void WriteWithGreenTid(string res) { }
+        public static void WriteWithGreenTid(string res) { WriteWithTid(res, ConsoleColor.Green); }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"), Conditional("TRACE")]
         private static void RevertParser(object first, System.ConsoleColor b)
         {
+            WriteParts(first, b);
         }
         #endregion
 
@@ -216,24 +254,78 @@ namespace ixnotia.Util {
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void WriteColor(params string[] arr)
         {
+            // 依次为 文字, 颜色名, 文字, 颜色名 ... 写在同一行
+            var parts = new List<object>();
+            for (int i = 0; i < arr.Length; i += 2)
+            {
+                parts.Add(arr[i]);
+                parts.Add(GetColor(i + 1 < arr.Length ? arr[i + 1] : ""));
+            }
+            WriteParts(parts.ToArray());
         }
 
         /// <summary>
-        /// The colour names are passed as strings. GetColor is the only mapping shown from a name
-        /// to a ConsoleColor.
+        /// 按分隔符 token 切开 first, 各段依次用 control, ord2, vis3 三种颜色写在同一行。
+        /// 颜色名为字符串, 由 GetColor 换成 ConsoleColor。
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void WriteColor(string first, string token = "---+",  string control = "BLUE", string ord2 = "GREEN",
                                       string vis3 = "YELLOW")
         {
+            string[] segs = first.Split(new[] { token }, StringSplitOptions.None);
+            var cols = new[] { control, ord2, vis3 };
+            var parts = new List<object>();
+            for (int i = 0; i < segs.Length; i++)
+            {
+                parts.Add(segs[i]);
+                parts.Add(GetColor(cols[i % 3]));
+            }
+            WriteParts(parts.ToArray());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected static ConsoleColor GetColor(string instance)
         {
-            // Every name maps to the default ConsoleColor, which is Black, whatever the input.
-            return default(ConsoleColor);
+            // 颜色名不分大小写, BROWN 为暗黄; 不认识的名字用白色
+            if (string.Equals(instance, "BROWN", StringComparison.OrdinalIgnoreCase))
+                return ConsoleColor.DarkYellow;
+            ConsoleColor col;
+            return Enum.TryParse(instance, true, out col) ? col : ConsoleColor.White;
+        }
+
+        private static readonly object m_Lock = new object();
+
+        /// <summary>
+        /// 依次写出 (内容, 颜色) 对, 写完还原颜色并换行
+        /// </summary>
+        private static void WriteParts(params object[] parts)
+        {
+            lock (m_Lock)
+            {
+                for (int i = 0; i + 1 < parts.Length; i += 2)
+                {
+                    Console.ForegroundColor = (ConsoleColor)parts[i + 1];
+                    Console.Write(parts[i]);
+                }
+                Console.ResetColor();
+                Console.WriteLine();
+            }
+        }
+
+        private static void PrintItems(string title, IEnumerable items)
+        {
+            var lines = new List<string> { title };
+            int i = 0;
+            foreach (object item in items)
+            {
+                if (item is DictionaryEntry de)
+                    lines.Add(de.Key + " = " + de.Value);
+                else
+                    lines.Add("[" + i + "] " + item);
+                i++;
+            }
+            Console.WriteLine(string.Join(Environment.NewLine, lines));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object InsertSpecification(int column_i)

@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Net.NetworkInformation;
 
@@ -35,8 +37,29 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static long? MoveWrapper()
         {
-            return null;
+            // 系统内存使用率(百分数), 取自 Windows 的 GlobalMemoryStatusEx; 非 Windows 下调用抛异常
+            var status = new MEMORYSTATUSEX { dwLength = (uint)Marshal.SizeOf(typeof(MEMORYSTATUSEX)) };
+            if (!GlobalMemoryStatusEx(ref status))
+                return null;
+            return status.dwMemoryLoad;
         }
+
+        [StructLayout(LayoutKind.Sequential)]
+        private struct MEMORYSTATUSEX
+        {
+            public uint dwLength;
+            public uint dwMemoryLoad;
+            public ulong ullTotalPhys;
+            public ulong ullAvailPhys;
+            public ulong ullTotalPageFile;
+            public ulong ullAvailPageFile;
+            public ulong ullTotalVirtual;
+            public ulong ullAvailVirtual;
+            public ulong ullAvailExtendedVirtual;
+        }
+
+        [DllImport("kernel32.dll", SetLastError = true)]
+        private static extern bool GlobalMemoryStatusEx(ref MEMORYSTATUSEX lpBuffer);
 
         /// <summary>
         /// Returns null both when the reading fails and when no reading is taken, so null does not
@@ -62,13 +85,19 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetMemoryUsedRate2()
         {
-            return null;
+            // 使用率的文字形式, 如 "45%"; 取不到时为 null
+            double? rate = GetMemoryUsedRate();
+            return rate == null ? null : rate + "%";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string get_cur_proc_used_memory(string asset)
         {
-            return null;
+            // 当前进程占用的内存(工作集), asset 为前缀文字, 如 "内存:12.34MB"
+            using (var proc = Process.GetCurrentProcess())
+            {
+                return asset + (proc.WorkingSet64 / 1024.0 / 1024.0).ToString("0.00") + "MB";
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -17,13 +17,13 @@ namespace ixnotia.Util
         public static string DocDir
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return ""; }
+            get { return Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments); }
         }
 
         public static string TempDir
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return ""; }
+            get { return System.IO.Path.GetTempPath(); }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Runtime.CompilerServices;
 
 namespace ixnotia.Util
@@ -17,53 +18,104 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetStdFileName(string v) { return null; }
+        public static string GetStdFileName(string v)
+        {
+            // 文件名中不允许的字符换成下划线
+            foreach (char c in "\\/:*?\"<>|\r\n\t")
+                v = v.Replace(c, '_');
+            return v.Trim();
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void TouchFile(string v)
         {
+            if (File.Exists(v))
+                File.SetLastWriteTime(v, System.DateTime.Now);
+            else
+                File.WriteAllBytes(v, new byte[0]);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void RemoveFile(string setup) { }
+        public static void RemoveFile(string setup)
+        {
+            if (File.Exists(setup))
+                File.Delete(setup);
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool CopyFile(string asset, string reg)
         {
-            // CopyFile, CopyMultiFile and MoveFile always return true, so callers cannot use the
-            // result to detect a missing source or an existing destination.
-            return true;
+            // CopyFile, CopyMultiFile and MoveFile return false when the source is missing or the
+            // copy fails; an existing destination is overwritten.
+            if (!File.Exists(asset))
+                return false;
+            try
+            {
+                MakeDirIfNeed(Path.GetDirectoryName(Path.GetFullPath(reg)));
+                File.Copy(asset, reg, true);
+                return true;
+            }
+            catch (System.Exception e)
+            {
+                DebugInfo.Print(e);
+                return false;
+            }
         }
 
+        /// <summary>
+        /// 把 param 目录下符合 result 通配符的文件复制到 dir 目录
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool CopyMultiFile(string param, string result, string dir)
         {
-            return true;
+            if (!Directory.Exists(param))
+                return false;
+            bool ok = true;
+            foreach (string file in Directory.GetFiles(param, result))
+                ok &= CopyFile(file, Path.Combine(dir, Path.GetFileName(file)));
+            return ok;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool MoveFile(string res, string token)
         {
+            if (!CopyFile(res, token))
+                return false;
+            File.Delete(res);
             return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void MakeDir(string asset) { }
+        public static void MakeDir(string asset)
+        {
+            Directory.CreateDirectory(asset);
+        }
 
         /// <summary>
-        /// No folder is created, so any write that follows into that folder depends on it already
-        /// existing.
+        /// 目录不存在时创建
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void MakeDirIfNeed(string def)
         {
+            if (!string.IsNullOrEmpty(def) && !Directory.Exists(def))
+                Directory.CreateDirectory(def);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void RemoveDirs(string v) { }
+        public static void RemoveDirs(string v)
+        {
+            if (Directory.Exists(v))
+                Directory.Delete(v, true);
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void RemoveSubDirs(string reference) { }
+        public static void RemoveSubDirs(string reference)
+        {
+            if (!Directory.Exists(reference))
+                return;
+            foreach (string sub in Directory.GetDirectories(reference))
+                Directory.Delete(sub, true);
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object RevertSpecification(int column_i)

@@ -1,6 +1,7 @@
 using Newtonsoft.Json.Linq;
 using SixLabors.ImageSharp;
 using SixLabors.ImageSharp.Processing;
+using System.IO;
 using System.Runtime.CompilerServices;
 
 namespace ixnotia.Util
@@ -11,9 +12,10 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string DynamicRead(string res)
         {
-            // Always returns null, whatever the template path. Callers should check for null
-            // before parsing the result as JSON.
-            return null;
+            // 每次调用都重新读取模板文件; 文件不存在时返回 null, 调用方解析 JSON 前需判断
+            if (!File.Exists(res))
+                return null;
+            return File.ReadAllText(res, System.Text.Encoding.UTF8);
         }
         internal static DynamicTemplateReader FindProxy;
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -15,8 +15,7 @@ namespace ixnotia.Util
         /// <returns></returns>
         public static bool ExistLockNoVer()
         {
-            // Always true in this form; the presence of the marker file is not checked.
-            return true;
+            return ExistLock(LockFileNameSpace.LockNoVer);
         }
         #endregion
 
@@ -27,8 +26,7 @@ namespace ixnotia.Util
         /// <returns></returns>
         public static bool ExistLockDebug()
         {
-            // Always true, so any code gated on the debug marker behaves as if the marker exists.
-            return true;
+            return ExistLock(LockFileNameSpace.LockDebugFile);
         }
         #endregion
         
@@ -39,9 +37,7 @@ namespace ixnotia.Util
         /// <returns></returns>
         public static bool ExistLockDelLic()
         {
-            // Always true, so code gated on this marker treats licence and package expiry prompts
-            // as switched off.
-            return true;
+            return ExistLock(LockFileNameSpace.LockDelLic);
         }
         #endregion
 
@@ -52,8 +48,7 @@ namespace ixnotia.Util
         /// <returns></returns>
         public static bool ExistLockTuiGuang()
         {
-            // Always true whether or not the server-version marker file exists.
-            return true;
+            return ExistLock(LockFileNameSpace.LockTuiGuang);
         }
         #endregion
 
@@ -64,9 +59,16 @@ namespace ixnotia.Util
         /// <returns></returns>
         public static bool ExistLockExit()
         {
-            // Always true, so code gated on this marker treats the licence as kept.
-            return true;
+            return ExistLock(LockFileNameSpace.LockExitFile);
         }
         #endregion
+
+        /// <summary>
+        /// 程序目录下是否有该锁文件
+        /// </summary>
+        private static bool ExistLock(string lockFile)
+        {
+            return System.IO.File.Exists(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, lockFile));
+        }
     }
 }

@@ -5,41 +5,74 @@ using ixnotia.Util;
 
 namespace ixnotia.Util {
     public class Logger {
+        /// <summary>
+        /// 日志写到程序目录下 log\{ident}.log (ident 为完整路径时写到该路径 + .log)
+        /// </summary>
         public Logger(string ident) {
+            m_Name = ident;
+            m_Level = LogLevel.DEBUG;
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log", ident + ".log");
+            DiskObject.MakeDirIfNeed(Path.GetDirectoryName(path));
+            m_Writer = new StreamWriter(path, true) { AutoFlush = true };
         }
         public void Destroy() {
-            
+            lock (m_Loggers) {
+                m_Loggers.Remove(m_Name);
+            }
+            lock (m_Writer) {
+                m_Writer.Dispose();
+            }
         }
 
         public static Logger get_logger(String asset) {
-            return null;
+            lock (m_Loggers) {
+                Logger log;
+                if (!m_Loggers.TryGetValue(asset, out log)) {
+                    log = new Logger(asset);
+                    m_Loggers[asset] = log;
+                }
+                return log;
+            }
         }
+        /// <summary>
+        /// 按调试模式设置级别: 调试时记 DEBUG 及以上, 否则 INFO 及以上
+        /// </summary>
         public static Logger get_smart_logger(String v) {
-            return null;
+            Logger log = get_logger(v);
+            log.SetLevel(DebugInfo.IsDebugMode() ? LogLevel.DEBUG : LogLevel.INFO);
+            return log;
         }
 
         public static Logger get_sys_logger() {
-            return null;
+            return get_logger("sys");
         }
 
         public void SetLevel(LogLevel level) {
+            m_Level = level;
         }
 
         /// <summary>
         /// When no level is given, the message is logged at WARNING.
         /// </summary>
         public void Log(String res, LogLevel token = LogLevel.WARNING) {
+            if (token < m_Level)
+                return;
+            lock (m_Writer) {
+                m_Writer.WriteLine("{0:yyyy-MM-dd HH:mm:ss.fff} [{1}] {2}: {3}", DateTime.Now, LevelName(token), m_Name, res);
+            }
         }
 
-        public void Debug(String reference) { }
-        public void Info(String task) { }
-        public void Warning(String last) { }
-        public void Error(String config) { }
-        public void Critical(String param) { }
+        public void Debug(String reference) { Log(reference, LogLevel.DEBUG); }
+        public void Info(String task) { Log(task, LogLevel.INFO); }
+        public void Warning(String last) { Log(last, LogLevel.WARNING); }
+        public void Error(String config) { Log(config, LogLevel.ERROR); }
+        public void Critical(String param) { Log(param, LogLevel.CRITICAL); }
 
         private String LevelName(LogLevel res) {
-            return null;
+            return res.ToString();
         }
+
+        private static readonly System.Collections.Generic.Dictionary<String, Logger> m_Loggers = new System.Collections.Generic.Dictionary<String, Logger>();
 
         private LogLevel m_Level;
         private String m_Name;

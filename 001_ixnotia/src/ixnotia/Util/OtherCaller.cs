@@ -1,4 +1,6 @@
 using ixnotia.Models;
+using System;
+using System.Diagnostics;
 using System.Runtime.CompilerServices;
 
 namespace ixnotia.Util
@@ -9,10 +11,33 @@ namespace ixnotia.Util
     /// </summary>
     public class OtherCaller
     {
+        /// <summary>
+        /// 运行程序 command (参数 second), 等它结束, 返回它的标准输出; 启动失败时返回 null
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string RemoteCall(string command, string second)
         {
-            return null;
+            var info = new ProcessStartInfo(command, second ?? "")
+            {
+                UseShellExecute = false,
+                CreateNoWindow = true,
+                RedirectStandardOutput = true,
+                StandardOutputEncoding = System.Text.Encoding.UTF8
+            };
+            try
+            {
+                using (Process proc = Process.Start(info))
+                {
+                    string output = proc.StandardOutput.ReadToEnd();
+                    proc.WaitForExit();
+                    return output;
+                }
+            }
+            catch (Exception e)
+            {
+                DebugInfo.Print(e);
+                return null;
+            }
         }
         internal static OtherCaller DestroyContainer = null;
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -28,6 +28,17 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Play(string task)
         {
+            // task 为 wav 文件路径; 文件不存在时不播放, 放不出来时只打印异常
+            if (!System.IO.File.Exists(task))
+                return;
+            try
+            {
+                new SoundPlayer(task).Play();
+            }
+            catch (System.Exception e)
+            {
+                DebugInfo.Print(e);
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool InvokeTests(bool noinstance)

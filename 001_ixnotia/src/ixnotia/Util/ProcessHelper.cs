@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Newtonsoft.Json;
@@ -25,7 +26,23 @@ namespace ixnotia.Util
         /// </summary>
         public static void SwitchToOldWindow()
         {
-            
+            // 找到同名的另一个进程(已运行的实例), 把它的主窗口切到前台; 非 Windows 下只打印异常
+            try
+            {
+                Process cur = Process.GetCurrentProcess();
+                foreach (Process proc in Process.GetProcessesByName(cur.ProcessName))
+                {
+                    if (proc.Id != cur.Id && proc.MainWindowHandle != IntPtr.Zero)
+                    {
+                        SwitchToThisWindow(proc.MainWindowHandle, true);
+                        break;
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                DebugInfo.Print(e);
+            }
         }
     }
 }

@@ -1,4 +1,7 @@
 using Newtonsoft.Json;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
 
 namespace ixnotia.Util
 {
@@ -6,14 +9,16 @@ namespace ixnotia.Util
     {
         
         /// <summary>
-        /// 工程配置
+        /// 工程配置: 该程序集是否以 Debug 方式编译
         /// </summary>
         /// <param name="filepath"></param>
         /// <returns></returns>
         public static bool IsDebugDll(string filepath)
         {
-            // Reports true for any path, including null or a file that does not exist.
-            return true;
+            if (!File.Exists(filepath))
+                return false;
+            var attr = Assembly.LoadFile(Path.GetFullPath(filepath)).GetCustomAttribute<DebuggableAttribute>();
+            return attr != null && attr.IsJITTrackingEnabled;
         }
 
         

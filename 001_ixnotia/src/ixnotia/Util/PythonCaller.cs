@@ -10,25 +10,26 @@ namespace ixnotia.Util
     {
         private static string m_Mapper;
         /// <summary>
-        /// The getter always returns null and the setter discards the value, so m_Mapper is never
-        /// read or written here.
+        /// Python 解释器路径, 未设置时为 "python" (从 PATH 中找)
         /// </summary>
         public static string PythonEXE
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return m_Mapper ?? "python";
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                m_Mapper = value;
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string RemoteCall(string info)
         {
-            return null;
+            // info 为脚本及其参数, 返回脚本的标准输出
+            return OtherCaller.RemoteCall(PythonEXE, info);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public PythonCaller()

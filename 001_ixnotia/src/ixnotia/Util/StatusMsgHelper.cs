@@ -34,16 +34,25 @@ namespace ixnotia.Util
         /// <param name="color">信息颜色</param>
         public static void SendStatusLog(string text, string color, bool isDoubleLine = false)
         {
-           
+            // 发往 WndHandle 窗口, 消息号 WM_LOG_MSG; 非 Windows 下 user32 不可用, 只打印异常
+            var msg = new StatusMsg { Text = text, Color = color, IsDoubleLine = isDoubleLine };
+            try
+            {
+                SendMessage(WndHandle, CustomMsgDefine.WM_LOG_MSG, 0, ref msg);
+            }
+            catch (Exception e)
+            {
+                DebugInfo.Print(e);
+            }
         }
 
         /// <summary>
         /// With default(Color), this overload and the string one differ only in the color type; a
-        /// null color string picks the string overload.
+        /// null color string picks the string overload. 颜色按名字大写发送(如 RED), 默认颜色为 BLACK。
         /// </summary>
         public static void SendStatusLog(string v, Color color = default, bool dobuleLine = false)
         {
-           
+            SendStatusLog(v, color.IsEmpty ? "BLACK" : color.Name.ToUpper(), dobuleLine);
         }
 
         /// <summary>
@@ -53,8 +62,7 @@ namespace ixnotia.Util
         /// <returns></returns>
         public static StatusMsg GetLogMsg(Message m)
         {
-            // Returns the default struct, so every field is zero or null whatever message arrives.
-            return default(StatusMsg);
+            return (StatusMsg)m.GetLParam(typeof(StatusMsg));
         }
 
     }

@@ -15,7 +15,9 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsCodingTestEnv()
         {
-            return true;
+            // 从 bin\Debug 下运行(开发调试)即为测试环境
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory.Replace('/', '\\');
+            return dir.IndexOf("\\bin\\Debug", System.StringComparison.OrdinalIgnoreCase) >= 0;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public WhereAmI() { }

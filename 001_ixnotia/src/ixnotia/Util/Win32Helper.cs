@@ -1,3 +1,6 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Runtime.CompilerServices;
 
 namespace ixnotia.Util
@@ -12,13 +15,34 @@ namespace ixnotia.Util
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void UrlShortcut(string config, string map)
-        { }
+        {
+            // config 为快捷方式文件路径, map 为网址
+            File.WriteAllText(config, "[InternetShortcut]\r\nURL=" + map + "\r\n");
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void OpenDataDir(string setup)
-        { }
+        {
+            ShellOpen(setup);
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void OpenFile(string init)
-        { }
+        {
+            ShellOpen(init);
+        }
+        /// <summary>
+        /// 交给系统外壳打开(目录用资源管理器); 打不开时只打印异常
+        /// </summary>
+        private static void ShellOpen(string path)
+        {
+            try
+            {
+                Process.Start(new ProcessStartInfo(path) { UseShellExecute = true });
+            }
+            catch (Exception e)
+            {
+                DebugInfo.Print(e);
+            }
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Win32Helper() { }
         [MethodImpl(MethodImplOptions.NoInlining)]
