@@ -18,31 +18,41 @@ namespace ixnotia.Util
     /// </summary>
     private static Dictionary<string,string> initializerWrapper;
     private static Base64Ex ExcludeSpecification;
-    //Base64加密
+    //Base64加密 (UTF-8)；testselection 为 true 时 URL 安全：'+' '/' 换成 '-' '_'，去掉补位 '='
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string Encode(string setup,bool testselection = true)
     {
-      return null;
+      string result = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(setup));
+      if (testselection)
+      {
+        result = result.Replace('+', '-').Replace('/', '_').TrimEnd('=');
+      }
+      return result;
     }
-    //Base64解密
+    //Base64解密；iscounter 为 true 时先把 URL 安全字符换回并补齐 '='
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string Decode(string i,bool iscounter = true)
     {
-      return null;
+      if (iscounter)
+      {
+        i = i.Replace('-', '+').Replace('_', '/');
+        i = i.PadRight(i.Length + (4 - i.Length % 4) % 4, '=');
+      }
+      return System.Text.Encoding.UTF8.GetString(System.Convert.FromBase64String(i));
     }
 
     //Base64加密 非URL安全
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string base64_std_encode(string res)
     {
-      return null;
+      return Encode(res, false);
     }
 
     //Base64解密 非URL安全
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string base64_std_decode(string res)
     {
-      return null;
+      return Decode(res, false);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public Base64Ex()
@@ -221,13 +231,13 @@ namespace ixnotia.Util
     {
     }
     /// <summary>
-    /// Always returns null here, so casting the result to string yields null and every value built
-    /// from it is null.
+    /// Hidden string: the same stand-in as WrapperTag.ComputeTag (column_i's decimal text), so the
+    /// table keys stay distinct and not null.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static object CancelSpecification(int column_i)
     {
-      return null;
+      return WrapperTag.ComputeTag(column_i);
     }
   }
 }

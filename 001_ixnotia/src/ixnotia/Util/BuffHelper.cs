@@ -16,7 +16,7 @@ namespace ixnotia.Util
     internal static BuffHelper RateSpecification;
     /// <summary>
     /// Nested holder for a slice of a buffer; its field is public so the enclosing class can read
-    /// it directly.
+    /// it directly. Print sets tokenWrapper to the bytes per line.
     /// </summary>
     private sealed class BufferBlock
     {
@@ -34,6 +34,23 @@ namespace ixnotia.Util
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal void SortTag(byte[] tmp_buff,int start_pos,int len)
       {
+        // 一行：偏移、十六进制 (不足 tokenWrapper 个补空格)、可见字符
+        var hex = new System.Text.StringBuilder();
+        var text = new System.Text.StringBuilder();
+        for (int i = 0; i < tokenWrapper; i++)
+        {
+          if (i < len)
+          {
+            byte b = tmp_buff[start_pos + i];
+            hex.Append(b.ToString("X2")).Append(' ');
+            text.Append(b >= 0x20 && b < 0x7F ? (char)b : '.');
+          }
+          else
+          {
+            hex.Append("   ");
+          }
+        }
+        Console.WriteLine("{0:X8}  {1} {2}", start_pos, hex, text);
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       static BufferBlock()
@@ -78,17 +95,39 @@ namespace ixnotia.Util
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static List<byte> BufferReplace(List<byte> res,List<byte> visitor,List<byte> dic)
     {
-      return null;
+      // 替换所有出现的子buff
+      List<byte> result = new List<byte>();
+      List<byte> rest = res;
+      int pos;
+      while (visitor.Count > 0 && (pos = BufferFind(rest, visitor)) >= 0)
+      {
+        result.AddRange(rest.GetRange(0, pos));
+        result.AddRange(dic);
+        rest = rest.GetRange(pos + visitor.Count, rest.Count - pos - visitor.Count);
+      }
+      result.AddRange(rest);
+      return result;
     }
 
     /// <summary>
-    /// Returns an int position of the second list inside the first; here it is always 0, which
-    /// cannot be told apart from a match at the start.
+    /// Returns the position of the second list inside the first, or -1 when it is not there.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static int BufferFind(List<byte> ident,List<byte> pred)
     {
-      return 0;
+      for (int i = 0; i <= ident.Count - pred.Count; i++)
+      {
+        int j = 0;
+        while (j < pred.Count && ident[i + j] == pred[j])
+        {
+          j++;
+        }
+        if (j == pred.Count)
+        {
+          return i;
+        }
+      }
+      return -1;
     }
 
     /// <summary>
@@ -97,7 +136,7 @@ namespace ixnotia.Util
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static byte[] ReadImageBuffer(string task)
     {
-      return null;
+      return System.IO.File.ReadAllBytes(task);
     }
 
     /// <summary>
@@ -106,10 +145,18 @@ namespace ixnotia.Util
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void Print(byte[] buffer,int line_unit_len = 16)
     {
+      BufferBlock block = new BufferBlock();
+      block.tokenWrapper = line_unit_len;
+      for (int i = 0; i < buffer.Length; i += line_unit_len)
+      {
+        block.SortTag(buffer, i, Math.Min(line_unit_len, buffer.Length - i));
+      }
     }
+    //一行小写十六进制
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void PrintSimple(byte[] v)
     {
+      Console.WriteLine(HexStringHelper.ToHexString(v));
     }
 
     /// <summary>
@@ -121,6 +168,10 @@ namespace ixnotia.Util
     [Conditional("TRACE")]
     public static void WriteWithColor(object def,ConsoleColor ivk = ConsoleColor.White)
     {
+      ConsoleColor old = Console.ForegroundColor;
+      Console.ForegroundColor = ivk;
+      Console.WriteLine(def);
+      Console.ForegroundColor = old;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public BuffHelper()

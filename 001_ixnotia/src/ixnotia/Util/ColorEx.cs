@@ -39,23 +39,22 @@ namespace ixnotia.Util
     public static Color Gray;
     internal static ColorEx EnableSpecification;
     /// <summary>
-    /// Always returns default(Color) here, so an unknown number cannot be told apart from a known
-    /// one.
+    /// The colour whose 32-bit ARGB value is initlow.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static Color GetColorFromInt(int initlow)
     {
-      return default(Color);
+      return Color.FromArgb(initlow);
     }
 
     /// <summary>
-    /// Name lookup presumably matches the upper-case constants above; it returns default(Color) in
-    /// this body.
+    /// Known colour by name, ignoring case, so the upper-case constants above work; an unknown
+    /// name gives a transparent colour whose IsKnownColor is false.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static Color GetColorFromName(string init)
     {
-      return default(Color);
+      return Color.FromName(init);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public ColorEx()

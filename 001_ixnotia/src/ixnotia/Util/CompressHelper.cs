@@ -1,6 +1,8 @@
 using System.Runtime.CompilerServices;
 using System.Data.SqlClient;
+using System.IO;
 using System.IO.Compression;
+using System.Text;
 using Newtonsoft.Json;
 using System.Net.NetworkInformation;
 
@@ -26,16 +28,15 @@ namespace ixnotia.Util {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string EncodeString(string item)
         {
-            // Always returns null, whatever the input, so callers must handle a null result.
-            return null;
+            // UTF-8 文本 GZip 压缩后转 Base64
+            return System.Convert.ToBase64String(TestParser(Encoding.UTF8.GetBytes(item)));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string DecodeString(string instance)
         {
-            // Always returns null, so a round trip through EncodeString and DecodeString yields
-            // null, not the original string.
-            return null;
+            // EncodeString 的逆过程
+            return Encoding.UTF8.GetString(ReflectParser(System.Convert.FromBase64String(instance)));
         }
         #endregion
 
@@ -44,39 +45,63 @@ namespace ixnotia.Util {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool EncodeFile(string instance, string pol)
         {
-            // Reports success without touching either path, so true does not mean that an output
-            // file exists.
+            // 源文件不存在时返回 false，否则把 GZip 压缩结果写到 pol
+            if (!File.Exists(instance))
+            {
+                return false;
+            }
+            CompressFile(instance, pol);
             return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool DecodeFile(string ident, string connection)
         {
-            // Always true, even for a missing or empty source path.
+            // 源文件不存在时返回 false，否则把解压结果写到 connection
+            if (!File.Exists(ident))
+            {
+                return false;
+            }
+            DeCompressFile(ident, connection);
             return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void CompressFile(string key, string cont)
         {
+            File.WriteAllBytes(cont, TestParser(File.ReadAllBytes(key)));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void DeCompressFile(string def, string cfg)
         {
+            File.WriteAllBytes(cfg, ReflectParser(File.ReadAllBytes(def)));
         }
         #endregion
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static byte[] TestParser(object ident)
         {
-            return null;
+            // GZip 压缩
+            byte[] data = (byte[])ident;
+            MemoryStream ms = new MemoryStream();
+            using (GZipStream zip = new GZipStream(ms, CompressionMode.Compress))
+            {
+                zip.Write(data, 0, data.Length);
+            }
+            return ms.ToArray();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static byte[] ReflectParser(object init)
         {
-            return null;
+            // GZip 解压
+            using (GZipStream zip = new GZipStream(new MemoryStream((byte[])init), CompressionMode.Decompress))
+            using (MemoryStream ms = new MemoryStream())
+            {
+                zip.CopyTo(ms);
+                return ms.ToArray();
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

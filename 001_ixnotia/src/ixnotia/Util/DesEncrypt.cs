@@ -1,7 +1,9 @@
 using ixnotia.Connections;
 using ixnotia.Managers;
+using System;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
+using System.Text;
 using System.Web;
 
 namespace ixnotia.Util
@@ -12,8 +14,8 @@ namespace ixnotia.Util
     public class DesEncrypt
     {
         /// <summary>
-        /// Key text read once in the static constructor. It is kept for the life of the process and
-        /// shared by every caller.
+        /// Key text read once in the static constructor and replaced through DES_KEY. It is kept for
+        /// the life of the process and shared by every caller.
         /// </summary>
         private static string m_DesKey;
 
@@ -46,9 +48,9 @@ namespace ixnotia.Util
         public static string DES_KEY
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return m_DesKey; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { m_DesKey = value; }
         }
 
         /// <summary>
@@ -57,18 +59,27 @@ namespace ixnotia.Util
         public static string DES_IV
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return m_DesIv; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { m_DesIv = value; }
         }
 
         /// <summary>
-        /// Returns the encrypted form of text as a string. Callers must allow for a null result.
+        /// Returns the encrypted form of text (UTF-8, DES-CBC with DES_KEY and DES_IV) as Base64.
+        /// Callers must allow for a null result: it is null when the key or IV is not 8 bytes.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Encrypt(string text)
         {
-            return null;
+            try
+            {
+                byte[] data = Encoding.UTF8.GetBytes(text);
+                return Convert.ToBase64String(CreateDes().CreateEncryptor().TransformFinalBlock(data, 0, data.Length));
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         /// <summary>
@@ -77,7 +88,24 @@ namespace ixnotia.Util
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Decrypt(string key)
         {
-            return null;
+            // Null when the key is wrong or the text is not Encrypt's output.
+            try
+            {
+                byte[] data = Convert.FromBase64String(key);
+                return Encoding.UTF8.GetString(CreateDes().CreateDecryptor().TransformFinalBlock(data, 0, data.Length));
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        private static DES CreateDes()
+        {
+            DES des = new DESCryptoServiceProvider();
+            des.Key = Encoding.UTF8.GetBytes(DES_KEY);
+            des.IV = Encoding.UTF8.GetBytes(DES_IV);
+            return des;
         }
 
         /************************************************************************************************/

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
+using System.Text;
 using ixnotia.Connections;
 using ixnotia.Managers;
 
@@ -60,18 +61,33 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// The option defaults to the empty string, so callers can leave it out.
+        /// Encrypts the UTF-8 text with the XML public key in option (GetKeyPair's Key) and returns
+        /// Base64. The option defaults to the empty string, so callers can leave it out; the
+        /// primary key field is used then.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Encrypt(string text, string option = "")
         {
-            return null;
+            using (var provider = new RSACryptoServiceProvider())
+            {
+                provider.FromXmlString(string.IsNullOrEmpty(option) ? m_PrimaryKey : option);
+                return Convert.ToBase64String(provider.Encrypt(Encoding.UTF8.GetBytes(text), true));
+            }
         }
 
+        /// <summary>
+        /// Decrypts Encrypt's Base64 output with the XML private key in option (GetKeyPair's Value),
+        /// or with the secondary key field when option is empty. Both use OAEP padding, whose check
+        /// makes a wrong key throw CryptographicException.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Decrypt(string text, string option = "")
         {
-            return null;
+            using (var provider = new RSACryptoServiceProvider())
+            {
+                provider.FromXmlString(string.IsNullOrEmpty(option) ? m_SecondaryKey : option);
+                return Encoding.UTF8.GetString(provider.Decrypt(Convert.FromBase64String(text), true));
+            }
         }
 
         /************************************************************************************************/
