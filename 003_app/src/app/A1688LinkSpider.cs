@@ -1,5 +1,4 @@
 using bstcef;
-using ixnotia.Logger;
 using ixnotia.Util;
 using DataCollect.Conf;
 using DataCollect.Models;

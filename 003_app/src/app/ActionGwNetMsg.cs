@@ -1,4 +1,3 @@
-using ixnotia.Helper;
 using ixnotia.Util;
 using System;
 using System.Threading.Tasks;

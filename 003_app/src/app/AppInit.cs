@@ -1,5 +1,4 @@
 using app.Structs;
-using ixnotia.Win32;
 using DataCollect.CCL;
 using log4net;
 using Newtonsoft.Json;

@@ -1,5 +1,4 @@
 using app.Structs;
-using ixnotia.Win32;
 using DataCollect.CCL;
 using DataCollect.Conf.Handler;
 using DataCollect.Conf.Handler.Impl;

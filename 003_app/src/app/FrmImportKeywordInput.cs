@@ -205,12 +205,12 @@ namespace app
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            CloseMessage();
+            Close();
         }
 
         private void btnOpenDataPath_Click(object sender, EventArgs e)
         {
-            Sow(txtDataPath.Text);
+            System.Diagnostics.Process.Start(txtDataPath.Text);
         }
 
         /// <summary>

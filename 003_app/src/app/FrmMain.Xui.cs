@@ -4,11 +4,9 @@ using CefSharp;
 using CefSharp.WinForms;
 using Cross.CrossHelper;
 using Cross.Models;
-using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Columns;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -101,5 +99,22 @@ namespace app
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup setterPool;
         private DevExpress.XtraBars.BarButtonItem m_MockPool;
         private DevExpress.XtraBars.BarStaticItem observerPool;
+
+        /// <summary>
+        /// 设计器部分：代码读写的控件
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this._ProcessVisitor = new System.ComponentModel.Container();
+            this._TestsVisitor = new Timer(this._ProcessVisitor);
+            this.dispatcherVisitor = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            this._ReponseVisitor = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.globalVisitor = new DevExpress.XtraBars.BarButtonItem();
+            this.candidatePool = new DevExpress.XtraBars.BarStaticItem();
+            this._ReponseVisitor.Text = FrmMain.XPageNameSpace.Name_注册登录;
+            this.dispatcherVisitor.Controls.Add(this._ReponseVisitor);
+            this.dispatcherVisitor.Dock = DockStyle.Fill;
+            this.Controls.Add(this.dispatcherVisitor);
+        }
     }
 }

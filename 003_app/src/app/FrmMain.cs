@@ -16,15 +16,10 @@ using Cross.CrossHelper;
 using Cross.Models;
 using DataCollect.CCL;
 using DataCollect.Helper;
-using DataCollect.Interface;
 using DataCollect.Models;
-using DevExpress.Utils;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Base;
 using HtmlAgilityPack;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -143,6 +138,26 @@ namespace app
             m_CollectionVisitor= new SubFormRunLog {TopLevel = false,FormBorderStyle = FormBorderStyle.None,Dock = DockStyle.Fill,Form = this};
         }
 
+        /// <summary>
+        /// 浏览器设置：缓存目录取配置CefCacheDir，只初始化一次
+        /// </summary>
+        private void CefSetting()
+        {
+            if (Cef.IsInitialized)
+                return;
+            CefSettings settings = new CefSettings();
+            settings.CachePath = DataCollect.Conf.Handler.ConfigurationHandlerFactory.RunTest().GetConfig("CefCacheDir");
+            Cef.Initialize(settings);
+        }
+
+        /// <summary>
+        /// 绑定事件：注册登录按钮打开注册登录页
+        /// </summary>
+        private void InitEvents()
+        {
+            globalVisitor.ItemClick += AwakeVisitor;
+        }
+
         private async Task ValidateVisitor()
         {
            
@@ -257,7 +272,7 @@ namespace app
             catch (Exception e)
             {
                 // just log it.
-                app.Utils.LogHelper.LogError(e.ToString());
+                LogHelper.LogError(e.ToString());
             }
         }
         

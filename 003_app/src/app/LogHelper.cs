@@ -18,6 +18,14 @@ namespace app
             WelcomeHelper.SendWelcomeMsg(info, color);
         }
 
+        /// <summary>
+        /// 写入错误日志
+        /// </summary>
+        public static void LogError(string info)
+        {
+            AppLog.ErrorLog.Error(info);
+        }
+
         public static void AddRedLog(string info)
         {
             // Opaque with a reddish tone (R 0xee, G 0x55, B 0x55), lighter than Color.Red.

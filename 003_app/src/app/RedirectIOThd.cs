@@ -1,6 +1,5 @@
 using DataCollect.Helper;
 using DataCollect.Models;
-using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using System;
 using System.Collections.Concurrent;
@@ -17,6 +16,10 @@ namespace app
         private static ConcurrentQueue<A1688LinkModel> dic = new ConcurrentQueue<A1688LinkModel>();
         private static bool _isRunning = false;
         private static RedirectIOThd_链接采集 NewMessage;
+        /// <summary>
+        /// 保存链接用的数据访问对象
+        /// </summary>
+        private static A1688LinkBLL controlTokenizer = new A1688LinkBLL();
 
         /// <summary>
         /// The getter always reports true whatever was last set, so the setter's value is never
@@ -69,16 +72,28 @@ namespace app
                 dic = new ConcurrentQueue<A1688LinkModel>();
                 await SelectMessage(m =>
                 {
-                    控制台.AddData("开始保存：" + m.虚拟链接id);
-                    controlTokenizer.测试保存数据(m);
-                    控制台.AddData("保存完成：" + m.虚拟链接id);
+                    AppLog.SystemLog.Info("开始保存：" + m.sMd5Id);
+                    controlTokenizer.Add(m);
+                    AppLog.SystemLog.Info("保存完成：" + m.sMd5Id);
                 }, async () =>
                 {
-                    await 测试(1000);
+                    await System.Threading.Tasks.Task.Delay(1000);
                 });
 
                 // Pauses between passes so the loop does not spin when there is nothing to save.
-                await 测试(10);
+                await System.Threading.Tasks.Task.Delay(10);
+            }
+        }
+
+        /// <summary>
+        /// 一轮保存：先等待，再逐条取出队列中的链接交给保存方法
+        /// </summary>
+        private static async System.Threading.Tasks.Task SelectMessage(Action<A1688LinkModel> save, Func<System.Threading.Tasks.Task> wait)
+        {
+            await wait();
+            while (dic.TryDequeue(out A1688LinkModel m))
+            {
+                save(m);
             }
         }
 

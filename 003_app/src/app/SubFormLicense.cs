@@ -51,5 +51,9 @@ namespace app
 			ServiceStructStruct.DisableStruct();
             InstantiateTest();
         }
+
+        internal static void InstantiateTest()
+        {
+        }
     }
 }

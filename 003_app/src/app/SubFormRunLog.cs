@@ -24,6 +24,11 @@ namespace app
 		/// </summary>
 		internal static SubFormRunLog SetTest;
 
+		/// <summary>
+		/// 主窗体
+		/// </summary>
+		public FrmMain Form { get; set; }
+
         /// <summary>
         /// Runs once per process, before first use of the type. DisableStruct is always called
         /// before FillStruct.

@@ -1,12 +1,10 @@
 using app.Structs;
-using ixnotia.Win32;
 using Cross.Models;
 using DataCollect.CCL;
 using DataCollect.Conf.Handler;
 using DataCollect.Conf.Handler.Impl;
 using DataCollect.Helper.Pool;
 using DataCollect.Models;
-using DataCollect.Models.Entity;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Concurrent;

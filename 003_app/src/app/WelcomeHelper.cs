@@ -1,7 +1,5 @@
 using bstlib.Helper;
 using alvonor;
-using alvonor.Interfaces;
-using alvonor.Models;
 using bstui;
 using System;
 using System.Windows.Forms;

@@ -1,0 +1,21 @@
+using System;
+
+namespace ixnotia.Util
+{
+    /// <summary>
+    /// 自定义属性:来自哪个表
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public class ComeFromAttribute : Attribute
+    {
+        /// <summary>
+        /// 来自哪个表
+        /// </summary>
+        public string ComeFrom { get; protected set; }
+
+        public ComeFromAttribute(string comeFrom)
+        {
+            ComeFrom = comeFrom;
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+
+namespace ixnotia.Util
+{
+    /// <summary>
+    /// 自定义属性:表名
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public class TableAttribute : Attribute
+    {
+        /// <summary>
+        /// 表名
+        /// </summary>
+        public string Table { get; protected set; }
+
+        public TableAttribute(string table)
+        {
+            Table = table;
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace DataCollect.CCL
+{
+    public class LotterCCL
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace DataCollect.Conf.Handler
+{
+    public class ConfigurationHandlerFactory
+    {
+        private static readonly ConfigurationHandler handler = new ConfigurationHandler();
+
+        public static ConfigurationHandler RunTest()
+        {
+            return handler;
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+using System.Runtime.CompilerServices;
+
+namespace SkuApp.Serialization
+{
+    /// <summary>
+    /// 代理调用：运行主窗体的消息循环
+    /// </summary>
+    internal static class MappingSystem
+    {
+        internal static Action<Form> ConcatEvent = Application.Run;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void CreateUtils(Form form, Action<Form> proxy)
+        {
+            proxy(form);
+        }
+    }
+}

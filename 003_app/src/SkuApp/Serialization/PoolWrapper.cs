@@ -1,0 +1,19 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace SkuApp.Serialization
+{
+    /// <summary>
+    /// 代理调用：连接四个字符串
+    /// </summary>
+    internal static class PoolWrapper
+    {
+        internal static Func<string, string, string, string, string> AssetSetter = string.Concat;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string CreateUtils(string first, string second, string third, string fourth, Func<string, string, string, string, string> proxy)
+        {
+            return proxy(first, second, third, fourth);
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Configuration;
+using System.Runtime.CompilerServices;
+
+namespace app.Properties
+{
+    /// <summary>
+    /// 代理调用：取线程安全的设置对象
+    /// </summary>
+    internal static class CodeSystem
+    {
+        internal static Func<SettingsBase, SettingsBase> CheckFactory = SettingsBase.Synchronized;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static SettingsBase CreateUtils(SettingsBase settings, Func<SettingsBase, SettingsBase> proxy)
+        {
+            return proxy(settings);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using DevExpress.XtraEditors;
+
+namespace app
+{
+    public class SubFormA1688Sku : XtraForm
+    {
+        /// <summary>
+        /// 主窗体
+        /// </summary>
+        public FrmMain Form { get; set; }
+    }
+}

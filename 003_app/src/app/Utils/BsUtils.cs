@@ -1,0 +1,22 @@
+namespace app.Utils
+{
+    public class BsUtils
+    {
+        /// <summary>
+        /// 添加状态日志：写入以页面名为前缀的系统日志，RED记为警告
+        /// </summary>
+        /// <param name="key">页面名</param>
+        /// <param name="msg">日志内容</param>
+        /// <param name="color">颜色名：BLACK/RED/GREEN</param>
+        /// <param name="isrole">是否写入日志</param>
+        public static void AddStatusLog(string key, string msg, string color = "BLACK", bool isrole = true)
+        {
+            if (!isrole)
+                return;
+            if (color == "RED")
+                AppLog.SystemLog.Warn("[" + key + "] " + msg);
+            else
+                AppLog.SystemLog.Info("[" + key + "] " + msg);
+        }
+    }
+}

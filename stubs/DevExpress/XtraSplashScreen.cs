@@ -1,0 +1,27 @@
+// Stand-in for DevExpress.XtraSplashScreen (outside code, not to be had here): the splash form is a
+// thin subclass of a Windows Forms form.
+using System;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraSplashScreen
+{
+    public class SplashScreen : Form
+    {
+        public virtual void ProcessCommand(Enum cmd, object arg) { }
+    }
+}
+
+namespace DevExpress.XtraSplashScreen
+{
+    public static class SplashScreenManager
+    {
+        static Form s_form;
+
+        /// <summary>Creates the splash form of the given type and shows it.</summary>
+        public static void ShowForm(Type splashFormType)
+        {
+            s_form = (Form)Activator.CreateInstance(splashFormType);
+            s_form.Show();
+        }
+    }
+}

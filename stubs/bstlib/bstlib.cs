@@ -1,0 +1,58 @@
+// Stand-in for bstlib (the maker's library; outside code, not to be had here): only the members this
+// program calls. The licence check always refuses; nothing here can make it pass.
+using System;
+using System.IO;
+using Newtonsoft.Json.Linq;
+
+namespace bstlib
+{
+    public static class DomainTokenizer
+    {
+        public const string LICENSE_NOAUTH_MSG = "未授权，无法使用此功能";
+
+        /// <summary>Licence check of a module: always refused.</summary>
+        public static bool CheckModel(string model)
+        {
+            return false;
+        }
+    }
+
+    public static class DomainUtils
+    {
+        /// <summary>No page is being converted here.</summary>
+        public static string GetConverterPageId() { return null; }
+
+        /// <summary>No outer caller sets a directory here.</summary>
+        public static string GetOuterCallDir() { return null; }
+
+        public static bool ShouldWriteDebugLog() { return false; }
+    }
+
+    public static class FileUtils
+    {
+        public static void SetAppFilePath(string path) { }
+
+        /// <summary>Reads a JSON array from a file under the program folder; null when there is none.</summary>
+        public static JArray ReadAppFile(string path)
+        {
+            string full = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path);
+            return File.Exists(full) ? JArray.Parse(File.ReadAllText(full)) : null;
+        }
+    }
+}
+
+namespace bstlib.Helper
+{
+    public class MsgEntry
+    {
+        public int m;
+        public string s;
+        public int lParam;
+    }
+
+    public static class PostMessageEx
+    {
+        /// <summary>Posting window messages is not done here: the message is dropped.</summary>
+        public static void SendMessage2(IntPtr hWnd, MsgEntry msg) { }
+    }
+}
