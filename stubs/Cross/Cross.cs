@@ -1,5 +1,6 @@
 // Stand-in for Cross (the maker's sign-in and product library; outside code, not to be had here):
-// only the members this program calls. Nobody is signed in here.
+// only the members this program calls. Nobody is signed in until the sign-in stand-in (UserService)
+// accepts an account; logging out signs that user out again.
 namespace Cross.Models
 {
     public class ProductModel { }
@@ -16,6 +17,7 @@ namespace Cross.Models
     public class UserInfoModel
     {
         public string User_Role { get; set; }
+        public string User_Account { get; set; }
     }
 }
 
@@ -31,12 +33,17 @@ namespace Cross.CrossHelper
         /// <summary>Null: no user is signed in.</summary>
         public static Cross.Models.UserInfoModel UserInfo { get; set; }
 
+        /// <summary>No log server here: the login log entry is dropped.</summary>
         public static void AddLoginLog() { }
     }
 
     public static class MsgNotification
     {
-        public static void SendLogOutEventNotification(string reason) { }
+        /// <summary>Logs the signed-in user out.</summary>
+        public static void SendLogOutEventNotification(string reason)
+        {
+            ConnMainSingleton.UserInfo = null;
+        }
     }
 
     public static class ConfUitl

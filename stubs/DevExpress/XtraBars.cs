@@ -23,6 +23,7 @@ namespace DevExpress.XtraBars
             base.OnClick(e);
             ItemClick?.Invoke(this, new ItemClickEventArgs());
         }
+        public string Caption { get { return Text; } set { Text = value; } }
     }
 
     public class BarStaticItem : ToolStripStatusLabel

@@ -56,3 +56,33 @@ namespace bstlib.Helper
         public static void SendMessage2(IntPtr hWnd, MsgEntry msg) { }
     }
 }
+
+namespace bstlib
+{
+    /// <summary>
+    /// Stand-in for the licence server's activation and the billing service: a licence code is
+    /// always refused; an order is unpaid unless a test itself sets it paid.
+    /// </summary>
+    public static class LicenseServer
+    {
+        private static bool paid;
+
+        /// <summary>Activation of a licence code: always refused.</summary>
+        public static bool ActiveCode(string model, string code)
+        {
+            return false;
+        }
+
+        /// <summary>Billing: whether the purchase is paid; false unless a test called SetPaidForTest.</summary>
+        public static bool IsPaid(string model, string order)
+        {
+            return paid;
+        }
+
+        /// <summary>Only for tests: the program never calls this.</summary>
+        public static void SetPaidForTest(bool value)
+        {
+            paid = value;
+        }
+    }
+}

@@ -5,8 +5,16 @@ namespace app
 {
     public class AppUtils
     {
+        /// <summary>
+        /// 启动服务：建文件夹、写配置、载入内存，再登录服务端
+        /// </summary>
         public static void Run()
         {
+            AppStart.GetRef().SetLog(AppLog.SystemLog);
+            AppStart.GetRef().DoStart();
+
+            string init = string.Empty;
+            WCFClientInit.Init(ref init);
         }
 
         static AppUtils()

@@ -316,9 +316,20 @@ namespace app
             InitVisitor(null, null);
         }
 
+        /// <summary>
+        /// 显示登录状态：未登录时打开注册登录页
+        /// </summary>
         public  void SetLoginedStatus(bool forcespec)
         {
-            
+            if (!forcespec || ConnMainSingleton.UserInfo == null)
+            {
+                globalVisitor.Caption = XPageNameSpace.Name_注册登录;
+                NeedLoginAuthProcEx();
+                return;
+            }
+
+            globalVisitor.Caption = "已登录:" + ConnMainSingleton.UserInfo.User_Account;
+            globalVisitor.Down = false;
         }
 
         public  void OpenQQ()

@@ -5,7 +5,7 @@ using app.Structs;
 
 namespace app
 {
-    public class PayDialog : XtraForm
+    public partial class PayDialog : XtraForm
     {
         /// <summary>
         /// Kept apart from the textQQ display. The ServiceQQ getter returns this raw value without
@@ -68,6 +68,25 @@ namespace app
             // returns the empty string, not the stored text.
             set { this.textQQ.Text = "QQ:" + value; }
             get { return ""; }
+        }
+
+        public PayDialog()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 已支付：向计费服务查询，未支付时提示
+        /// </summary>
+        private void btnOk_Click(object sender, System.EventArgs e)
+        {
+            if (bstlib.LicenseServer.IsPaid(SoftName, textInput.Text.Trim()))
+            {
+                DialogResult = DialogResult.OK;
+                Close();
+                return;
+            }
+            labelTip.Text = "未支付";
         }
 
         /// <summary>

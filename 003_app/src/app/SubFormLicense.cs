@@ -42,6 +42,32 @@ namespace app
 		/// </summary>
 		internal static SubFormLicense RateTest;
 
+        public SubFormLicense()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 登录：账号或密码为空时不登录
+        /// </summary>
+        private void btnLogin_Click(object sender, System.EventArgs e)
+        {
+            string account = textAccount.Text.Trim();
+            string password = textPassword.Text;
+            if (string.IsNullOrEmpty(account) || string.IsNullOrEmpty(password))
+            {
+                labelTip.Text = "请输入账号和密码";
+                return;
+            }
+
+            if (m_Proccesor == null)
+                m_Proccesor = new UserCCL();
+            bool logined = m_Proccesor.Login(account, password);
+            labelTip.Text = "";
+            labelState.Text = logined ? "已登录：" + account : "登录失败";
+            FrmMain.GetRef()?.SetLoginedStatus(logined);
+        }
+
         /// <summary>
         /// Runs once per process, before the first instance is created or any static member is
         /// used. Both calls happen before any form field is touched.
