@@ -6,15 +6,12 @@ namespace app
     public class AppUtils
     {
         /// <summary>
-        /// 启动服务：建文件夹、写配置、载入内存，再登录服务端
+        /// 启动服务：建文件夹、写配置、载入内存
         /// </summary>
         public static void Run()
         {
             AppStart.GetRef().SetLog(AppLog.SystemLog);
             AppStart.GetRef().DoStart();
-
-            string init = string.Empty;
-            WCFClientInit.Init(ref init);
         }
 
         static AppUtils()

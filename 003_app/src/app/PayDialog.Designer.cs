@@ -14,6 +14,7 @@ namespace app
             this.pictureZfbPay = new System.Windows.Forms.PictureBox();
             this.pictureWxPay = new System.Windows.Forms.PictureBox();
             this.textQQ = new DevExpress.XtraEditors.TextEdit();
+            this.labelHint = new System.Windows.Forms.Label();
             this.textInput = new DevExpress.XtraEditors.TextEdit();
             this.btnOk = new DevExpress.XtraEditors.SimpleButton();
             this.labelTip = new System.Windows.Forms.Label();
@@ -33,8 +34,11 @@ namespace app
             this.textQQ.Location = new System.Drawing.Point(20, 265);
             this.textQQ.ReadOnly = true;
             this.textQQ.Size = new System.Drawing.Size(380, 22);
-            this.textInput.Location = new System.Drawing.Point(20, 297);
-            this.textInput.Size = new System.Drawing.Size(270, 22);
+            this.labelHint.Location = new System.Drawing.Point(20, 300);
+            this.labelHint.Size = new System.Drawing.Size(60, 20);
+            this.labelHint.Text = "订单号";
+            this.textInput.Location = new System.Drawing.Point(80, 297);
+            this.textInput.Size = new System.Drawing.Size(210, 22);
             this.btnOk.Location = new System.Drawing.Point(300, 294);
             this.btnOk.Size = new System.Drawing.Size(100, 28);
             this.btnOk.Text = "我已支付";
@@ -53,6 +57,7 @@ namespace app
             this.Controls.Add(this.pictureZfbPay);
             this.Controls.Add(this.pictureWxPay);
             this.Controls.Add(this.textQQ);
+            this.Controls.Add(this.labelHint);
             this.Controls.Add(this.textInput);
             this.Controls.Add(this.btnOk);
             this.Controls.Add(this.labelTip);
