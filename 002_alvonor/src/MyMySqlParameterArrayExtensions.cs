@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using MySql.Data.MySqlClient;
 
@@ -12,61 +13,82 @@ public static class MyMySqlParameterArrayExtensions
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void PrintCallParams(this List<MySqlParameter> parameters, string procedureName)
     {
+        (parameters == null ? null : parameters.ToArray()).PrintCallParams(procedureName);
     }
 
+    /// <summary>
+    /// Prints the procedure name, then each parameter's name and value, through DebugSqlProc.Print.
+    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void PrintCallParams(this MySqlParameter[] parameters, string procedureName)
     {
+        alvonor.DebugSqlProc.Print(parameters, procedureName);
     }
 
+    /// <summary>
+    /// True when the return parameter holds a number above 0; false when it is 0, negative or
+    /// missing.
+    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static bool GetReturnBool(this MySqlParameter[] parameters, string name = "@nReturn")
     {
-        // This always returns true, whatever the array or name passed in.
-        return true;
+        return parameters.GetInt32Param(name, 0) > 0;
     }
 
+    /// <summary>
+    /// The error text, or an empty string when the parameter is missing or null.
+    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string GetErrorInfo(this MySqlParameter[] parameters, string name = "@sError")
     {
-        // This always returns null, including when the array is empty.
-        return null;
+        return parameters.GetStringParam(name);
     }
 
+    /// <summary>
+    /// The return number, or -1 when the parameter is missing, null or not a number.
+    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static int GetReturnInt(this MySqlParameter[] parameters, string name)
     {
-        // This always returns 0, so a 0 result cannot tell a missing parameter from a real zero.
-        return 0;
+        return parameters.GetInt32Param(name);
     }
 
+    /// <summary>
+    /// The return text, or null when the parameter is missing or null.
+    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string GetReturnString(this MySqlParameter[] parameters, string name)
     {
-        // This always returns null for any name.
-        return null;
+        return parameters.GetStringParam(name, null);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string GetStringParam(this MySqlParameter[] parameters, string name, string defaultValue = "")
     {
-        // This returns null, not defaultValue, even when defaultValue is supplied.
-        return null;
+        object value = parameters.GetParam(name);
+        return (value == null || value == DBNull.Value) ? defaultValue : value.ToString();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static int GetInt32Param(this MySqlParameter[] parameters, string name, int defaultValue = -1)
     {
-        // This returns 0, not the default of -1, for any input.
-        return 0;
+        int result;
+        return int.TryParse(Convert.ToString(parameters.GetParam(name)), out result) ? result : defaultValue;
     }
 
+    /// <summary>
+    /// The value of the first parameter whose name equals name exactly, or null when the array is
+    /// null or holds no such parameter.
+    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static object GetParam(this MySqlParameter[] parameters, string name)
     {
-        // This always returns null, so a null result says nothing about whether the name was
-        // found.
-        return null;
+        if (parameters == null)
+            return null;
+
+        ParameterNameMatcher matcher = new ParameterNameMatcher();
+        matcher.collection = name;
+        return parameters.Where(matcher.AwakeConsumer).Select(ParameterValueSelector._Invocation ?? (ParameterValueSelector._Invocation = ParameterValueSelector.m_Printer.CalcConsumer)).FirstOrDefault();
     }
 
     /// <summary>
@@ -92,8 +114,8 @@ public static class MyMySqlParameterArrayExtensions
     }
 
     /// <summary>
-    /// Nested helper that holds a name in the collection field. Both of its instance methods return
-    /// true for any parameter.
+    /// Nested helper that holds a name in the collection field. AwakeConsumer matches a parameter whose
+    /// name equals it (a null element never matches); DisableConsumer is unused and returns true.
     /// </summary>
     private sealed class ParameterNameMatcher
     {
@@ -108,7 +130,7 @@ public static class MyMySqlParameterArrayExtensions
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal bool AwakeConsumer(MySqlParameter parameter)
         {
-            return true;
+            return parameter != null && parameter.ParameterName == collection;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -209,7 +231,7 @@ public static class MyMySqlParameterArrayExtensions
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal object CalcConsumer(MySqlParameter parameter)
         {
-            return null;
+            return parameter.Value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

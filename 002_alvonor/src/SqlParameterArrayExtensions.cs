@@ -1,52 +1,74 @@
 using System;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 public static class SqlParameterArrayExtensions
 {
+    /// <summary>
+    /// True when the return parameter holds a number above 0; false when it is 0, negative or
+    /// missing.
+    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static bool GetReturnBool(this SqlParameter[] parameters, string name = "@returnValue")
     {
-        return true;
+        return parameters.GetInt32Param(name, 0) > 0;
     }
 
+    /// <summary>
+    /// The return number, or -1 when the parameter is missing, null or not a number.
+    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static int GetReturnInt(this SqlParameter[] parameters, string name = "@returnValue")
     {
-        return 0;
+        return parameters.GetInt32Param(name);
     }
 
+    /// <summary>
+    /// The return text, or null when the parameter is missing or null.
+    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string GetReturnString(this SqlParameter[] parameters, string name = "@returnValue")
     {
-        return null;
+        return parameters.GetStringParam(name, null);
     }
 
+    /// <summary>
+    /// The error text, or an empty string when the parameter is missing or null.
+    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string GetErrorInfo(this SqlParameter[] parameters, string name = "@ErrorInfo")
     {
-        return null;
+        return parameters.GetStringParam(name);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string GetStringParam(this SqlParameter[] parameters, string name, string defaultValue = "")
     {
-        // This returns null, not defaultValue.
-        return null;
+        object value = parameters.GetParam(name);
+        return (value == null || value == DBNull.Value) ? defaultValue : value.ToString();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static int GetInt32Param(this SqlParameter[] parameters, string name, int defaultValue = -1)
     {
-        // This returns 0 even though the default is -1.
-        return 0;
+        int result;
+        return int.TryParse(Convert.ToString(parameters.GetParam(name)), out result) ? result : defaultValue;
     }
 
+    /// <summary>
+    /// The value of the first parameter whose name equals name exactly, or null when the array is
+    /// null or holds no such parameter.
+    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static object GetParam(this SqlParameter[] parameters, string name)
     {
-        // This always returns null.
-        return null;
+        if (parameters == null)
+            return null;
+
+        SqlParameterNameMatcher matcher = new SqlParameterNameMatcher();
+        matcher.m_Field = name;
+        return parameters.Where(matcher.NewConsumer).Select(SqlParameterValueSelector.m_Record ?? (SqlParameterValueSelector.m_Record = SqlParameterValueSelector._Thread.CollectConsumer)).FirstOrDefault();
     }
 
     /// <summary>
@@ -71,7 +93,8 @@ public static class SqlParameterArrayExtensions
     }
 
     /// <summary>
-    /// Stores a name in m_Field. NewConsumer and CustomizeConsumer return true for every parameter.
+    /// Stores a name in m_Field. NewConsumer matches a parameter whose name equals it (a null element
+    /// never matches); CustomizeConsumer is unused and returns true.
     /// </summary>
     private sealed class SqlParameterNameMatcher
     {
@@ -86,7 +109,7 @@ public static class SqlParameterArrayExtensions
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal bool NewConsumer(SqlParameter parameter)
         {
-            return true;
+            return parameter != null && parameter.ParameterName == m_Field;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -189,7 +212,7 @@ public static class SqlParameterArrayExtensions
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal object CollectConsumer(SqlParameter parameter)
         {
-            return null;
+            return parameter.Value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

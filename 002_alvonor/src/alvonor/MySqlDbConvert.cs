@@ -4,6 +4,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 
 namespace alvonor
 {
@@ -23,14 +24,18 @@ namespace alvonor
             // before any column is read.
             T inst = (T)Activator.CreateInstance(typeof(T));
             foreach (string attr in attrList)
-                AddConsumer<T>(inst, dr[attr], dr.Table.Columns[attr].DataType);
+                AddConsumer<T>(inst, dr[attr], attr);
 
             return inst;
         }
 
         public static List<T> DataTableToList<T>(DataTable refTable, string getParemeter)
         {
-            return null;
+            List<T> list = new List<T>();
+            foreach (DataRow dr in refTable.Rows)
+                list.Add(DataRowToModel<T>(dr, getParemeter));
+
+            return list;
         }
         #endregion
 
@@ -47,18 +52,32 @@ namespace alvonor
 
             T inst = (T)Activator.CreateInstance(typeof(T));
             foreach (string attr in attrList)
-                AddConsumer<T>(inst, dr[attr], null);
+                AddConsumer<T>(inst, dr[attr], attr);
 
             return inst;
         }
 
+        /// <summary>
+        /// Reads every remaining row; the caller still closes the reader.
+        /// </summary>
         public static List<T> MySqlDataReaderToList<T>(MySqlDataReader dr, string getParemeter)
         {
-            return null;
+            List<T> list = new List<T>();
+            while (dr.Read())
+                list.Add(MySqlDataReaderToModel<T>(dr, getParemeter));
+
+            return list;
         }
 
+        // 把列值写入同名属性(不分大小写)，值转换为属性类型；DBNull 或没有此属性时不写
         private static void AddConsumer<T>(T inst, object columns, object tag)
         {
+            PropertyInfo p = typeof(T).GetProperty((string)tag, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            if (p == null || !p.CanWrite || columns == null || columns == DBNull.Value)
+                return;
+
+            Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+            p.SetValue(inst, t.IsEnum ? Enum.ToObject(t, columns) : Convert.ChangeType(columns, t), null);
         }
         #endregion
     }
