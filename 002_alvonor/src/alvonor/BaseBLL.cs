@@ -6,80 +6,87 @@ namespace alvonor
 {
     /// <summary>
     /// Generic business layer over BaseDAL&lt;T&gt;. T must be a reference type. Each write method
-    /// takes the target table name explicitly.
+    /// takes the target table name explicitly; Delete uses the name of T. The DAL works on this
+    /// object's ConnectStr.
     /// </summary>
     public class BaseBLL<T> : BQuery<T> where T : class
     {
         private BaseDAL<T> m_Consumer;
 
+        private BaseDAL<T> Consumer
+        {
+            get
+            {
+                m_Consumer.ConnectStr = ConnectStr;
+                return m_Consumer;
+            }
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Add(T entity, string tableName)
         {
-            // This returns true for any entity or table name.
-            return true;
+            return Consumer.Add(entity, tableName) > 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int Add<M>(M model, string tableName, ERetunType state = ERetunType.ReturnNormal)
         {
-            return 0;
+            return Consumer.Add<M>(model, tableName, state);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int AddReturnId(T entity, string tableName)
         {
-            // This returns 0, so 0 cannot be used to tell success from failure.
-            return 0;
+            return Consumer.Add(entity, tableName, ERetunType.ReturnLastId);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool AddList(List<T> entities, string tableName)
         {
-            // This returns true even for an empty or null list.
-            return true;
+            return Consumer.AddList(entities, tableName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Update(T entity, string tableName)
         {
-            return true;
+            return Consumer.Update(entity, tableName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Update<M>(M model, string tableName)
         {
-            return true;
+            return Consumer.Update<M>(model, tableName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Update(T entity, string tableName, string condition, params SqlParameter[] paras)
         {
-            return true;
+            return Consumer.Update(entity, tableName, condition, paras);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Update<M>(M model, string tableName, string condition, params SqlParameter[] paras)
         {
-            return true;
+            return Consumer.Update<M>(model, tableName, condition, paras);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool UpdateList(List<T> entities, string tableName)
         {
-            // This returns true for any list.
-            return true;
+            return Consumer.UpdateList(entities, tableName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Delete(int id)
         {
-            // This returns true for any id, including zero or negative values.
-            return true;
+            // 逻辑删除
+            return Consumer.Delete(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BaseBLL()
         {
+            m_Consumer = new BaseDAL<T>();
         }
 
         /// <summary>
