@@ -11,7 +11,8 @@ namespace alvonor
     {
         #region 增加记录
         /// <summary>
-        /// condition 为表名。返回影响行数；ReturnLastId 时返回新记录的 ID。
+        /// The condition defaults to an empty string, and the return type defaults to ReturnNormal.
+        /// condition 为表名(空时取 T 的类名)。返回影响行数；ReturnLastId 时返回新记录的 ID。
         /// </summary>
         public int Add(T model, string condition="", ERetunType retunType = ERetunType.ReturnNormal)
         {
@@ -105,8 +106,8 @@ namespace alvonor
 
         #region 逻辑删除记录
         /// <summary>
-        /// isActived is passed as an int flag, not a bool: 1 restores the record, 0 marks it
-        /// deleted.
+        /// isActived is passed as an int flag, not a bool.
+        /// 1 恢复记录，0 标记为逻辑删除
         /// </summary>
         public bool SetRecordActive(T model, int isActived)
         {

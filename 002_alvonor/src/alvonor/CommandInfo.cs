@@ -14,7 +14,7 @@ namespace alvonor
         public SqlParameter[] Paras;
 
         /// <summary>
-        /// Only stored here; nothing in this class reads it.
+        /// Only stored here; BQuery&lt;T&gt;.ExecuteTrans reads it and runs a stored procedure when it is true.
         /// </summary>
         public bool IsProc;
 
