@@ -2,6 +2,9 @@
 // program calls. The licence check always refuses; nothing here can make it pass.
 using System;
 using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 
 namespace bstlib
@@ -22,8 +25,8 @@ namespace bstlib
         /// <summary>No page is being converted here.</summary>
         public static string GetConverterPageId() { return null; }
 
-        /// <summary>No outer caller sets a directory here.</summary>
-        public static string GetOuterCallDir() { return null; }
+        /// <summary>The folder of the program that calls the library.</summary>
+        public static string GetOuterCallDir() { return AppDomain.CurrentDomain.BaseDirectory; }
 
         public static bool ShouldWriteDebugLog() { return false; }
     }
@@ -52,7 +55,29 @@ namespace bstlib.Helper
 
     public static class PostMessageEx
     {
-        /// <summary>Posting window messages is not done here: the message is dropped.</summary>
-        public static void SendMessage2(IntPtr hWnd, MsgEntry msg) { }
+        /// <summary>
+        /// Posts the message through Windows Forms' own message loop: the window's WndProc gets it on
+        /// its thread, with the entry in WParam (read it with GetMsgEntry) and lParam in LParam.
+        /// A handle that is no Windows Forms window drops the message.
+        /// </summary>
+        public static void SendMessage2(IntPtr hWnd, MsgEntry msg)
+        {
+            Control c = Control.FromHandle(hWnd);
+            if (c == null) return;
+            c.BeginInvoke(new Action(() =>
+            {
+                GCHandle h = GCHandle.Alloc(msg);
+                try { s_wndProc.Invoke(c, new object[] { Message.Create(hWnd, msg.m, GCHandle.ToIntPtr(h), (IntPtr)msg.lParam) }); }
+                finally { h.Free(); }
+            }));
+        }
+
+        /// <summary>The entry of a message posted by SendMessage2, inside the receiving WndProc.</summary>
+        public static MsgEntry GetMsgEntry(Message m)
+        {
+            return (MsgEntry)GCHandle.FromIntPtr(m.WParam).Target;
+        }
+
+        static readonly MethodInfo s_wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
     }
 }

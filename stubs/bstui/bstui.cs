@@ -30,6 +30,9 @@ namespace bstui
         public bool InitGridHelper(CustomGridConf conf, IGridConfBase owner, DevExpress.XtraBars.BarManager barMgr)
         {
             GridViewConf = conf;
+            // The user's saved layout of this grid (written by SaveGridConfig) replaces the given one.
+            string saved = Path.Combine("conf", conf?.ExtraKey ?? "", "grid.conf");
+            if (conf != null && File.Exists(saved)) conf.JArrGridConf = JArray.Parse(File.ReadAllText(saved));
             return conf != null && conf.JArrGridConf != null;
         }
 
@@ -43,7 +46,7 @@ namespace bstui
     {
         public GridViewHepler m_gridHelper;
 
-        public JArray JArrGridConf { get; set; }
+        public virtual JArray JArrGridConf { get; set; }
 
         public Task<bool> SaveGridConfig(string path)
         {

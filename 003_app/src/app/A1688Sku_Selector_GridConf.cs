@@ -75,7 +75,7 @@ namespace app
             set { m_pageId = value; }
         }
 
-        public JArray JArrGridConf
+        public override JArray JArrGridConf
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { if (m_gridConf == null) m_gridConf = ResumeConf(); return m_gridConf; }
@@ -111,18 +111,18 @@ namespace app
             DevExpress.XtraBars.BarManager barMgr = null;
             if (null != _ownerType)
             {
-                BindingFlags flags = BindingFlags.GetProperty | BindingFlags.NonPublic | BindingFlags.Instance;
+                BindingFlags flags = BindingFlags.GetProperty | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
                 PropertyInfo propInfo = _ownerType.GetProperty("AppBarMgr", flags);
-                // The AppBarMgr property is read with a null target, so the call depends on the
-                // owner type exposing it in a form that can be read that way.
+                // The AppBarMgr property is read with a null target: the owner type exposes it as
+                // a static property.
                 barMgr = (DevExpress.XtraBars.BarManager)propInfo.GetValue(null, null);
             }
             m_gridHelper = new bstui.GridViewHepler();
             CustomGridConf cgconf = new CustomGridConf(PageId, JArrGridConf);
             m_gridHelper.InitGridHelper(cgconf, this, barMgr);
-            // MergeConf compares JArrGridConf with m_gridConf, which the line above has already
-            // loaded into JArrGridConf, so both inputs are the same array at this point.
-            _changedConf = MergeConf(m_gridConf);
+            // MergeConf compares JArrGridConf with the user's saved layout, which the grid helper
+            // has put in cgconf.
+            _changedConf = MergeConf(cgconf.JArrGridConf);
             if (null != _changedConf)
             {
                 if (DomainUtils.ShouldWriteDebugLog())
@@ -301,7 +301,7 @@ namespace app
         public async Task<bool> CheckConfValid()
         {
             if (DomainUtils.ShouldWriteDebugLog()) Console.WriteLine("CheckConfValidOp start!");
-            BindingFlags flags = BindingFlags.GetProperty | BindingFlags.NonPublic | BindingFlags.Instance;
+            BindingFlags flags = BindingFlags.GetProperty | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
             PropertyInfo propInfo = GetOwnerType().GetProperty("AppBarMgr", flags);
             DevExpress.XtraBars.BarManager barMgr = (DevExpress.XtraBars.BarManager)propInfo.GetValue(null, null);
             m_gridHelper = new bstui.GridViewHepler();

@@ -13,13 +13,14 @@ namespace app
         static System.Reflection.Assembly m_RequestVisitor;
 
         /// <summary>
-        /// NoInlining keeps this as a real call that cannot be folded into callers; as written it
-        /// always returns null, so every caller must handle a missing image.
+        /// 读取程序集中嵌入的图片资源，没有该资源时返回空白占位图
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Image GetImage(string item)
         {
-            return (null);
+            if (m_RequestVisitor == null) m_RequestVisitor = typeof(AssemblyHelper).Assembly;
+            System.IO.Stream stream = m_RequestVisitor.GetManifestResourceStream(item);
+            return stream == null ? new Bitmap(1, 1) : Image.FromStream(stream);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

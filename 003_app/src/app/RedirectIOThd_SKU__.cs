@@ -1,5 +1,6 @@
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace app
@@ -25,21 +26,32 @@ namespace app
         private static bool _CandidateVisitor = default(bool);
      
         /// <summary>
-        /// The getter always reports true, and assignments are discarded.
+        /// 交付循环是否已开始
         /// </summary>
         public static bool IsRunning
         {
             get
             {
-                        return true; 
+                        return _CandidateVisitor; 
              }
-            set { }
+            set { _CandidateVisitor = value; }
 
         }
 
+        /// <summary>
+        /// 边采集边显示：只开一个循环，每秒把队列中的SKU交给SKU页
+        /// </summary>
         public static async void Start()
         {
-                
+            if (IsRunning) return;
+            IsRunning = true;
+            while (IsRunning)
+            {
+                await Task.Delay(1000).ConfigureAwait(false);
+                List<DataCollect.Models.A1688SkuModel> rows = new List<DataCollect.Models.A1688SkuModel>();
+                while (_PublisherVisitor.TryDequeue(out var m)) rows.Add(m);
+                if (rows.Count > 0) SubFormA1688Sku.CurrentPage?.AddRows(rows);
+            }
         }
 
         internal static RedirectIOThd_SKU采集 CancelProccesor = null;

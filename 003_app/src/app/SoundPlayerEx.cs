@@ -6,7 +6,11 @@ namespace app
     {
         static SoundPlayerEx DeleteInfo;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void DingDong() { }
+        public static void DingDong()
+        {
+            // 播放程序目录下的提示音 DingDong.wav，文件不存在时不出声
+            ixnotia.Util.PlaySoundEx.Play(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "DingDong.wav"));
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public SoundPlayerEx() { }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -52,8 +52,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual int nId
         {
-            get { return 0; }
-            set { }
+            get { return _nId; }
+            set { _nId = value; }
         }
 
         /// <summary>
@@ -64,8 +64,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sMd5Id
         {
-            get { return null; }
-            set { }
+            get { return _sMd5Id; }
+            set { _sMd5Id = value; }
         }
 
         /// <summary>
@@ -76,8 +76,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sProductId
         {
-            get { return null; }
-            set { }
+            get { return _sProductId; }
+            set { _sProductId = value; }
         }
 
         /// <summary>
@@ -88,8 +88,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sTitle
         {
-            get { return null; }
-            set { }
+            get { return _sTitle; }
+            set { _sTitle = value; }
         }
 
         /// <summary>
@@ -100,8 +100,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sAllSaledCount
         {
-            get { return null; }
-            set { }
+            get { return _sAllSaledCount; }
+            set { _sAllSaledCount = value; }
         }
 
         /// <summary>
@@ -112,8 +112,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sCompanyName
         {
-            get { return null; }
-            set { }
+            get { return _sCompanyName; }
+            set { _sCompanyName = value; }
         }
 
         /// <summary>
@@ -124,8 +124,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sSkuId
         {
-            get { return null; }
-            set { }
+            get { return _sSkuId; }
+            set { _sSkuId = value; }
         }
 
         /// <summary>
@@ -136,8 +136,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sSkuInfo
         {
-            get { return null; }
-            set { }
+            get { return _sSkuInfo; }
+            set { _sSkuInfo = value; }
         }
 
         /// <summary>
@@ -148,8 +148,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sSkuInfoEx
         {
-            get { return null; }
-            set { }
+            get { return _sSkuInfoEx; }
+            set { _sSkuInfoEx = value; }
         }
 
         /// <summary>
@@ -160,8 +160,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sBatchOrgPrice
         {
-            get { return null; }
-            set { }
+            get { return _sBatchOrgPrice; }
+            set { _sBatchOrgPrice = value; }
         }
 
         /// <summary>
@@ -172,8 +172,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sPrice
         {
-            get { return null; }
-            set { }
+            get { return _sPrice; }
+            set { _sPrice = value; }
         }
 
         /// <summary>
@@ -184,8 +184,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sPrmPrice
         {
-            get { return null; }
-            set { }
+            get { return _sPrmPrice; }
+            set { _sPrmPrice = value; }
         }
 
         /// <summary>
@@ -196,8 +196,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sStockCount
         {
-            get { return null; }
-            set { }
+            get { return _sStockCount; }
+            set { _sStockCount = value; }
         }
 
         /// <summary>
@@ -208,8 +208,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sSaleCount
         {
-            get { return null; }
-            set { }
+            get { return _sSaleCount; }
+            set { _sSaleCount = value; }
         }
 
         /// <summary>
@@ -220,8 +220,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sDeliveryAddr
         {
-            get { return null; }
-            set { }
+            get { return _sDeliveryAddr; }
+            set { _sDeliveryAddr = value; }
         }
 
         /// <summary>
@@ -232,8 +232,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sPostage
         {
-            get { return null; }
-            set { }
+            get { return _sPostage; }
+            set { _sPostage = value; }
         }
 
         /// <summary>
@@ -244,8 +244,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sWangWang
         {
-            get { return null; }
-            set { }
+            get { return _sWangWang; }
+            set { _sWangWang = value; }
         }
 
         /// <summary>
@@ -256,8 +256,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sShopName
         {
-            get { return null; }
-            set { }
+            get { return _sShopName; }
+            set { _sShopName = value; }
         }
 
         /// <summary>
@@ -268,8 +268,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sDetailUrl
         {
-            get { return null; }
-            set { }
+            get { return _sDetailUrl; }
+            set { _sDetailUrl = value; }
         }
 
         /// <summary>
@@ -280,8 +280,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sCoreAttrs
         {
-            get { return null; }
-            set { }
+            get { return _sCoreAttrs; }
+            set { _sCoreAttrs = value; }
         }
 
         /// <summary>
@@ -292,8 +292,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sSkuImg
         {
-            get { return null; }
-            set { }
+            get { return _sSkuImg; }
+            set { _sSkuImg = value; }
         }
 
         /// <summary>
@@ -304,8 +304,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sHeadImgList
         {
-            get { return null; }
-            set { }
+            get { return _sHeadImgList; }
+            set { _sHeadImgList = value; }
         }
 
         /// <summary>
@@ -316,8 +316,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sDetailImgList
         {
-            get { return null; }
-            set { }
+            get { return _sDetailImgList; }
+            set { _sDetailImgList = value; }
         }
 
         /// <summary>
@@ -328,8 +328,8 @@ namespace DataCollect.Models
         [DataMember]
         public virtual string sInsertTime
         {
-            get { return null; }
-            set { }
+            get { return _sInsertTime; }
+            set { _sInsertTime = value; }
         }
         
 		private static A1688SkuModel FillAttribute;

@@ -3,7 +3,7 @@ namespace app.Utils
     public class BsUtils
     {
         /// <summary>
-        /// 添加状态日志：写入以页面名为前缀的系统日志，RED记为警告
+        /// 添加状态日志：运行日志页的行按颜色显示在日志框，再写入以页面名为前缀的系统日志，RED记为警告
         /// </summary>
         /// <param name="key">页面名</param>
         /// <param name="msg">日志内容</param>
@@ -11,6 +11,8 @@ namespace app.Utils
         /// <param name="isrole">是否写入日志</param>
         public static void AddStatusLog(string key, string msg, string color = "BLACK", bool isrole = true)
         {
+            if (key == FrmMain.XPageNameSpace.Name_运行日志)
+                SubFormRunLog.SetTest?.AddLog(msg, color);
             if (!isrole)
                 return;
             if (color == "RED")
