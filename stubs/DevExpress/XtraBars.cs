@@ -23,6 +23,7 @@ namespace DevExpress.XtraBars
             base.OnClick(e);
             ItemClick?.Invoke(this, new ItemClickEventArgs());
         }
+        public string Caption { get { return Text; } set { Text = value; } }
     }
 
     public class BarStaticItem : ToolStripStatusLabel
@@ -41,6 +42,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonControl : TabControl
     {
         public RibbonPage SelectedPage { get { return SelectedTab as RibbonPage; } set { SelectedTab = value; } }
+        public event EventHandler SelectedPageChanged { add { SelectedIndexChanged += value; } remove { SelectedIndexChanged -= value; } }
     }
     public class RibbonPage : TabPage { }
     public class RibbonPageGroup : FlowLayoutPanel { }

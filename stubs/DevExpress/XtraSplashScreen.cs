@@ -22,6 +22,22 @@ namespace DevExpress.XtraSplashScreen
         {
             s_form = (Form)Activator.CreateInstance(splashFormType);
             s_form.Show();
+            Application.Idle += CloseOnMainFormShown;
+        }
+
+        /// <summary>As the suite does, the start-up splash closes once another form (the main window) is shown.</summary>
+        static void CloseOnMainFormShown(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form == s_form || !form.Visible)
+                    continue;
+                Application.Idle -= CloseOnMainFormShown;
+                // A modal dialog already up disables the splash, and Close ignores a disabled form: hide it first.
+                s_form.Hide();
+                s_form.Close();
+                return;
+            }
         }
     }
 }

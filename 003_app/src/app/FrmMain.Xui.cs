@@ -101,7 +101,7 @@ namespace app
         private DevExpress.XtraBars.BarStaticItem observerPool;
 
         /// <summary>
-        /// 设计器部分：代码读写的控件
+        /// 设计器部分：功能区每个页面名一页，顶部注册登录按钮，底部状态栏，子窗体填充其余部分
         /// </summary>
         private void InitializeComponent()
         {
@@ -111,10 +111,45 @@ namespace app
             this._ReponseVisitor = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.globalVisitor = new DevExpress.XtraBars.BarButtonItem();
             this.candidatePool = new DevExpress.XtraBars.BarStaticItem();
-            this._ReponseVisitor.Text = FrmMain.XPageNameSpace.Name_注册登录;
+            ToolStrip varTopBar = new ToolStrip();
+            StatusStrip varStatusBar = new StatusStrip();
+            this.SuspendLayout();
+            // 
+            // dispatcherVisitor
+            // 
+            this.dispatcherVisitor.Controls.Add(new DevExpress.XtraBars.Ribbon.RibbonPage { Text = FrmMain.XPageNameSpace.Name_1688链接采集 });
+            this.dispatcherVisitor.Controls.Add(new DevExpress.XtraBars.Ribbon.RibbonPage { Text = FrmMain.XPageNameSpace.Name_1688SKU采集 });
+            this.dispatcherVisitor.Controls.Add(new DevExpress.XtraBars.Ribbon.RibbonPage { Text = FrmMain.XPageNameSpace.Name_运行日志 });
             this.dispatcherVisitor.Controls.Add(this._ReponseVisitor);
-            this.dispatcherVisitor.Dock = DockStyle.Fill;
+            this.dispatcherVisitor.Dock = DockStyle.Top;
+            this.dispatcherVisitor.Height = 26;
+            this.dispatcherVisitor.SelectedPageChanged += new System.EventHandler(this.OrderVisitor);
+            // 
+            // _ReponseVisitor
+            // 
+            this._ReponseVisitor.Text = FrmMain.XPageNameSpace.Name_注册登录;
+            // 
+            // globalVisitor
+            // 
+            this.globalVisitor.Caption = "注册登录";
+            varTopBar.Items.Add(this.globalVisitor);
+            // 
+            // candidatePool
+            // 
+            varStatusBar.Items.Add(this.candidatePool);
+            // 
+            // FrmMain
+            // 
+            this.ClientSize = new System.Drawing.Size(1100, 700);
             this.Controls.Add(this.dispatcherVisitor);
+            this.Controls.Add(varTopBar);
+            this.Controls.Add(varStatusBar);
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "1688链接与SKU采集";
+            this.Load += new System.EventHandler(this.InitVisitor);
+            this.FormClosing += new FormClosingEventHandler(this.ReflectVisitor);
+            this.FormClosed += new FormClosedEventHandler(this.ExcludeVisitor);
+            this.ResumeLayout(false);
         }
     }
 }

@@ -112,12 +112,11 @@ namespace app
         }
 
         /// <summary>
-        /// Returns the static field m_ExporterVisitor. Nothing in this class assigns it, so the
-        /// result depends on code elsewhere setting it.
+        /// Returns the static field m_ExporterVisitor, creating the main window on first use.
         /// </summary>
         public  static FrmMain GetRef()
         {
-            return m_ExporterVisitor;
+            return m_ExporterVisitor ?? (m_ExporterVisitor = new FrmMain());
         }
 
         private async void OrderVisitor(object first, EventArgs visitor)
@@ -228,9 +227,24 @@ namespace app
             
         }
         
+        /// <summary>
+        /// 显示所选功能区页面的子窗体（子窗体由_InitPage创建，创建前不显示）
+        /// </summary>
         private  void SelectVisitor()
         {
-            
+            Form varPage;
+            switch (dispatcherVisitor.SelectedPage?.Text)
+            {
+                case XPageNameSpace.Name_1688链接采集: varPage = m_IteratorVisitor; break;
+                case XPageNameSpace.Name_1688SKU采集: varPage = _RuleVisitor; break;
+                case XPageNameSpace.Name_运行日志: varPage = m_CollectionVisitor; break;
+                default: varPage = _ClientVisitor; break;
+            }
+            if (varPage == null)
+                return;
+            Controls.Add(varPage);
+            varPage.Show();
+            varPage.BringToFront();
         }
 
         /// <summary>
