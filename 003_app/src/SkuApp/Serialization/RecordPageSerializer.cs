@@ -25,6 +25,9 @@ namespace SkuApp.Serialization
             // The mutex is requested as initially owned; createdNew comes back false when another
             // process already holds this name.
             Mutex mutex = new Mutex(true, mutexName, out createdNew);
+            // Mono keeps named mutexes inside one process: a lock file of the same name also tells
+            // of a copy running in another process.
+            createdNew = createdNew && InstanceFileLock.Hold(mutexName);
             // On a second copy, Main returns here before the splash screen or main window are
             // created.
             if (VisitorWrapper.CreateUtils(createdNew, VisitorWrapper.FillUtils))
