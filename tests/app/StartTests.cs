@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using app;
+using DataCollect.Helper;
+using DevExpress.XtraBars.Ribbon;
+using Xunit;
+
+namespace tests.app
+{
+    public class StartTests
+    {
+        [Fact]
+        public async Task MainWindowOpensWithItsPagesAfterTheLicenceDialog()
+        {
+            Assert.False(await LicenseTokenizerPool.PopPool());
+            FrmMain.g_bForceExtSys = false;
+            FrmMain main = FrmMain.GetRef();
+            Assert.Same(main, FrmMain.GetRef());
+            RibbonControl ribbon = main.Controls.OfType<RibbonControl>().Single();
+            bool licenceShown = false;
+            string[] pages = null;
+            string selected = null, status = null;
+            Type shownBefore = null, shownAfter = null;
+            DateTime until = DateTime.Now.AddSeconds(30);
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (FrmLicense licence in Application.OpenForms.OfType<FrmLicense>().ToList())
+                {
+                    licenceShown = true;
+                    licence.Close();
+                }
+                if (!(main.Controls[0] is SubFormLicense) && DateTime.Now < until)
+                    return;
+                timer.Stop();
+                pages = ribbon.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
+                selected = ribbon.SelectedPage.Text;
+                status = main.Controls.OfType<StatusStrip>().Single().Items[0].Text;
+                shownBefore = main.Controls[0].GetType();
+                ribbon.SelectedPage = (RibbonPage)ribbon.TabPages.Cast<TabPage>().First(p => p.Text == FrmMain.XPageNameSpace.Name_运行日志);
+                shownAfter = main.Controls[0].Visible ? main.Controls[0].GetType() : null;
+                main.Close();
+            };
+            timer.Start();
+            Application.Run(main);
+
+            Assert.True(licenceShown);
+            Assert.Equal(new[] { FrmMain.XPageNameSpace.Name_1688链接采集, FrmMain.XPageNameSpace.Name_1688SKU采集, FrmMain.XPageNameSpace.Name_运行日志, FrmMain.XPageNameSpace.Name_注册登录 }, pages);
+            Assert.Equal(FrmMain.XPageNameSpace.Name_注册登录, selected);
+            Assert.Equal(typeof(SubFormLicense), shownBefore);
+            Assert.Equal(typeof(SubFormRunLog), shownAfter);
+            Assert.Contains(PathHelper.GetSqliteDbFilePath(), status);
+            Assert.True(main.IsDisposed);
+        }
+
+        [Fact]
+        public void SecondCopyShowsItsMessageAndStopsBeforeAnyWindow()
+        {
+            const string name = "tests.app.single-instance";
+            var calls = new List<string>();
+            Assembly asm = typeof(FrmMain).Assembly;
+            var swaps = new (string, string, object)[]
+            {
+                ("WorkerWrapper", "CreateWrapper", new Func<Assembly>(() => asm)),
+                ("ListWrapper", "ComputeWrapper", new Func<string, string, string>((a, b) => name)),
+                ("ReaderSystem", "ConnectEvent", new Func<string, DialogResult>(text => { calls.Add("message"); return DialogResult.OK; })),
+                ("DicWrapper", "MapEvent", new Action(() => calls.Add("exit"))),
+                ("ValSystem", "SetEvent", new Action<Type>(type => calls.Add("splash"))),
+            };
+            FieldInfo Field(string type, string field) => asm.GetType("SkuApp.Serialization." + type).GetField(field, BindingFlags.Static | BindingFlags.NonPublic);
+            object[] saved = swaps.Select(w => Field(w.Item1, w.Item2).GetValue(null)).ToArray();
+            try
+            {
+                foreach (var w in swaps)
+                    Field(w.Item1, w.Item2).SetValue(null, w.Item3);
+                using (new Mutex(true, name))
+                    asm.GetType("SkuApp.Serialization.RecordPageSerializer").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new string[0] });
+            }
+            finally
+            {
+                for (int i = 0; i < swaps.Length; i++)
+                    Field(swaps[i].Item1, swaps[i].Item2).SetValue(null, saved[i]);
+            }
+            Assert.Equal(new[] { "message", "exit" }, calls);
+        }
+    }
+}
