@@ -90,73 +90,193 @@ namespace app
             }
         }
 
+        /// <summary>
+        /// 当前页解析出的链接
+        /// </summary>
+        List<A1688LinkModel> m_Links = new List<A1688LinkModel>();
+        /// <summary>
+        /// 当前采集的网址，翻页时在其后追加页码
+        /// </summary>
+        string m_SearchUrl;
+
+        //浏览器
+        private EngineControl Engine { get { return CrossPageData.engine_control; } }
+
         //对获取到的数据进行初步的解析
+        //config 商品数据(JSON数组)，selection 关键词，role 页码，first2 页面网址
         public async Task _ParseJson(string config, string selection, int role, string first2)
         {
+            JArray offers = JsonConvert.DeserializeObject<JArray>(config);
+            foreach (JToken offer in offers)
+            {
+                string link = offer.Value<string>("url");
+                m_Links.Add(new A1688LinkModel
+                {
+                    sMd5Id = MD5Encrypt.GetMd5(link),
+                    sProductId = offer.Value<string>("id"),
+                    sLink = link,
+                    sTitle = offer.Value<string>("title"),
+                    sPrice = offer.Value<string>("price"),
+                    sSaleCount = offer.Value<string>("sale"),
+                    sShopName = offer.Value<string>("shop"),
+                    sShopUrl = offer.Value<string>("shopUrl"),
+                    sHeadImg = offer.Value<string>("img"),
+                    sKeyword = selection,
+                });
+            }
+            Log(string.Format("第{0}页解析到{1}个链接 {2}", role, offers.Count, first2));
         }
 
         #region 业务处理
 
+        //保存本页链接：已保存过的跳过，其余交给入库线程；有新链接时返回true
         private bool SaveLinks()
         {
-            return true;
+            List<A1688LinkModel> lstNew = m_Links.FindAll(m => RecordExistor.GetRef().ExistRecord_链接(m) == false);
+            RedirectIOThd_链接采集.PushDataList(lstNew);
+            CrossPageData.actShowLst链接采集(lstNew);
+            return lstNew.Count > 0;
         }
 
+        //打开关键词的搜索页
         private void OpenTarget(string target)
         {
+            LoadUrl(string.Format(Conf.search_url, Uri.EscapeDataString(target)));
         }
 
         private bool ClearLinks()
         {
+            m_Links.Clear();
             return true;
         }
 
+        //从输入中去掉已采集完的关键词
         private void RemoveKey(string key)
         {
+            string strKeyword = CrossPageData.jsnInputParams.Value<string>("input_关键词采集");
+            List<string> lines = new List<string>(strKeyword.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
+            lines.RemoveAll(line => line.Trim().Split(' ', '\t')[0] == key);
+            SetValue(string.Join("\r\n", lines));
         }
 
+        //页面上没有登录节点即为已登录
         private bool IsLoggedIn()
         {
-            return true;
+            return string.IsNullOrEmpty(Conf.login_xpath) || HasElement(Conf.login_xpath) == false;
         }
 
         private void LoadUrl(string url)
         {
+            try
+            {
+                Engine.LoadUrl(url);
+            }
+            catch (System.Net.WebException e)
+            {
+                Log("打开网页失败：" + url + " " + e.Message, Color.Red);
+            }
         }
 
+        //页面打开且有商品数据
         private bool CheckPage()
         {
-            return true;
+            WaitElement(Conf.data_xpath);
+            return HasElement(Conf.data_xpath);
         }
 
+        //在采集网址后追加参数并打开
         private void AppendUrlParam(string param)
         {
+            LoadUrl(m_SearchUrl + (m_SearchUrl.Contains("?") ? "&" : "?") + param);
         }
 
+        //点击节点：打开它指向的网址
         private void ClickElement(string selector)
         {
+            HtmlNode node = Document().DocumentNode.SelectSingleNode(selector);
+            string href = node?.GetAttributeValue("href", null) ?? node?.GetAttributeValue("action", null);
+            if (href != null)
+                LoadUrl(new Uri(new Uri(Engine.Address), href).ToString());
         }
 
+        //写回关键词输入
         private void SetValue(string value)
         {
+            CrossPageData.jsnInputParams["input_关键词采集"] = value;
         }
 
         private void SaveSearchUrl(string url)
         {
+            m_SearchUrl = url;
         }
 
+        //等待节点出现：没有时每半秒重新载入，最多三次
         private void WaitElement(string selector)
         {
+            for (int i = 0; i < 3 && HasElement(selector) == false; i++)
+            {
+                Thread.Sleep(500);
+                LoadUrl(Engine.Address);
+            }
         }
 
         private bool HasElement(string selector)
         {
-            return true;
+            return Document().DocumentNode.SelectSingleNode(selector) != null;
         }
 
+        //当前页面文档
+        private HtmlDocument Document()
+        {
+            HtmlDocument doc = new HtmlDocument();
+            doc.LoadHtml(Engine.Html ?? "");
+            return doc;
+        }
+
+        //打开登录页，等用户登录后回到原页面再检查
         private async Task<bool> LoginAsync()
         {
-            return true;
+            string url = Engine.Address;
+            Log("请在浏览器中登录...", Color.Red);
+            ClickElement(Conf.login_xpath);
+            await Task.Delay(Conf.login_wait * 1000);
+            LoadUrl(url);
+            return IsLoggedIn();
+        }
+
+        //逐页解析并保存链接，直到某页没有新链接或到最大页数
+        private async Task CollectPagesAsync(string keyword)
+        {
+            for (int page = 1; ; page++)
+            {
+                await _ParseJson(Document().DocumentNode.SelectSingleNode(Conf.data_xpath).InnerText, keyword, page, Engine.Address);
+                bool hasNew = SaveLinks();
+                ClearLinks();
+                CrossPageData.actProgressBarValue(page, Conf.max_page);
+                if (hasNew == false || page >= Conf.max_page)
+                    break;
+                AppendUrlParam(Conf.page_param + "=" + (page + 1));
+                if (CheckPage() == false)
+                    break;
+            }
+            CrossPageData.RefreshPageAction();
+        }
+
+        //逐个打开输入中的网址(商品列表或店铺)并采集
+        private async Task CollectUrlsAsync()
+        {
+            string strInput = CrossPageData.jsnInputParams.Value<string>("input_关键词采集");
+            foreach (string url in strInput.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                LoadUrl(url.Trim());
+                if (CheckPage() == false)
+                {
+                    Log("采集页面失败..." + url);
+                    continue;
+                }
+                SaveSearchUrl(url.Trim());
+                await CollectPagesAsync("");
+            }
         }
 
         //实现根据链接进行采集
@@ -175,6 +295,7 @@ namespace app
             Log("登陆成功", Color.Red);
 
             Log("解析网址...");
+            await CollectUrlsAsync();
 
             Log("网页分析模块执行完毕...");
         }
@@ -231,6 +352,10 @@ namespace app
                 Log("采集页面失败...");
                 return;
             }
+
+            SaveSearchUrl(Engine.Address);
+            await CollectPagesAsync(strKeyword);
+            RemoveKey(strKeyword);
         }
 
         //实现根据店铺采集
@@ -248,6 +373,7 @@ namespace app
             Log("登陆成功", Color.Red);
 
             Log("店铺解析...");
+            await CollectUrlsAsync();
         }
 
         #endregion

@@ -53,23 +53,34 @@ namespace app
         /// <returns></returns>
         public static RecordExistor GetRef()
         {
-            return null;
+            lock (lockobj)
+            {
+                if (_instance == null)
+                    _instance = new RecordExistor();
+                return _instance;
+            }
         }
 
         /// <summary>
-        /// Answers true for any link model without consulting RecordIdSet.
+        /// 链接(按产品Id)已标记时返回true；否则标记它并返回false
         /// </summary>
         public bool ExistRecord_链接(A1688LinkModel reference)
         {
-            return true;
+            lock (lockobj)
+            {
+                return RecordIdSet.Add(reference.sProductId) == false;
+            }
         }
 
         /// <summary>
-        /// Answers true for any SKU model without consulting RecordIdSet.
+        /// SKU(按唯一编码)已标记时返回true；否则标记它并返回false
         /// </summary>
         public bool ExistRecord_SKU(A1688SkuModel reference)
         {
-            return true;
+            lock (lockobj)
+            {
+                return RecordIdSet.Add(reference.sMd5Id) == false;
+            }
         }
 
         internal static bool FlushMessage()

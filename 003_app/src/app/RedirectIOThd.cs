@@ -43,8 +43,7 @@ namespace app
         }
 
         /// <summary>
-        /// Enqueues one link for the save loop; it is lost if Start replaces the queue before it is
-        /// read.
+        /// Enqueues one link for the save loop, which saves it on its next pass.
         /// </summary>
         public static void PushData(A1688LinkModel param)
         {
@@ -67,9 +66,8 @@ namespace app
         {
             while (true)
             {
-                // A new queue is made on every pass, discarding any links pushed since the last
-                // pass began.
-                dic = new ConcurrentQueue<A1688LinkModel>();
+                // The queue is kept across passes, so no link pushed between passes is lost.
+                dic = dic ?? new ConcurrentQueue<A1688LinkModel>();
                 await SelectMessage(m =>
                 {
                     AppLog.SystemLog.Info("开始保存：" + m.sMd5Id);

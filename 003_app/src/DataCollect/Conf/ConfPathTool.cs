@@ -5,6 +5,6 @@ namespace DataCollect.Conf
         /// <summary>
         /// 采集平台配置(全局一份)
         /// </summary>
-        public static SpiderConf SpiderConf { get; } = new SpiderConf();
+        public static SpiderConf SpiderConf { get; } = SpiderConf.Load();
     }
 }
