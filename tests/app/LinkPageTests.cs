@@ -76,10 +76,11 @@ namespace tests.app
         }
 
         // 页面的续延在本线程的消息循环上运行，等待时处理消息
-        string CollectByKeywords(SubFormA1688Link page, string keywords)
+        string CollectByKeywords(SubFormA1688Link page, string keywords, bool byLinks = false)
         {
             Field<TextBox>(page, "memoKeyword").Text = keywords;
-            Task job = page.CollectAsync(Field<A1688LinkSpider>(page, "m_Spider").DoDollectByKeywordAsync);
+            A1688LinkSpider spider = Field<A1688LinkSpider>(page, "m_Spider");
+            Task job = page.CollectAsync(byLinks ? (Func<Task>)spider.DoDollectByDirectAsync : spider.DoDollectByKeywordAsync);
             while (job.IsCompleted == false)
                 Application.DoEvents();
             job.Wait();
@@ -102,6 +103,15 @@ namespace tests.app
 
             // 输入为空时不采集
             Assert.Contains("请先输入", CollectByKeywords(page, " \r\n"));
+        }
+
+        [Fact]
+        public void LinksCollectFromTheAddressesGiven()
+        {
+            var page = new SubFormA1688Link();
+            string log = CollectByKeywords(page, m_Site + "search?k=x\r\n" + m_Site + "none", true);
+            Assert.Contains("采集页面失败..." + m_Site + "none", log);
+            Assert.Equal(2, new A1688LinkBLL().GetRecordCount());
         }
 
         [Fact]
