@@ -22,11 +22,13 @@ namespace tests.app
         readonly HttpListener m_Server = new HttpListener();
         readonly string m_Site;
         readonly string m_SearchUrl = A1688LinkSpider.Conf.search_url;
+        readonly string m_ConnectStr;
 
         public LinkPageTests()
         {
             Directory.CreateDirectory(m_Dir);
             new A1688LinkBLL();
+            m_ConnectStr = SQLiteHelper.ConnectStr;
             SQLiteHelper.ConnectStr = "Data Source=" + Path.Combine(m_Dir, "db.sqlite") + ";Version=3;";
             RecordExistor.GetRef().ClearSession();
 
@@ -45,6 +47,7 @@ namespace tests.app
         public void Dispose()
         {
             A1688LinkSpider.Conf.search_url = m_SearchUrl;
+            SQLiteHelper.ConnectStr = m_ConnectStr;
             m_Server.Close();
             SQLiteConnection.ClearAllPools();
             Directory.Delete(m_Dir, true);
@@ -78,6 +81,7 @@ namespace tests.app
         // 页面的续延在本线程的消息循环上运行，等待时处理消息
         string CollectByKeywords(SubFormA1688Link page, string keywords, bool byLinks = false)
         {
+            UiThread.MarshalAwaitsHere();
             Field<TextBox>(page, "memoKeyword").Text = keywords;
             A1688LinkSpider spider = Field<A1688LinkSpider>(page, "m_Spider");
             Task job = page.CollectAsync(byLinks ? (Func<Task>)spider.DoDollectByDirectAsync : spider.DoDollectByKeywordAsync);
@@ -91,7 +95,7 @@ namespace tests.app
         public void KeywordsCollectTwoLinksOnceAndListThem()
         {
             A1688LinkSpider.Conf.search_url = m_Site + "search?k={0}";
-            var page = new SubFormA1688Link();
+            using var page = new SubFormA1688Link();
             CollectByKeywords(page, "k1\r\nk2 more");
             CollectByKeywords(page, "k1");
 
@@ -108,7 +112,7 @@ namespace tests.app
         [Fact]
         public void LinksCollectFromTheAddressesGiven()
         {
-            var page = new SubFormA1688Link();
+            using var page = new SubFormA1688Link();
             string log = CollectByKeywords(page, m_Site + "search?k=x\r\n" + m_Site + "none", true);
             Assert.Contains("采集页面失败..." + m_Site + "none", log);
             Assert.Equal(2, new A1688LinkBLL().GetRecordCount());
@@ -117,7 +121,7 @@ namespace tests.app
         [Fact]
         public void FailedLoginMissingDataAndUnreachableSiteAreLogged()
         {
-            var page = new SubFormA1688Link();
+            using var page = new SubFormA1688Link();
             A1688LinkSpider.Conf.search_url = m_Site + "login?k={0}";
             Assert.Contains("店铺状态验证失败", CollectByKeywords(page, "k1"));
             A1688LinkSpider.Conf.search_url = m_Site + "none?k={0}";
@@ -133,7 +137,7 @@ namespace tests.app
             var bll = new A1688LinkBLL();
             for (int i = 0; i < 120; i++)
                 bll.Add(new A1688LinkModel { sProductId = i.ToString(), sKeyword = i < 30 ? "dress" : "shoe", sTitle = "t" });
-            var page = new SubFormA1688Link();
+            using var page = new SubFormA1688Link();
             Label count = Field<Label>(page, "lblCount");
             DataGridView grid = Field<DataGridView>(page, "gridLinks");
 

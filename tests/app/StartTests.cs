@@ -15,9 +15,29 @@ namespace tests.app
     public class StartTests
     {
         [Fact]
-        public async Task MainWindowOpensWithItsPagesAfterTheLicenceDialog()
+        public void MainWindowOpensWithItsPagesAfterTheLicenceDialog()
         {
-            Assert.False(await LicenseTokenizerPool.PopPool());
+            Assert.False(LicenseTokenizerPool.PopPool().Result);
+            // The window gets a thread of its own, to which the awaits in its handlers come back.
+            Exception error = null;
+            var ui = new Thread(() =>
+            {
+                try
+                {
+                    UiThread.MarshalAwaitsHere();
+                    RunMainWindow();
+                }
+                catch (Exception e) { error = e; }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            ui.Join();
+            if (error != null)
+                throw error;
+        }
+
+        static void RunMainWindow()
+        {
             FrmMain.g_bForceExtSys = false;
             FrmMain main = FrmMain.GetRef();
             Assert.Same(main, FrmMain.GetRef());
