@@ -27,6 +27,21 @@ namespace tests.ixnotia
         }
 
         [Fact]
+        public void DateSequenceDayPrintHexAndColoursComeOutRight()
+        {
+            Assert.Equal(new[] { "20240305", "20240304", "20240303", "20240302" }, DateTimeEx.GetDateSequence("20240305", "20240302"));
+            Assert.Equal(new[] { "20240302", "20240303" }, DateTimeEx.GetDateSequence("20240302", "20240303"));
+            string days = OutputJobsTests.Capture(() => DateTime.Now.TestDayOfWeek());
+            Assert.Contains(" " + DateTime.Now.Day.ToString("D2"), days);
+            Assert.DoesNotContain("D2", days);
+            Assert.Equal("AB-/", HexEncrypt.Dec_HexEscapeSeq("\\x41\\x42-\\x2f"));
+            Assert.Equal("a b&c", HexEncrypt.Dec_HexEscapeSeq(HexEncrypt.Enc_HexEscapeSeq("a b&c")));
+            // 状态栏消息按颜色名大写发送
+            Assert.Equal("RED", ColorEx.Red.Name.ToUpper());
+            Assert.Equal(System.Drawing.Color.Gray, ColorEx.Gray);
+        }
+
+        [Fact]
         public void ExtTypeComesFromTheExtension()
         {
             Assert.Equal(EExtType.EXCEL, ExtTypeHelper.GetExtType("a.XLSX"));

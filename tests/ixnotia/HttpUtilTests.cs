@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using System.IO;
+using System.IO.Compression;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -17,7 +18,7 @@ namespace tests.ixnotia
         private readonly HttpListener listener = new HttpListener();
         private readonly string url;
 
-        // 本机小服务：回显 方法|Cookie|X-Test| 加原样的请求内容；/missing 给 404；总是设置 Cookie sid=1
+        // 本机小服务：回显 方法|Cookie|X-Test| 加原样的请求内容；/missing 给 404；/gzip 压缩回复；总是设置 Cookie sid=1
         public HttpUtilTests()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
@@ -42,11 +43,18 @@ namespace tests.ixnotia
                 ctx.Response.ContentType = "text/plain; charset=utf-8";
                 ctx.Response.Headers.Add("Set-Cookie", "sid=1; Path=/");
                 byte[] data = Encoding.ASCII.GetBytes(ctx.Request.HttpMethod + "|" + ctx.Request.Headers["Cookie"] + "|" + ctx.Request.Headers["X-Test"] + "|");
+                Stream output = ctx.Response.OutputStream;
+                if (ctx.Request.Url.AbsolutePath == "/gzip")
+                {
+                    ctx.Response.AddHeader("Content-Encoding", "gzip");
+                    output = new GZipStream(output, CompressionMode.Compress);
+                }
                 if (ctx.Request.HttpMethod != "HEAD")
                 {
-                    ctx.Response.OutputStream.Write(data, 0, data.Length);
-                    body.WriteTo(ctx.Response.OutputStream);
+                    output.Write(data, 0, data.Length);
+                    body.WriteTo(output);
                 }
+                output.Close();
                 ctx.Response.Close();
             }
         }
@@ -64,6 +72,10 @@ namespace tests.ixnotia
             Assert.Equal("GET|||", get.Html);
             Assert.Contains("sid=1", get.Cookie);
             Assert.Equal("text/plain; charset=utf-8", get.Header["Content-Type"]);
+            // 压缩的回复解压后照常读出，Cookie 也在
+            HttpResult gzip = RequestEx.Get(url + "gzip");
+            Assert.Equal("GET|||", gzip.Html);
+            Assert.Contains("sid=1", gzip.Cookie);
 
             Assert.Equal("GET|k=v||", RequestEx.DoFastGetRequest(url, "k=v").Html);
             Assert.Equal("POST|||a=1&b=%E4%B8%AD", RequestEx.Post(url, "a=1&b=%E4%B8%AD").Html);

@@ -9,7 +9,7 @@ namespace tests.ixnotia
 {
     public class OutputJobsTests
     {
-        private static string Capture(Action act)
+        internal static string Capture(Action act)
         {
             TextWriter old = Console.Out;
             var sw = new StringWriter();

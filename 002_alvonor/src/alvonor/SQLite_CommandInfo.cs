@@ -1,3 +1,4 @@
+using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Data.SQLite;
@@ -17,6 +18,7 @@ namespace alvonor
         {
             this.CommandText = task;
             this.IsProc = evaluateresult;
+            this.CommandType = evaluateresult ? CommandType.StoredProcedure : CommandType.Text;
 
         }
         public SQLite_CommandInfo(string init, bool iscounter, SQLiteParameter[] role)
@@ -24,6 +26,8 @@ namespace alvonor
             this.CommandText = init;
             this.IsProc = iscounter;
             this.Paras = role;
+            this.CommandType = iscounter ? CommandType.StoredProcedure : CommandType.Text;
+            this.SQliteParams = role;
         }
     }
 }

@@ -286,7 +286,7 @@ namespace ixnotia.Http
                     result.StatusCode = resp.StatusCode;
                     result.StatusDescription = resp.StatusDescription;
                     result.Header = resp.Headers;
-                    result.Cookie = resp.Headers[HttpResponseHeader.SetCookie];
+                    result.Cookie = resp.Headers["Set-Cookie"];
                     Match charset = Regex.Match(resp.ContentType ?? "", "charset=([\\w-]+)", RegexOptions.IgnoreCase);
                     Encoding enc = cfg.Encoding ?? (charset.Success ? Encoding.GetEncoding(charset.Groups[1].Value) : Encoding.UTF8);
                     result.Html = enc.GetString(result.ResultByte);

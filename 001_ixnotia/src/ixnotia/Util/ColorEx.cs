@@ -20,23 +20,20 @@ namespace ixnotia.Util
     public const string BrownStr = "BROWN";
     public const string CyanStr = "CYAN";
     public const string GrayStr = "GRAY";
-    /// <summary>
-    /// Static fields left unassigned hold default(Color), which is empty and not the same as black.
-    /// </summary>
-    public static Color Red;
-    public static Color Blue;
-    public static Color Green;
-    public static Color Black;
-    public static Color White;
-    public static Color Yellow;
-    public static Color Brown;
-    public static Color Cyan;
+    public static Color Red = Color.Red;
+    public static Color Blue = Color.Blue;
+    public static Color Green = Color.Green;
+    public static Color Black = Color.Black;
+    public static Color White = Color.White;
+    public static Color Yellow = Color.Yellow;
+    public static Color Brown = Color.Brown;
+    public static Color Cyan = Color.Cyan;
     public static Color Primary;
     public static Color Success;
     public static Color Info;
     public static Color Warning;
     public static Color Danger;
-    public static Color Gray;
+    public static Color Gray = Color.Gray;
     internal static ColorEx EnableSpecification;
     /// <summary>
     /// The colour whose 32-bit ARGB value is initlow.

@@ -180,7 +180,7 @@ namespace ixnotia.Util
             else if (index > 0)
             {
                 collection.Add(value);
-                for (int i = 0; i < limit; i++)
+                for (int i = 0; i < -limit; i++)
                 {
                     collection.Add(src.AddDays(0 - (i + 1)).ToString("yyyyMMdd"));
                 }

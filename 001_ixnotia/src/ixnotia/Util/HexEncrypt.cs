@@ -36,7 +36,7 @@ namespace ixnotia.Util
         {
             //要進行轉換的含16進位制字符序列的字符串  
             //返回提取的字串  
-            string result = Regex.Replace(setup, @"\\x(?<code>[a-zA-Z0-9]{2})", @"${code}");
+            string result = Regex.Replace(setup, @"\\x(?<code>[a-zA-Z0-9]{2})", m => ((char)System.Convert.ToInt32(m.Groups["code"].Value, 16)).ToString());
             return result;
         }
 

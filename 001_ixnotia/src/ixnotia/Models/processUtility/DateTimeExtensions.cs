@@ -127,7 +127,7 @@ namespace ixnotia.Models.processUtility
                     tmpmonth = firstday.Month;
                     Print(firstday);
                 }
-                S_Format(" {0:D2}", firstday);
+                S_Format(" {0:D2}", firstday.Day);
                 PrintMore(firstday);
                 if (firstday.DayOfWeek == DayOfWeek.Saturday)
                 {
