@@ -17,11 +17,12 @@ namespace DevExpress.XtraSplashScreen
     {
         static Form s_form;
 
-        /// <summary>Creates the splash form of the given type and shows it.</summary>
+        /// <summary>Creates the splash form of the given type, shows it and paints it at once: no message loop runs yet.</summary>
         public static void ShowForm(Type splashFormType)
         {
             s_form = (Form)Activator.CreateInstance(splashFormType);
             s_form.Show();
+            Application.DoEvents();
             Application.Idle += CloseOnMainFormShown;
         }
 
@@ -33,9 +34,8 @@ namespace DevExpress.XtraSplashScreen
                 if (form == s_form || !form.Visible)
                     continue;
                 Application.Idle -= CloseOnMainFormShown;
-                // A modal dialog already up disables the splash, and Close ignores a disabled form: hide it first.
-                s_form.Hide();
-                s_form.Close();
+                // A modal dialog already up disables the splash, and Close ignores a disabled form: dispose it.
+                s_form.Dispose();
                 return;
             }
         }

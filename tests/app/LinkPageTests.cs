@@ -176,6 +176,14 @@ namespace tests.app
                 Assert.False(Field<CheckBox>(frm2, "chkAddLinkId").Checked);
                 Assert.Equal("10", Field<ComboBox>(frm2, "cmbMaxIntervalTime").Text);
 
+                // 打开目录：有目录、空路径都照常返回
+                frm2.Show();
+                Field<Button>(frm2, "simpleButton1").PerformClick();
+                Field<TextBox>(frm2, "txtDataPath").Text = "";
+                Field<Button>(frm2, "simpleButton1").PerformClick();
+                Assert.True(frm2.Visible);
+                Field<TextBox>(frm2, "txtDataPath").Text = m_Dir;
+
                 // 间隔不是整数时不写文件
                 Field<ComboBox>(frm2, "cmbMaxIntervalTime").Text = "x";
                 Assert.Throws<FormatException>(() => frm2.SaveConf());

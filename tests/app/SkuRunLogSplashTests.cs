@@ -96,8 +96,10 @@ namespace tests.app
         [Fact]
         public void StatusLinesReachTheRunLogInTheirColourAndThePopupClearsThem()
         {
-            using (var runLog = new SubFormRunLog())
+            // As the main window makes it: the page is placed in a shown window only when its ribbon page is selected.
+            using (var runLog = new SubFormRunLog { TopLevel = false, FormBorderStyle = FormBorderStyle.None, Dock = DockStyle.Fill })
             using (var main = new FrmMain())
+            using (var host = new Form())
             {
                 var box = runLog.Controls.OfType<RichTextBox>().Single();
                 main.AddStatusLog("red line", Color.Red);
@@ -105,6 +107,9 @@ namespace tests.app
                 BsUtils.AddStatusLog(FrmMain.XPageNameSpace.Name_运行日志, "green line", "GREEN");
                 // Lines for another page do not reach the run log.
                 BsUtils.AddStatusLog(FrmMain.XPageNameSpace.Name_1688SKU采集, "other page");
+                host.Show();
+                host.Controls.Add(runLog);
+                runLog.Show();
 
                 string[] lines = box.Text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
                 Assert.Equal(3, lines.Length);

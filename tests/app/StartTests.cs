@@ -6,8 +6,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using app;
+using app.SM.Login;
 using DataCollect.Helper;
 using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraSplashScreen;
 using Xunit;
 
 namespace tests.app
@@ -39,10 +41,14 @@ namespace tests.app
         static void RunMainWindow()
         {
             FrmMain.g_bForceExtSys = false;
+            // As Main does: the splash is up and painted while the main window is made, and goes once that shows.
+            SplashScreenManager.ShowForm(typeof(SplashScreen1));
+            SplashScreen1 splash = Application.OpenForms.OfType<SplashScreen1>().Single();
+            Assert.True(splash.Visible);
             FrmMain main = FrmMain.GetRef();
             Assert.Same(main, FrmMain.GetRef());
             RibbonControl ribbon = main.Controls.OfType<RibbonControl>().Single();
-            bool licenceShown = false;
+            bool licenceShown = false, splashGone = false;
             string[] pages = null;
             string selected = null, status = null;
             Type shownBefore = null, shownAfter = null;
@@ -58,6 +64,7 @@ namespace tests.app
                 if (!(main.Controls[0] is SubFormLicense) && DateTime.Now < until)
                     return;
                 timer.Stop();
+                splashGone = splash.IsDisposed;
                 pages = ribbon.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
                 selected = ribbon.SelectedPage.Text;
                 status = main.Controls.OfType<StatusStrip>().Single().Items[0].Text;
@@ -76,6 +83,7 @@ namespace tests.app
             Assert.Equal(typeof(SubFormRunLog), shownAfter);
             Assert.Contains(PathHelper.GetSqliteDbFilePath(), status);
             Assert.True(main.IsDisposed);
+            Assert.True(splashGone);
         }
 
         [Fact]

@@ -210,7 +210,7 @@ namespace app
 
         private void btnOpenDataPath_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(txtDataPath.Text);
+            ixnotia.Util.Win32Helper.OpenDataDir(txtDataPath.Text);
         }
 
         /// <summary>

@@ -32,6 +32,8 @@ namespace app
 		public SubFormRunLog()
 		{
 			InitializeComponent();
+			// 先建日志框句柄：Mono 的 RichTextBox 在句柄建立前加的文字显示时不留颜色
+			System.IntPtr handle = richEditLog.Handle;
 			SetTest = this;
 		}
 
