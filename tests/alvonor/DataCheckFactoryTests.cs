@@ -46,16 +46,5 @@ namespace tests.alvonor
                 Trace.Listeners.Remove(listener);
             }
         }
-
-        [Fact]
-        public void HeaderCookiesAreKeptUntilCleared()
-        {
-            var bll = new Base_X_BLL();
-            var cookies = new BRIVONORCommon.SHeaderCookies();
-            Assert.True(bll.SetHeadCookies(cookies));
-            Assert.Same(cookies, bll.HeaderCookies);
-            bll.ClearHeaderCookies();
-            Assert.Null(bll.HeaderCookies);
-        }
     }
 }

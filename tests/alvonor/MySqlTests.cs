@@ -106,13 +106,9 @@ namespace tests.alvonor
             Assert.Null(paras.GetParam("@none"));
             Assert.Null(((MySqlParameter[])null).GetParam("@n"));
 
-            StringWriter output = new StringWriter();
-            TextWriter console = Console.Out;
-            Console.SetOut(output);
-            try { paras.ToList().PrintCallParams("p_call"); }
-            finally { Console.SetOut(console); }
-            Assert.Contains("p_call", output.ToString());
-            Assert.Contains("参数名:@sError\t参数值:bad", output.ToString());
+            string output = tests.ixnotia.OutputJobsTests.Capture(() => paras.ToList().PrintCallParams("p_call"));
+            Assert.Contains("p_call", output);
+            Assert.Contains("参数名:@sError\t参数值:bad", output);
         }
 
         private MySqlParameter[] Call(int n)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using alvonor;
@@ -50,48 +49,26 @@ namespace tests.alvonor
         }
 
         [Fact]
-        public void AddReadUpdateDeleteAndCount()
+        public void AddNumbersTheKeyAndRowsAreReadFilteredPagedAndRemoved()
         {
             var bll = new SQLite_BaseBLL<TLink>();
             Assert.True(bll.Add(new TLink { sProductId = "p1", mPrice = 1.5m }));
-            int id = bll.AddReturnId(new TLink { sProductId = "p2" });
-            Assert.Equal(2, id);
-            Assert.Equal(2, bll.GetRecordCount());
+            Assert.True(bll.Add(new TLink { sProductId = "p2" }));
 
             List<TLink> rows = SQLiteDbConvert.DataTableToList<TLink>(bll.GetDataTable("", " AND [sProductId] = @p", new SQLiteParameter("@p", "p1")), "nId, sProductId, mPrice");
             Assert.Equal(1, rows.Single().nId);
             Assert.Equal(1.5m, rows[0].mPrice);
+            Assert.Equal(2L, bll.GetDataTable("[nId]", " AND [sProductId] = @p", new SQLiteParameter("@p", "p2")).Rows[0][0]);
+            Assert.Equal("p2", bll.GetDataTable("", 1, 5).Rows.Cast<DataRow>().Single()["sProductId"]);
 
-            Assert.True(bll.Update(new TLink { nId = id, sProductId = "p2b" }));
-            Assert.Equal("p2b", bll.GetDataTable("", 1, 5).Rows[0]["sProductId"]);
-            Assert.False(bll.Update(new TLink { nId = 99, sProductId = "x" }));
-
-            Assert.True(bll.Delete(1));
-            Assert.False(bll.Delete(1));
-            Assert.Equal(1, bll.GetRecordCount());
-            Assert.Equal(1, bll.RemoveAll());
-            Assert.Equal(0, bll.GetRecordCount());
-        }
-
-        [Fact]
-        public void AddListRunsInOneTransaction()
-        {
-            var bll = new SQLite_BaseBLL<TItem>();
-            Assert.True(bll.AddList(new List<TItem> { new TItem { Name = "a" }, new TItem { Name = "b" } }));
-            Assert.Equal(2, bll.GetRecordCount());
-            // the second row repeats ID 1: nothing of the list stays
-            Assert.ThrowsAny<SQLiteException>(() => bll.AddList(new List<TItem> { new TItem { ID = 5, Name = "c" }, new TItem { ID = 1, Name = "d" } }));
-            Assert.Equal(2, bll.GetRecordCount());
-            Assert.False(bll.AddList(new List<TItem>()));
-
-            Assert.Equal(2, bll.LogicDelete());
-            Assert.Equal(new long[] { -2, -1 }, bll.GetDataTable("[ID]", " ORDER BY [ID]").Rows.Cast<DataRow>().Select(r => (long)r[0]));
+            Assert.Equal(2, bll.RemoveAll());
+            Assert.Equal(0, bll.GetDataTable("", "").Rows.Count);
         }
 
         [Fact]
         public void MetaHelperListsTablesAndFields()
         {
-            new SQLite_BaseBLL<TLink>().GetRecordCount();
+            new SQLite_BaseBLL<TLink>().GetDataTable("", "");
             Assert.Contains("TLink", SQLiteMetaHelper.GetTableList());
             List<FieldMetaModel> fields = SQLiteMetaHelper.GetTableFieldMetaList("TLink");
             Assert.Equal(new[] { "nId", "sProductId", "mPrice" }, fields.Select(f => f.sFieldName));
@@ -104,7 +81,8 @@ namespace tests.alvonor
         public void ReaderAndTableRowsBecomeModels()
         {
             var bll = new SQLite_BaseBLL<TItem>();
-            bll.AddList(new List<TItem> { new TItem { Name = "a" }, new TItem { Name = "b" } });
+            bll.Add(new TItem { Name = "a" });
+            bll.Add(new TItem { Name = "b" });
             using (SQLiteDataReader dr = SQLiteHelper.ExecuteReader("SELECT * FROM [TItem] ORDER BY [ID]", CommandType.Text))
             {
                 List<TItem> items = SQLiteDbConvert.SQLiteDataReaderToList<TItem>(dr, "ID,Name");

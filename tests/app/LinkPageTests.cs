@@ -22,6 +22,9 @@ namespace tests.app
         readonly HttpListener m_Server = new HttpListener();
         readonly string m_Site;
         readonly string m_SearchUrl = A1688LinkSpider.Conf.search_url;
+        readonly string m_DataXpath = A1688LinkSpider.Conf.data_xpath;
+        readonly string m_LoginXpath = A1688LinkSpider.Conf.login_xpath;
+        readonly int m_LoginWait = A1688LinkSpider.Conf.login_wait;
         readonly string m_ConnectStr;
 
         public LinkPageTests()
@@ -47,6 +50,9 @@ namespace tests.app
         public void Dispose()
         {
             A1688LinkSpider.Conf.search_url = m_SearchUrl;
+            A1688LinkSpider.Conf.data_xpath = m_DataXpath;
+            A1688LinkSpider.Conf.login_xpath = m_LoginXpath;
+            A1688LinkSpider.Conf.login_wait = m_LoginWait;
             SQLiteHelper.ConnectStr = m_ConnectStr;
             m_Server.Close();
             SQLiteConnection.ClearAllPools();

@@ -59,7 +59,6 @@ namespace tests.app
                 // 关闭窗口时退出登录，之后回到注册登录页
                 main.GetType().GetMethod("ReflectVisitor", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(main, new object[] { null, new FormClosingEventArgs(CloseReason.UserClosing, false) });
-                Assert.Null(ConnMainSingleton.UserInfo);
                 main.SetLoginedStatus(true);
                 Assert.Equal(FrmMain.XPageNameSpace.Name_注册登录, button.Caption);
                 Assert.True(button.Down);

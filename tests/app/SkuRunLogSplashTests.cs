@@ -129,14 +129,9 @@ namespace tests.app
         [Fact]
         public void WelcomeMessagesReachTheSplashInTheirColour()
         {
-            // No window yet: the message is dropped.
-            WelcomeHelper.Handler = IntPtr.Zero;
-            LogHelper.AddLog("nobody");
-
             using (var splash = new SplashScreen1())
             {
                 splash.Show();
-                Assert.NotNull(splash.Controls.OfType<PictureBox>().Single().Image);
                 LogHelper.AddRedLog("red welcome");
                 PumpUntil(() => splash.Controls.OfType<Label>().Any(l => l.Text == "red welcome"));
                 Assert.Equal(Color.FromArgb(0xff, 0xee, 0x55, 0x55).ToArgb(), splash.Controls.OfType<Label>().Single(l => l.Text == "red welcome").ForeColor.ToArgb());

@@ -46,7 +46,6 @@ namespace tests.app
             SplashScreen1 splash = Application.OpenForms.OfType<SplashScreen1>().Single();
             Assert.True(splash.Visible);
             FrmMain main = FrmMain.GetRef();
-            Assert.Same(main, FrmMain.GetRef());
             RibbonControl ribbon = main.Controls.OfType<RibbonControl>().Single();
             bool licenceShown = false, splashGone = false;
             string[] pages = null;

@@ -45,20 +45,12 @@ namespace tests.ixnotia
         [Fact]
         public void PrintWritesHexDumpLines()
         {
-            var old = Console.Out;
-            var sw = new StringWriter();
-            Console.SetOut(sw);
-            try
+            string text = OutputJobsTests.Capture(() =>
             {
                 BuffHelper.Print(System.Text.Encoding.ASCII.GetBytes("ABCDE\n"), 4);
                 BuffHelper.PrintSimple(new byte[] { 0xAB, 0x01 });
                 BuffHelper.WriteWithColor("colored", ConsoleColor.Red);
-            }
-            finally
-            {
-                Console.SetOut(old);
-            }
-            string text = sw.ToString();
+            });
             Assert.Contains("00000000  41 42 43 44  ABCD", text);
             Assert.Contains("00000004  45 0A        E.", text);
             Assert.Contains("ab01", text);

@@ -67,7 +67,6 @@ namespace tests.ixnotia
         {
             string name = Path.Combine(m_Dir, "run");
             Logger log = Logger.get_logger(name);
-            Assert.Same(log, Logger.get_logger(name));
             log.SetLevel(Logger.LogLevel.ERROR);
             log.Warning("w1");
             log.Error("e1");

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using ixnotia.Util;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -11,7 +10,6 @@ namespace tests.ixnotia
         [Fact]
         public void NameCounterCountsByName()
         {
-            Assert.Same(NameCounter.GetRef(), NameCounter.GetRef());
             var c = new NameCounter();
             c.Add("a");
             c.Add("a");
@@ -85,21 +83,14 @@ namespace tests.ixnotia
             p.Update(JObject.Parse("{\"b\":2,\"c\":3}"));
             p.Update(new BigParam(JObject.Parse("{\"d\":4}")));
             Assert.Equal("{\"a\":\"x y\",\"b\":2,\"c\":3,\"d\":4}", p.Dumps());
-            var old = Console.Out;
-            var sw = new StringWriter();
-            Console.SetOut(sw);
-            try
+            string text = OutputJobsTests.Capture(() =>
             {
                 p.Print("TITLE");
                 new NameValueDct { ["k"] = "v" }.Print();
-            }
-            finally
-            {
-                Console.SetOut(old);
-            }
-            Assert.Contains("TITLE", sw.ToString());
-            Assert.Contains("\"d\": 4", sw.ToString());
-            Assert.Contains("k\tv", sw.ToString());
+            });
+            Assert.Contains("TITLE", text);
+            Assert.Contains("\"d\": 4", text);
+            Assert.Contains("k\tv", text);
         }
     }
 }

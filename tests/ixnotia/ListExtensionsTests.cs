@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -131,20 +130,12 @@ namespace tests.ixnotia
         [Fact]
         public void PrintHelpersWriteTheItems()
         {
-            var old = Console.Out;
-            var sw = new StringWriter();
-            Console.SetOut(sw);
-            try
+            var text = OutputJobsTests.Capture(() =>
             {
                 new List<string> { "s1", "s2" }.Print("T1");
                 new List<int> { 7, 8 }.Print("T2", ConsoleColor.Green, false);
                 new Dictionary<string, int> { { "k", 5 } }.Print("T3");
-            }
-            finally
-            {
-                Console.SetOut(old);
-            }
-            var text = sw.ToString().Replace("\r", "");
+            }).Replace("\r", "");
             Assert.Contains("T1\ns1\ns2\n", text);
             Assert.Contains("T2\n7,8\n", text);
             Assert.Contains("T3\nk\t5\n", text);

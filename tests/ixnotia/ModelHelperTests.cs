@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using ixnotia.Util;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -120,18 +119,13 @@ namespace tests.ixnotia
         [Fact]
         public void PrintWritesMembersAndRows()
         {
-            var old = Console.Out;
-            var sw = new StringWriter();
-            Console.SetOut(sw);
-            try
+            var text = OutputJobsTests.Capture(() =>
             {
                 ModelHelper.PrintList(new List<GoodsModel> { Goods(), Goods(8, "ink") }, "sName");
                 var dt = ModelHelper.GetDataTable(new List<GoodsModel> { Goods() }, "nId,sName");
                 dt.PrintTableStruct();
                 dt.PrintTableData(";");
-            }
-            finally { Console.SetOut(old); }
-            var text = sw.ToString();
+            });
             Assert.Contains("[1] sName(名称): ink", text);
             Assert.DoesNotContain("dPrice", text);
             Assert.Contains("sName\t名称\tString", text);

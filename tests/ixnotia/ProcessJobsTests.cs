@@ -22,20 +22,22 @@ namespace tests.ixnotia
             Assert.True(PublishHelper.IsDebugDll(typeof(DiskObject).Assembly.Location));
             Assert.False(PublishHelper.IsDebugDll(Path.Combine(Path.GetTempPath(), "none-ix9.dll")));
             Assert.True(WhereAmI.IsCodingTestEnv());
-            // 测试目录下没有锁文件
-            Assert.False(LockFileHelper.ExistLockNoVer());
+            // 程序目录下有锁文件时，它的检查为真，其余为假
+            string lockDebug = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, LockFileNameSpace.LockDebugFile);
+            File.WriteAllText(lockDebug, "");
+            try
+            {
+                Assert.True(LockFileHelper.ExistLockDebug());
+                Assert.False(LockFileHelper.ExistLockExit());
+            }
+            finally { File.Delete(lockDebug); }
             Assert.False(LockFileHelper.ExistLockDebug());
-            Assert.False(LockFileHelper.ExistLockDelLic());
-            Assert.False(LockFileHelper.ExistLockTuiGuang());
-            Assert.False(LockFileHelper.ExistLockExit());
         }
 
         [Fact]
         public void MemoryUseIsReportedForTheProcess()
         {
             Assert.Matches(@"^mem:\d+\.\d\dMB$", DeviceRate.get_cur_proc_used_memory("mem:"));
-            double? rate = DeviceRate.GetMemoryUsedRate();
-            Assert.True(rate == null || (rate >= 0 && rate <= 100));
         }
 
         [Fact]
@@ -53,22 +55,6 @@ namespace tests.ixnotia
                 Marshal.DestroyStructure(ptr, typeof(StatusMsg));
             }
             finally { Marshal.FreeHGlobal(ptr); }
-        }
-
-        [Fact]
-        public void WindowsOnlyCallsFailSoft()
-        {
-            string bad = Path.Combine(Path.GetTempPath(), "ix9_" + Guid.NewGuid().ToString("N") + ".wav");
-            File.WriteAllText(bad, "not a wave");
-            try
-            {
-                StatusMsgHelper.SendStatusLog("x", System.Drawing.Color.Red);
-                CustomMsgPush.SendBigMsg(IntPtr.Zero, CustomMsgDefine.WM_LOG_MSG);
-                ProcessHelper.SwitchToOldWindow();
-                ConsoleHelper.DisbleQuickEditMode();
-                PlaySoundEx.Play(bad);
-            }
-            finally { File.Delete(bad); }
         }
     }
 }

@@ -17,64 +17,16 @@ namespace alvonor
         private static string m_TableReadyFor;
 
         /// <summary>
-        /// 增加一条记录
+        /// 增加一条记录；主键为 0 时交给 SQLite 自动编号
         /// </summary>
         public bool Add(T entity)
         {
-            SQLite_SqlModel model = GetInsertModel(entity, ERetunType.ReturnNormal);
+            EnsureTable();
+            SQLite_SqlModel model = SQLite_CreateSql.GetInsertSqlModel<T>(entity, "", ERetunType.ReturnNormal);
+            string priName = PrimaryKeyName();
+            foreach (SQLiteParameter p in model.ParameterArray.Where(p => p.ParameterName.TrimStart('@') == priName && Equals(p.Value, 0)))
+                p.Value = DBNull.Value;
             return SQLiteHelper.ExecuteNonQuery(model.CommandText, CommandType.Text, model.ParameterArray) > 0;
-        }
-
-        /// <summary>
-        /// 增加一条记录，返回新记录的主键
-        /// </summary>
-        public int AddReturnId(T entity)
-        {
-            SQLite_SqlModel model = GetInsertModel(entity, ERetunType.ReturnLastId);
-            return Convert.ToInt32(SQLiteHelper.ExecuteScalar(model.CommandText, CommandType.Text, model.ParameterArray));
-        }
-
-        /// <summary>
-        /// 在一个事务里增加多条记录
-        /// </summary>
-        public bool AddList(List<T> entities)
-        {
-            List<SQLite_CommandInfo> infos = new List<SQLite_CommandInfo>();
-            foreach (T entity in entities)
-            {
-                SQLite_SqlModel model = GetInsertModel(entity, ERetunType.ReturnNormal);
-                infos.Add(new SQLite_CommandInfo { CommandText = model.CommandText, CommandType = CommandType.Text, SQliteParams = model.ParameterArray });
-            }
-            return infos.Count > 0 && SQLiteHelper.ExecuteTrans(infos);
-        }
-
-        /// <summary>
-        /// 按主键更新一条记录
-        /// </summary>
-        public bool Update(T entity)
-        {
-            EnsureTable();
-            SQLite_SqlModel model = SQLite_CreateSql.GetUpdateSqlModel<T>(entity, "", "");
-            return SQLiteHelper.ExecuteNonQuery(model.CommandText, CommandType.Text, model.ParameterArray) > 0;
-        }
-
-        /// <summary>
-        /// 按主键删除一条记录
-        /// </summary>
-        public bool Delete(int id)
-        {
-            EnsureTable();
-            return SQLiteHelper.ExecuteNonQuery(SQLite_CreateSql.GetDeleteSql<T>(id.ToString()), CommandType.Text) > 0;
-        }
-
-        /// <summary>
-        /// 逻辑删除：有效记录（ID &gt; 0）的 ID 乘以 rate，返回影响的行数
-        /// </summary>
-        public int LogicDelete(int rate = -1)
-        {
-            EnsureTable();
-            SQLite_SqlModel model = SQLite_CreateSql.GetLogicDeleteSqlModel<T>(rate);
-            return SQLiteHelper.ExecuteNonQuery(model.CommandText, CommandType.Text, model.ParameterArray);
         }
 
         /// <summary>
@@ -84,15 +36,6 @@ namespace alvonor
         {
             EnsureTable();
             return SQLiteHelper.ExecuteNonQuery("DELETE FROM [" + typeof(T).Name + "]", CommandType.Text);
-        }
-
-        /// <summary>
-        /// 记录总数
-        /// </summary>
-        public int GetRecordCount()
-        {
-            EnsureTable();
-            return Convert.ToInt32(SQLiteHelper.ExecuteScalar(SQLite_CreateSql.GetRowsSelectSql<T>("", ""), CommandType.Text));
         }
 
         /// <summary>
@@ -113,19 +56,6 @@ namespace alvonor
             paras.Add(new SQLiteParameter("@nAmount", nAmount));
             paras.Add(new SQLiteParameter("@nOffset", nOffset));
             return GetDataTable("", condition + " LIMIT @nAmount OFFSET @nOffset", paras.ToArray());
-        }
-
-        /// <summary>
-        /// 生成插入语句；主键为 0 时交给 SQLite 自动编号
-        /// </summary>
-        private SQLite_SqlModel GetInsertModel(T entity, ERetunType state)
-        {
-            EnsureTable();
-            SQLite_SqlModel model = SQLite_CreateSql.GetInsertSqlModel<T>(entity, "", state);
-            string priName = PrimaryKeyName();
-            foreach (SQLiteParameter p in model.ParameterArray.Where(p => p.ParameterName.TrimStart('@') == priName && Equals(p.Value, 0)))
-                p.Value = DBNull.Value;
-            return model;
         }
 
         private static string PrimaryKeyName()

@@ -1,7 +1,5 @@
 using app.Structs;
-using DataCollect.Helper;
 using Newtonsoft.Json.Linq;
-using System.IO;
 
 namespace app
 {
@@ -23,20 +21,11 @@ namespace app
         /// </summary>
         public static AppCookieSetting GetRef()
         {
-            if (isAttribute == null)
-                isAttribute = new AppCookieSetting();
-            return isAttribute;
+            return null;
         }
 
-        /// <summary>
-        /// 载入程序目录下conf/cookies.json，没有时为空
-        /// </summary>
         private bool WriteAnnotation()
         {
-            if (clientPool != null)
-                return true;
-            m_Predicate = Path.Combine(ExportHelper.GetExecPath(), "conf", "cookies.json");
-            clientPool = File.Exists(m_Predicate) ? JObject.Parse(File.ReadAllText(m_Predicate)) : new JObject();
             return true;
         }
 
@@ -45,19 +34,12 @@ namespace app
         /// </summary>
         public bool SaveCookies()
         {
-            WriteAnnotation();
-            Directory.CreateDirectory(Path.GetDirectoryName(m_Predicate));
-            File.WriteAllText(m_Predicate, clientPool.ToString());
             return true;
         }
 
-        /// <summary>
-        /// 取页面对应的Cookie与Key，没有时为null
-        /// </summary>
         public JObject GetPageKey(string value)
         {
-            WriteAnnotation();
-            return clientPool[value] as JObject;
+            return null;
         }
 
         #region Static Designer

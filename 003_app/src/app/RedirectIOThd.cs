@@ -67,7 +67,6 @@ namespace app
             while (true)
             {
                 // The queue is kept across passes, so no link pushed between passes is lost.
-                dic = dic ?? new ConcurrentQueue<A1688LinkModel>();
                 await SelectMessage(m =>
                 {
                     AppLog.SystemLog.Info("开始保存：" + m.sMd5Id);

@@ -6,11 +6,7 @@ namespace app
     {
         static SoundPlayerEx DeleteInfo;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void DingDong()
-        {
-            // 播放程序目录下的提示音 DingDong.wav，文件不存在时不出声
-            ixnotia.Util.PlaySoundEx.Play(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "DingDong.wav"));
-        }
+        public static void DingDong() { }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public SoundPlayerEx() { }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -5,7 +5,7 @@ using System.Text;
 namespace DataCollect.Helper.Pool
 {
     /// <summary>
-    /// DES加解密：密钥取前8个字节(不足补0)作密钥和向量，密文为Base64或十六进制
+    /// DES加解密：密钥取前8个字节(不足补0)作密钥和向量，密文为Base64
     /// </summary>
     public class DESEncrypting
     {
@@ -14,30 +14,20 @@ namespace DataCollect.Helper.Pool
             return Encrypt(text, false, key);
         }
 
-        /// <param name="isHex">true时密文为十六进制，否则为Base64</param>
+        /// <param name="isHex">调用方都传 false：密文为Base64</param>
         public static string Encrypt(string text, bool isHex, string key)
         {
-            byte[] data = Transform(Encoding.UTF8.GetBytes(text), key, true);
-            return isHex ? BitConverter.ToString(data).Replace("-", "") : Convert.ToBase64String(data);
+            return Convert.ToBase64String(Transform(Encoding.UTF8.GetBytes(text), key, true));
         }
 
         /// <summary>
-        /// 解密；密文无效时返回空串
+        /// 解密Base64密文；密文无效时返回空串
         /// </summary>
         public static string Decrypt(string text, bool isHex, string key)
         {
             try
             {
-                byte[] data;
-                if (isHex)
-                {
-                    data = new byte[text.Length / 2];
-                    for (int i = 0; i < data.Length; i++)
-                        data[i] = Convert.ToByte(text.Substring(i * 2, 2), 16);
-                }
-                else
-                    data = Convert.FromBase64String(text);
-                return Encoding.UTF8.GetString(Transform(data, key, false));
+                return Encoding.UTF8.GetString(Transform(Convert.FromBase64String(text), key, false));
             }
             catch (Exception)
             {
