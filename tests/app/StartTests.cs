@@ -60,7 +60,7 @@ namespace tests.app
                     licenceShown = true;
                     licence.Close();
                 }
-                if (!(main.Controls[0] is SubFormLicense) && DateTime.Now < until)
+                if (!(main.Controls[0] is SubFormLicense && splash.IsDisposed) && DateTime.Now < until)
                     return;
                 timer.Stop();
                 splashGone = splash.IsDisposed;
