@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 using alvonor;
 using Xunit;
 
@@ -32,6 +33,41 @@ namespace tests.alvonor
             }
             finally
             {
+                SQLiteConnection.ClearAllPools();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void ReaderClosesItsConnectionAndAFailedCommitGivesNoResult()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var opened = new List<SQLiteConnection>();
+            SQLiteConnectionEventHandler onChanged = (sender, e) => { if (e.EventType == SQLiteConnectionEventType.Opened) opened.Add((SQLiteConnection)sender); };
+            try
+            {
+                string cfg = null;
+                SQLiteHelper.TryConnect(Path.Combine(dir, "t"), ref cfg);
+                SQLiteHelper.ConnectStr = cfg + "Foreign Keys=True;";
+                SQLiteHelper.ExecuteNonQuery("CREATE TABLE P (ID INTEGER PRIMARY KEY); CREATE TABLE C (ID INTEGER PRIMARY KEY, PID INTEGER REFERENCES P (ID) DEFERRABLE INITIALLY DEFERRED)", CommandType.Text);
+
+                // 关闭阅读器即关闭它的连接
+                SQLiteConnection.Changed += onChanged;
+                using (SQLiteDataReader dr = SQLiteHelper.ExecuteReader("SELECT ID FROM P", CommandType.Text))
+                    Assert.False(dr.Read());
+                SQLiteConnection.Changed -= onChanged;
+                Assert.Equal(ConnectionState.Closed, opened.Single().State);
+
+                // 提交时才失败（延迟的外键）则回滚，不返回委托的结果
+                Func<string, Func<IDbCommand, int>> run = sql => cmd => { cmd.CommandText = sql; return cmd.ExecuteNonQuery(); };
+                Assert.Equal(0, SQLiteHelper.ExecuteTrans(run("INSERT INTO C (PID) VALUES (9)")));
+                Assert.Equal(2, SQLiteHelper.ExecuteTrans(run("INSERT INTO C (PID) VALUES (9); INSERT INTO P (ID) VALUES (9)")));
+                Assert.Equal(1L, SQLiteHelper.ExecuteScalar("SELECT COUNT(*) FROM C", CommandType.Text));
+            }
+            finally
+            {
+                SQLiteConnection.Changed -= onChanged;
                 SQLiteConnection.ClearAllPools();
                 Directory.Delete(dir, true);
             }

@@ -43,11 +43,17 @@ namespace alvonor
       // Each call opens a new connection from ConnectStr through PrepareCommand and closes it
       // after running.
       SQLiteCommand cmd = PrepareCommand(null, item, token, SQLiteHelper.ConnectStr, vparams);
-      int val = cmd.ExecuteNonQuery();
-      cmd.Parameters.Clear();//不加的话触发器无法操作
-      cmd.Connection.Close();
-      cmd.Connection.Dispose();
-      return val;
+      try
+      {
+        int val = cmd.ExecuteNonQuery();
+        cmd.Parameters.Clear();//不加的话触发器无法操作
+        return val;
+      }
+      finally
+      {
+        cmd.Connection.Close();
+        cmd.Connection.Dispose();
+      }
     }
     /// <summary>
     /// 执行命令返回指定结果
@@ -59,11 +65,17 @@ namespace alvonor
     public static object ExecuteScalar(string item, CommandType pred, params SQLiteParameter[] vparams)
     {
       SQLiteCommand cmd = PrepareCommand(null, item, pred, SQLiteHelper.ConnectStr, vparams);
-      object val = cmd.ExecuteScalar();
-      cmd.Parameters.Clear();
-      cmd.Connection.Close();
-      cmd.Connection.Dispose();
-      return val;
+      try
+      {
+        object val = cmd.ExecuteScalar();
+        cmd.Parameters.Clear();
+        return val;
+      }
+      finally
+      {
+        cmd.Connection.Close();
+        cmd.Connection.Dispose();
+      }
     }
     /// <summary>
     /// 执行命令返回数据阅读器
@@ -75,8 +87,18 @@ namespace alvonor
     public static SQLiteDataReader ExecuteReader(string param, CommandType b, params SQLiteParameter[] vparams)
     {
       SQLiteCommand cmd = PrepareCommand(null, param, b, SQLiteHelper.ConnectStr, vparams);
-      // The connection is left open for the returned reader, and the caller owns closing it.
-      SQLiteDataReader val = cmd.ExecuteReader();
+      // The connection is left open for the returned reader and closes with it; the caller owns
+      // closing the reader.
+      SQLiteDataReader val;
+      try
+      {
+        val = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+      }
+      catch
+      {
+        cmd.Connection.Dispose();
+        throw;
+      }
       cmd.Parameters.Clear();
       return val;
     }
@@ -92,10 +114,16 @@ namespace alvonor
       SQLiteCommand cmd = PrepareCommand(null, spec, pol, SQLiteHelper.ConnectStr, vparams);
       SQLiteDataAdapter da = new SQLiteDataAdapter(cmd);
       DataSet ds = new DataSet();
-      da.Fill(ds);
-      cmd.Parameters.Clear();
-      cmd.Connection.Close();
-      cmd.Connection.Dispose();
+      try
+      {
+        da.Fill(ds);
+        cmd.Parameters.Clear();
+      }
+      finally
+      {
+        cmd.Connection.Close();
+        cmd.Connection.Dispose();
+      }
       // Returns null when the query produced no result set, so callers must check before use.
       if (ds.Tables.Count > 0)
       {
@@ -118,10 +146,16 @@ namespace alvonor
       SQLiteCommand cmd = PrepareCommand(null, last, visitor, SQLiteHelper.ConnectStr, vparams);
       SQLiteDataAdapter da = new SQLiteDataAdapter(cmd);
       DataSet ds = new DataSet();
-      da.Fill(ds);
-      cmd.Parameters.Clear();
-      cmd.Connection.Close();
-      cmd.Connection.Dispose();
+      try
+      {
+        da.Fill(ds);
+        cmd.Parameters.Clear();
+      }
+      finally
+      {
+        cmd.Connection.Close();
+        cmd.Connection.Dispose();
+      }
       // Null is returned instead of an empty DataSet when no table was filled.
       if (ds.Tables.Count > 0)
       {
@@ -226,7 +260,7 @@ namespace alvonor
           {
             cmd.Connection = conn;
             // The delegate runs all work on the supplied command inside the transaction; its
-            // result is returned even if Commit fails and is rolled back.
+            // result is returned only when Commit succeeds, else default(T) as the work was rolled back.
             T item = v(cmd);
             try
             {
@@ -241,6 +275,7 @@ namespace alvonor
               catch
               { }
               alvonor.LiteLog.FcsLog.AddLiteLog("执行不成功：" + ex.ToString() + "");
+              return default(T);
             }
             if (conn.State == System.Data.ConnectionState.Open)
             {
