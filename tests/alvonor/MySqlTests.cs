@@ -60,8 +60,24 @@ namespace tests.alvonor
 
             List<FieldMetaModel> fields = MySqlMetaHelper.GetTableFieldMetaList(table, MySqlHelper.ConnectStr);
             Assert.Equal(new[] { "Id", "Name", "Qty", "At" }, fields.Select(f => f.sFieldName));
-            Assert.Equal(new[] { "uint", "string", "uint", "DateTime" }, fields.Select(f => f.sFieldType));
+            Assert.Equal(new[] { "int", "string", "int", "DateTime" }, fields.Select(f => f.sFieldType));
             Assert.Equal("Int32", fields[0].sCSharpType);
+        }
+
+        [Fact]
+        public void MetaHelperReadsTheGivenDatabaseNotTheDefaultOne()
+        {
+            string connectStr = MySqlHelper.ConnectStr;
+            MySqlHelper.ConnectStr = connectStr.Replace("Database=" + db + ";", "Database=information_schema;");
+            try
+            {
+                Assert.Equal("商品 ", MySqlMetaHelper.GetTableRemark(db, table));
+                Assert.Equal(new[] { "Id", "Name", "Qty", "At" }, MySqlMetaHelper.GetTableFieldMetaList(table, connectStr).Select(f => f.sFieldName));
+            }
+            finally
+            {
+                MySqlHelper.ConnectStr = connectStr;
+            }
         }
 
         [Fact]

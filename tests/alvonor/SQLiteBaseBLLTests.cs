@@ -74,7 +74,7 @@ namespace tests.alvonor
             Assert.Equal(new[] { "nId", "sProductId", "mPrice" }, fields.Select(f => f.sFieldName));
             Assert.True(fields[0].bIsPKey);
             Assert.False(fields[1].bIsPKey);
-            Assert.Equal("string", fields[1].sFieldType);
+            Assert.Equal(new[] { "int", "string", "double" }, fields.Select(f => f.sFieldType));
         }
 
         [Fact]

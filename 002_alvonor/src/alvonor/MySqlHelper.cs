@@ -17,10 +17,11 @@ namespace alvonor
     /// </summary>
     /// <param name="cmdText">SQL语句或存储过程名</param>
     /// <param name="isProc">是否存储过程</param>
+    /// <param name="connectStr">连接字符串，缺省为 ConnectStr</param>
     /// <returns>表</returns>
-    public static DataTable GetDataTable(string cmdText, bool isProc = false)
+    public static DataTable GetDataTable(string cmdText, bool isProc = false, string connectStr = null)
     {
-      using (MySqlConnection conn = new MySqlConnection(ConnectStr))
+      using (MySqlConnection conn = new MySqlConnection(connectStr ?? ConnectStr))
       using (MySqlCommand cmd = new MySqlCommand(cmdText, conn))
       {
         cmd.CommandType = isProc ? CommandType.StoredProcedure : CommandType.Text;

@@ -79,9 +79,9 @@ namespace alvonor
       MySqlConnection cnn_Value = new MySqlConnection(MySqlHelper.ConnectStr);
 
       cnn_Value.Open();
-      // Matches the table by name in the current database of MySqlHelper.ConnectStr only, and the
-      // name is escaped for the single-quoted literal.
-      string strCmd = "show TABLE STATUS WHERE Name='" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(col ?? "") + "'";
+      // Matches the table by name in the given database, and the name is escaped for the
+      // single-quoted literal.
+      string strCmd = "show TABLE STATUS FROM `" + (ident ?? "").Replace("`", "``") + "` WHERE Name='" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(col ?? "") + "'";
       MySqlCommand cmd = new MySqlCommand(strCmd, cnn_Value);
       // The status query runs here on its own connection and again through GetDataTable, which
       // supplies the rows used below.
@@ -111,7 +111,7 @@ namespace alvonor
       DataTable dt = new DataTable("table");
       // WHERE 1=0 returns no rows but still yields the column schema, so only metadata is read.
       string cmd = @"select * from `" + (tableName ?? "").Replace("`", "``") + @"` WHERE 1=0";
-      dt = MySqlHelper.GetDataTable(cmd, false);
+      dt = MySqlHelper.GetDataTable(cmd, false, connection);
       List<FieldMetaModel> mds = new List<FieldMetaModel>();
       foreach (DataColumn item in dt.Columns)
       {
@@ -119,7 +119,7 @@ namespace alvonor
         model.sTableName = tableName;
         model.sFieldName = item.ColumnName;
         // sFieldType receives the mapped C# name and sCSharpType the raw .NET type name, for
-        // example Int32 maps to uint here while sCSharpType keeps Int32.
+        // example Int32 maps to int here while sCSharpType keeps Int32.
         model.sFieldType = MySqlTypeHelper.ChangeToCSharpType(item.DataType.Name.ToString());
 
 

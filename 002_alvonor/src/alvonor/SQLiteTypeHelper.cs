@@ -21,11 +21,13 @@ namespace alvonor
             switch (value.ToLower())
             {
                 case "int":
+                case "integer":
                 case "tinyint": result = "int"; break;
                 case "decimal": result = "decimal"; break;
                 case "varchar":
                 case "nchar": result = "string"; break;
                 case "datetime": result = "DateTime"; break;
+                case "real":
                 case "double": result = "double"; break;
                 case "char": result = "char"; break;
                 case "text": result = "string"; break;

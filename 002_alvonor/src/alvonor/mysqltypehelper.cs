@@ -25,7 +25,7 @@ namespace alvonor
       }
       else if (v == "Int32")
       {
-        return "uint";
+        return "int";
       }
       else if (v == "tinyint")
       {
