@@ -26,20 +26,22 @@ namespace alvonor
 
 
         private LiteDatabase m_Base = null;
+        private string m_Name = null;
  
         public static CSLiteTool GetRef(string last = "default.ldb")
         {
-            if (null == m_Instance || null == m_Instance.m_Base)
+            if (null == m_Instance || null == m_Instance.m_Base || m_Instance.m_Name != last)
             {
                 lock (m_Writer)
                 {
-                    if (null == m_Instance || null == m_Instance.m_Base)
+                    if (null == m_Instance || null == m_Instance.m_Base || m_Instance.m_Name != last)
                     {
                         m_Instance = new CSLiteTool();
 
                         string _path_str = System.IO.Path.Combine("db", last);
 
                         m_Instance.m_Base = new LiteDatabase(_path_str);
+                        m_Instance.m_Name = last;
                     }
                 }
             }
