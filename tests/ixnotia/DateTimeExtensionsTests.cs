@@ -36,9 +36,22 @@ namespace tests.ixnotia
             Assert.DoesNotContain("D2", days);
             Assert.Equal("AB-/", HexEncrypt.Dec_HexEscapeSeq("\\x41\\x42-\\x2f"));
             Assert.Equal("a b&c", HexEncrypt.Dec_HexEscapeSeq(HexEncrypt.Enc_HexEscapeSeq("a b&c")));
+            Assert.Equal("a、b—c", HexEncrypt.Dec_HexEscapeSeq(HexEncrypt.Enc_HexEscapeSeq("a、b—c")));
+            Assert.Equal(@"C:\xml", HexEncrypt.Dec_HexEscapeSeq(@"C:\xml"));
             // 状态栏消息按颜色名大写发送
             Assert.Equal("RED", ColorEx.Red.Name.ToUpper());
             Assert.Equal(System.Drawing.Color.Gray, ColorEx.Gray);
+        }
+
+        [Fact]
+        public void WeekSequenceHasOneLabelPerWeekEitherWayAndSecondsCountAll()
+        {
+            // 2024-03-03 is a Sunday; 2024-03-23 ends the week that starts on 2024-03-17.
+            Assert.Equal(new[] { "20240303~20240309" }, DateTimeEx.GetWeekDateSequence("20240303", "20240303"));
+            var weeks = new[] { "20240303~20240309", "20240310~20240316", "20240317~20240323" };
+            Assert.Equal(weeks, DateTimeEx.GetWeekDateSequence("20240305", "20240323"));
+            Assert.Equal(weeks, DateTimeEx.GetWeekDateSequence("20240323", "20240305"));
+            Assert.InRange(DateTimeEx.ToSeconds(DateTime.Now.AddMinutes(-5)), 299, 301);
         }
 
         [Fact]

@@ -283,10 +283,10 @@ namespace ixnotia.Util
                     tring.Add(begin.AddDays(i).ToString("yyyyMMdd"));
                     no++;
                 }
-                // Each outer pass appends seven whole weeks by adding multiples of 7 days to
-                // begin. The checks against the 1st and 6th dates skip further weeks once they
-                // match the bounding date.
-                for (int i = 0; i < (limit / 6); i++)
+                // Each outer pass appends the next whole week, seven consecutive dates, until the
+                // week holding the bounding date. The checks against the 1st and 6th dates skip
+                // further weeks once they match the bounding date.
+                for (int i = 0; i < (limit / 7); i++)
                 {
                     for (int j = 1; j <= 7; j++)
                     {
@@ -295,7 +295,7 @@ namespace ixnotia.Util
                             continue;
                         if (tring[5] == src2.ToString("yyyyMMdd"))
                             continue;
-                        tring.Add(begin.AddDays(7 * j).ToString("yyyyMMdd"));
+                        tring.Add(begin.AddDays(7 * (i + 1) + j - 1).ToString("yyyyMMdd"));
                         no++;
                     }
                 }
@@ -307,7 +307,8 @@ namespace ixnotia.Util
                     tring.Add(begin.AddDays(i).ToString("yyyyMMdd"));
                     no++;
                 }
-                for (int i = 0; i < (limit / 6); i++)
+                // The gap is negative here: weeks back to the one holding the bounding date.
+                for (int i = 0; i < ((6 - limit) / 7); i++)
                 {
                     for (int j = 1; j <= 7; j++)
                     {
@@ -318,7 +319,7 @@ namespace ixnotia.Util
                             continue;
                         // Mirror of the later case: whole weeks before begin, so the dates end up
                         // out of order until the sort below.
-                        tring.Add(begin.AddDays(0 - (7 * j)).ToString("yyyyMMdd"));
+                        tring.Add(begin.AddDays(j - 1 - 7 * (i + 1)).ToString("yyyyMMdd"));
                         no++;
                     }
                 }
@@ -328,21 +329,10 @@ namespace ixnotia.Util
             // whichever direction they were added.
             tring.Sort();
 
-            // Turns the sorted dates into twelve "first~last" week labels, such as
-            // 20150719~20150725. This indexing needs at least 84 dates in the list.
-            collection.Add(string.Concat(tring[0], "~", tring[6]));
-            collection.Add(string.Concat(tring[7], "~", tring[13]));
-            collection.Add(string.Concat(tring[14], "~", tring[20]));
-            collection.Add(string.Concat(tring[21], "~", tring[27]));
-            collection.Add(string.Concat(tring[28], "~", tring[34]));
-            collection.Add(string.Concat(tring[35], "~", tring[41]));
-
-            collection.Add(string.Concat(tring[42], "~", tring[48]));
-            collection.Add(string.Concat(tring[49], "~", tring[55]));
-            collection.Add(string.Concat(tring[56], "~", tring[62]));
-            collection.Add(string.Concat(tring[63], "~", tring[69]));
-            collection.Add(string.Concat(tring[70], "~", tring[76]));
-            collection.Add(string.Concat(tring[77], "~", tring[83]));
+            // Turns the sorted dates into one "first~last" label per week, such as
+            // 20150719~20150725.
+            for (int i = 0; i + 6 < tring.Count; i += 7)
+                collection.Add(string.Concat(tring[i], "~", tring[i + 6]));
             return collection;
         }
 
@@ -404,9 +394,9 @@ namespace ixnotia.Util
             //減法運算 input=action
             //Period elapsed
             //已完成 output
-            TimeSpan vis = ident - DateTime.Now;
+            TimeSpan vis = DateTime.Now - ident;
             //已過秒數
-            return vis.Seconds;
+            return (int)vis.TotalSeconds;
         }
 
         /// <summary>
@@ -431,12 +421,12 @@ namespace ixnotia.Util
                 tmp = tmp.Replace(" ", "");
                 //replace :
                 tmp = tmp.Replace(":", "");
-                tmp = tmp.Replace(":", "");
+                tmp = tmp.Replace(System.Globalization.DateTimeFormatInfo.CurrentInfo.TimeSeparator, "");
                 //replace /
                 tmp = tmp.Replace("/", "");
-                // Removing the space, ":" and "/" leaves 14 digits, yyyyMMddHHmmss, for example
-                // 20170420140202.
-                tmp = tmp.Replace("/", "");
+                // Removing the space and the culture's time and date separators leaves 14 digits,
+                // yyyyMMddHHmmss, for example 20170420140202.
+                tmp = tmp.Replace(System.Globalization.DateTimeFormatInfo.CurrentInfo.DateSeparator, "");
                 //incase lot picture
                 return tmp;
             }

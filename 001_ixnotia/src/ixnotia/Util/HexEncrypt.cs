@@ -36,7 +36,7 @@ namespace ixnotia.Util
         {
             //要進行轉換的含16進位制字符序列的字符串  
             //返回提取的字串  
-            string result = Regex.Replace(setup, @"\\x(?<code>[a-zA-Z0-9]{2})", m => ((char)System.Convert.ToInt32(m.Groups["code"].Value, 16)).ToString());
+            string result = Regex.Replace(setup, @"\\(x(?<code>[0-9a-fA-F]{2})|u(?<code>[0-9a-fA-F]{4}))", m => ((char)System.Convert.ToInt32(m.Groups["code"].Value, 16)).ToString());
             return result;
         }
 
@@ -123,9 +123,9 @@ namespace ixnotia.Util
                 // string.
                 char c = char.Parse(l);
                 int k = (int)c;
-                // x2 gives at least two lowercase hex digits: a space becomes \x20. Code points
-                // above 0xFF give more digits, such as \x4e2d.
-                string s = string.Concat(@"\x", k.ToString("x2"));
+                // Two lowercase hex digits after \x: a space becomes \x20. Code points above 0xFF
+                // take four digits after \u, such as \u3001, so the decoder reads them back whole.
+                string s = k > 0xFF ? string.Concat(@"\u", k.ToString("x4")) : string.Concat(@"\x", k.ToString("x2"));
                 return s;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
