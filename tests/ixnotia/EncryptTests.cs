@@ -42,6 +42,11 @@ namespace tests.ixnotia
             var pair = RsaEncrypt.GetKeyPair();
             string secret = RsaEncrypt.Encrypt("商品 sku", pair.Key);
             Assert.Equal("商品 sku", RsaEncrypt.Decrypt(secret, pair.Value));
+            using (var provider = new RSACryptoServiceProvider())
+            {
+                provider.FromXmlString(pair.Value);
+                Assert.Equal(2048, provider.KeySize);
+            }
             Assert.ThrowsAny<CryptographicException>(() => RsaEncrypt.Decrypt(secret, RsaEncrypt.GetKeyPair().Value));
             Assert.Throws<FormatException>(() => RsaEncrypt.Decrypt("not base64!", pair.Value));
         }

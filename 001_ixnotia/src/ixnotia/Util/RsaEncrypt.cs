@@ -49,7 +49,7 @@ namespace ixnotia.Util
 
             // The using block releases the provider once both XML strings are taken. The key lives
             // on only in the returned strings.
-            using (var provider = new RSACryptoServiceProvider(1024))
+            using (var provider = new RSACryptoServiceProvider(2048))
             {
                 // Passing true includes the private parameters. Passing false gives only the
                 // modulus and exponent.
