@@ -35,6 +35,7 @@ namespace tests.ixnotia
             Assert.True(ModelHelper.CheckMembersLimit(Goods(), ""));
             Assert.False(ModelHelper.CheckMembersLimit(Goods(name: "pencil"), ""));
             Assert.True(ModelHelper.CheckMembersLimit(Goods(name: "pencil"), "nId,dPrice"));
+            Assert.False(((HasNewNameAttribute)Attribute.GetCustomAttribute(typeof(GoodsModel).GetProperty("sName"), typeof(HasNewNameAttribute))).HasNewName);
         }
 
         [Fact]
