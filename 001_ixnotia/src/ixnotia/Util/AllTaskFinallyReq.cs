@@ -17,8 +17,9 @@ namespace ixnotia.Util
 		/// The message is optional and defaults to the empty string.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public AllTaskFinallyReq(string message = "")
+		public AllTaskFinallyReq(string message = "") : base(message)
 		{
+			msg = message;
 		}
 
 

@@ -26,9 +26,11 @@ namespace ixnotia.Util
             //https://msdn.microsoft.com/library/system.security.cryptography.hmacmd5.aspx
             byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(counter);
             // HMAC-MD5 yields 16 bytes, so 32 hex characters.
-            HashAlgorithm cfg = new HMACMD5(keyBytes);
-            byte[] result = cfg.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(instance));
-            return HexStringHelper.ToHexString(result);
+            using (HashAlgorithm cfg = new HMACMD5(keyBytes))
+            {
+                byte[] result = cfg.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(instance));
+                return HexStringHelper.ToHexString(result);
+            }
         }
 
         /// <summary>
@@ -42,9 +44,11 @@ namespace ixnotia.Util
         {
             byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(cfg);
             // HMAC-SHA1 yields 20 bytes, so 40 hex characters.
-            HashAlgorithm ulen = new HMACSHA1(keyBytes);
-            byte[] result = ulen.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(spec));
-            return HexStringHelper.ToHexString(result);
+            using (HashAlgorithm ulen = new HMACSHA1(keyBytes))
+            {
+                byte[] result = ulen.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(spec));
+                return HexStringHelper.ToHexString(result);
+            }
         }
 
         /// <summary>
@@ -58,9 +62,11 @@ namespace ixnotia.Util
         {
             byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(caller);
             // HMAC-SHA256 yields 32 bytes, so 64 hex characters.
-            HashAlgorithm min = new HMACSHA256(keyBytes);
-            byte[] result = min.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(item));
-            return HexStringHelper.ToHexString(result);
+            using (HashAlgorithm min = new HMACSHA256(keyBytes))
+            {
+                byte[] result = min.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(item));
+                return HexStringHelper.ToHexString(result);
+            }
         }
 
         /// <summary>
@@ -74,9 +80,11 @@ namespace ixnotia.Util
         {
             byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(selection);
             // HMAC-SHA384 yields 48 bytes, so 96 hex characters.
-            HashAlgorithm hmac = new HMACSHA384(keyBytes);
-            byte[] result = hmac.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(setup));
-            return HexStringHelper.ToHexString(result);
+            using (HashAlgorithm hmac = new HMACSHA384(keyBytes))
+            {
+                byte[] result = hmac.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(setup));
+                return HexStringHelper.ToHexString(result);
+            }
         }
 
         /// <summary>
@@ -90,9 +98,11 @@ namespace ixnotia.Util
         {
             byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(map);
             // HMAC-SHA512 yields 64 bytes, so 128 hex characters.
-            HashAlgorithm res = new HMACSHA512(keyBytes);
-            byte[] result = res.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(last));
-            return HexStringHelper.ToHexString(result);
+            using (HashAlgorithm res = new HMACSHA512(keyBytes))
+            {
+                byte[] result = res.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(last));
+                return HexStringHelper.ToHexString(result);
+            }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -112,7 +112,7 @@ namespace ixnotia.Models.processUtility
         }
         /// <summary>
         /// Prints 31 days starting today, breaking the line after each Saturday, and after each
-        /// Monday prints the day number minus seven, which wraps by the month length plus 28 when
+        /// Monday prints the day number minus seven, which wraps by the previous month's length when
         /// it is not positive.
         /// </summary>
         public static void TestDayOfWeek(this DateTime config)
@@ -137,7 +137,7 @@ namespace ixnotia.Models.processUtility
                 {
                     var wd = firstday.Day - 7;
                     if (wd <= 0) {
-                        wd += DateTime.DaysInMonth(firstday.Year, firstday.Month) + 28;
+                        wd += DateTime.DaysInMonth(firstday.AddMonths(-1).Year, firstday.AddMonths(-1).Month);
                     }
                     S_Format("({0})", wd);
                 }
