@@ -93,6 +93,51 @@ namespace tests.app
             }
         }
 
+        // A page whose bar manager is an instance property, which the layout reader has no instance to read from.
+        class InstanceBarPage
+        {
+            DevExpress.XtraBars.BarManager AppBarMgr { get; set; }
+        }
+
+        [Fact]
+        public void LayoutOfAPageWithAnInstanceBarManagerIsMergedAndOnlyAnAcceptedOneIsSaved()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string saved = Path.Combine(dir, "conf", "SubFormA1688Sku", "grid.conf");
+            string cwd = Environment.CurrentDirectory;
+            Directory.CreateDirectory(Path.GetDirectoryName(saved));
+            Environment.CurrentDirectory = dir;
+            Func<A1688Sku_Selector_GridConf> skuLayout = () =>
+            {
+                var conf = A1688Sku_Selector_GridConf.GetNewInstance(typeof(InstanceBarPage), null);
+                conf.PageId = "SubFormA1688Sku";
+                return conf;
+            };
+            try
+            {
+                // A saved layout that lacks a column is replaced and reported, as for the SKU page itself.
+                JArray old = ShippedConf();
+                old.RemoveAt(2);
+                File.WriteAllText(saved, old.ToString());
+                Assert.Equal(new[] { "表格配置更改提示" }, CloseDialogs(() => skuLayout().LoadCustomConf()));
+                Assert.True(JToken.DeepEquals(ShippedConf(), JArray.Parse(File.ReadAllText(saved))));
+
+                // The grid helper accepts the layout: it is saved.
+                File.Delete(saved);
+                Assert.True(skuLayout().CheckConfValid().Result);
+                Assert.True(JToken.DeepEquals(ShippedConf(), JArray.Parse(File.ReadAllText(saved))));
+
+                // A page with no layout is rejected and nothing is written.
+                Assert.False(A1688Sku_Selector_GridConf.GetNewInstance(typeof(InstanceBarPage), null).CheckConfValid().Result);
+                Assert.False(Directory.Exists(Path.Combine(dir, "conf", nameof(InstanceBarPage))));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                Directory.Delete(dir, true);
+            }
+        }
+
         [Fact]
         public void StatusLinesReachTheRunLogInTheirColourAndThePopupClearsThem()
         {

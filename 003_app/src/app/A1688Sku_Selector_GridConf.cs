@@ -98,10 +98,10 @@ namespace app
         {
             // The default layout is read once and cached; later calls return the same array.
             if (null != _defaultConf) return _defaultConf;
-            // When GetOuterCallDir returns null, the path is only registered and the default
-            // layout stays null; the file is read only once that directory is set.
+            // When GetOuterCallDir returns null, the path is registered first; the file is read
+            // either way.
             if (null == DomainUtils.GetOuterCallDir()) FileUtils.SetAppFilePath("conf" + Path.DirectorySeparatorChar + PageId + Path.DirectorySeparatorChar + "grid.conf");
-            if (null != DomainUtils.GetOuterCallDir()) _defaultConf = FileUtils.ReadAppFile("conf" + Path.DirectorySeparatorChar + PageId + Path.DirectorySeparatorChar + "grid.conf");
+            _defaultConf = FileUtils.ReadAppFile("conf" + Path.DirectorySeparatorChar + PageId + Path.DirectorySeparatorChar + "grid.conf");
             return _defaultConf;
         }
 
@@ -111,11 +111,11 @@ namespace app
             DevExpress.XtraBars.BarManager barMgr = null;
             if (null != _ownerType)
             {
-                BindingFlags flags = BindingFlags.GetProperty | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+                BindingFlags flags = BindingFlags.GetProperty | BindingFlags.NonPublic | BindingFlags.Static;
                 PropertyInfo propInfo = _ownerType.GetProperty("AppBarMgr", flags);
-                // The AppBarMgr property is read with a null target: the owner type exposes it as
-                // a static property.
-                barMgr = (DevExpress.XtraBars.BarManager)propInfo.GetValue(null, null);
+                // The AppBarMgr property is read with a null target, so only a static one is looked
+                // up; without it the grid helper gets no bar manager.
+                barMgr = null == propInfo ? null : (DevExpress.XtraBars.BarManager)propInfo.GetValue(null, null);
             }
             m_gridHelper = new bstui.GridViewHepler();
             CustomGridConf cgconf = new CustomGridConf(PageId, JArrGridConf);
@@ -145,9 +145,9 @@ namespace app
             {
                 string newFdName = fd.GetValue("name").ToString();
                 newFd = asset.Children<JObject>().Where(p => p.GetValue("name").ToString() == newFdName).FirstOrDefault();
-                // A column whose "tag" differs between the two layouts stops the merge; later
-                // columns are not added, so the count check below then reports a change.
-                if (null != newFd && fd.GetValue("tag").ToString() != newFd.GetValue("tag").ToString()) break;
+                // A column whose "tag" differs between the two layouts is taken from this layout,
+                // as a column missing from asset is.
+                if (null != newFd && fd.GetValue("tag").ToString() != newFd.GetValue("tag").ToString()) newFd = null;
                 string cloneJsonStr;
                 if (null != newFd)
                 {
@@ -201,10 +201,10 @@ namespace app
             if (!bstlib.DomainTokenizer.CheckModel("conf_editor")) { MessageBox.Show(bstlib.DomainTokenizer.LICENSE_NOAUTH_MSG, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information); return false; }
             if (DomainUtils.ShouldWriteDebugLog()) Console.WriteLine("grid save conf start!");
             bool isValid = await CheckConfValid();
-            // CheckConfValid returns true when the grid helper rejects the layout, so a true
-            // result here triggers the error message.
-            if (isValid) MessageBox.Show("您的配置内容存在异常，请检查，可能是K-V名称有误，或是多个K-V之间缺少了逗号！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            return true;
+            // CheckConfValid returns false when the grid helper rejects the layout: the error
+            // message is shown and the save reported as failed.
+            if (!isValid) MessageBox.Show("您的配置内容存在异常，请检查，可能是K-V名称有误，或是多个K-V之间缺少了逗号！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return isValid;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -222,9 +222,10 @@ namespace app
                     break;
                 }
             }
-            // This blocks on the async save from the calling thread and returns true once a change
-            // has been recorded, whatever the save returns.
-            if (hasUpd) { bool isValid = SaveConfToFile().GetAwaiter().GetResult(); return true; }
+            // The save runs on a pool thread, so waiting for it here does not hold up the awaits
+            // that resume on the UI thread; true is returned once a change has been recorded,
+            // whatever the save returns.
+            if (hasUpd) { bool isValid = Task.Run(() => SaveConfToFile()).GetAwaiter().GetResult(); return true; }
             return false;
         }
 
@@ -301,16 +302,15 @@ namespace app
         public async Task<bool> CheckConfValid()
         {
             if (DomainUtils.ShouldWriteDebugLog()) Console.WriteLine("CheckConfValidOp start!");
-            BindingFlags flags = BindingFlags.GetProperty | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+            BindingFlags flags = BindingFlags.GetProperty | BindingFlags.NonPublic | BindingFlags.Static;
             PropertyInfo propInfo = GetOwnerType().GetProperty("AppBarMgr", flags);
-            DevExpress.XtraBars.BarManager barMgr = (DevExpress.XtraBars.BarManager)propInfo.GetValue(null, null);
+            DevExpress.XtraBars.BarManager barMgr = null == propInfo ? null : (DevExpress.XtraBars.BarManager)propInfo.GetValue(null, null);
             m_gridHelper = new bstui.GridViewHepler();
             CustomGridConf cgconf = new CustomGridConf(PageId, JArrGridConf);
             bool isValid = m_gridHelper.InitGridHelper(cgconf, this, barMgr);
-            // A layout the grid helper rejects is still written to file before the result is
-            // returned.
-            if (isValid == false) await SaveConfToFile();
-            return !isValid;
+            // Only a layout the grid helper accepts is written to file; the result is true for it.
+            if (isValid) await SaveConfToFile();
+            return isValid;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -320,9 +320,9 @@ namespace app
             if (4 == gcb.JArrGridConf[0].Value<int>("version-no")) { if (DomainUtils.ShouldWriteDebugLog()) Console.WriteLine("old grid conf version!"); }
             string pageid;
             // The file path uses the grid helper's ExtraKey when a helper exists. Otherwise it
-            // uses the converter page id, which may differ from PageId.
+            // uses PageId, as the helper's ExtraKey does.
             if (null != gcb.m_gridHelper) pageid = gcb.m_gridHelper.GridViewConf.ExtraKey;
-            else pageid = DomainUtils.GetConverterPageId();
+            else pageid = PageId;
             if (null != gcb.m_gridHelper)
             {
                 // The current layout is copied to the helper before saving, but only when it is
