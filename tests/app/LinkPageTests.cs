@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.Data.SQLite;
 using System.IO;
 using System.Net;
@@ -158,6 +159,40 @@ namespace tests.app
 
             page.ClearLinks();
             Assert.Equal("共0条  第1/1页", count.Text);
+        }
+
+        [Fact]
+        public void LinksPushedWhileTheSaveLoopRunsAreAllSaved()
+        {
+            // 本测试边写边读：WAL下读写互不锁住
+            SQLiteHelper.ConnectStr += "Journal Mode=WAL;";
+            using var page = new SubFormA1688Link();
+            // 每5毫秒推送一条，共3.5秒，跨过入库循环的几轮(等待1秒，保存，再停10毫秒)
+            int pushed = 0;
+            var sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < 3500)
+            {
+                RedirectIOThd_链接采集.PushData(new A1688LinkModel { sMd5Id = "m" + pushed, sProductId = pushed.ToString(), sKeyword = "k", sTitle = "t" });
+                pushed++;
+                System.Threading.Thread.Sleep(5);
+            }
+            // 直接数表中的行
+            Func<int> saved = () =>
+            {
+                using (var conn = new SQLiteConnection(SQLiteHelper.ConnectStr))
+                using (var cmd = new SQLiteCommand("SELECT COUNT(*) FROM [A1688LinkModel]", conn))
+                {
+                    conn.Open();
+                    return Convert.ToInt32(cmd.ExecuteScalar());
+                }
+            };
+            while (saved() < pushed && sw.ElapsedMilliseconds < 30000)
+                System.Threading.Thread.Sleep(100);
+            Assert.Equal(pushed, saved());
+
+            // 运行状态读出的是设下的值
+            RedirectIOThd_链接采集.IsRunning = false;
+            Assert.False(RedirectIOThd_链接采集.IsRunning);
         }
 
         [Fact]

@@ -22,14 +22,13 @@ namespace app
         private static A1688LinkBLL controlTokenizer = new A1688LinkBLL();
 
         /// <summary>
-        /// The getter always reports true whatever was last set, so the setter's value is never
-        /// observed through this property.
+        /// The value last set; false until set.
         /// </summary>
         public static bool IsRunning
         {
             get
             {
-                return true;
+                return _isRunning;
             }
             set { _isRunning = value; }
         }
