@@ -115,8 +115,8 @@ namespace tests.app
                     Assert.True(Directory.Exists(ConfigurationHandlerFactory.RunTest().GetConfig(key)));
                 Assert.True(Guid.TryParse((string)Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(guidFile))["Guid"], out _));
 
-                // 没有Windows服务时只打印信息
-                Assert.True(AppStart.GetRef().DoEnd());
+                // 查询Windows服务失败(Mono未实现)时打印信息并返回false
+                Assert.False(AppStart.GetRef().DoEnd());
             }
             finally
             {

@@ -55,10 +55,8 @@ namespace app
         {
             _log.Info("开启服务");
 
-            //开启服务
-            Prepare();
-
-            return true;
+            //开启服务，准备失败时返回false
+            return Prepare();
         }
         public bool DoEnd()
         {
@@ -85,6 +83,7 @@ namespace app
             catch (Exception exp)
             {
                 MessageWrapper.PrintUtils(exp.Message);
+                return false;
             }
             return true;
         }
