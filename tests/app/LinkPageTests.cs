@@ -227,7 +227,7 @@ namespace tests.app
 
                 // 间隔不是整数时不写文件
                 Field<ComboBox>(frm2, "cmbMaxIntervalTime").Text = "x";
-                Assert.Throws<FormatException>(() => frm2.SaveConf());
+                Assert.False(frm2.SaveConf());
                 Assert.Contains("\"max_intervalTime\": 10", File.ReadAllText(conf));
             }
             finally

@@ -80,13 +80,15 @@ namespace app
         /// </summary>
         private void btnBrowseDataPath_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-            folderBrowserDialog.SelectedPath = txtDataPath.Text;
-            // The dialog result is not checked, so after Cancel the text box gets whatever
-            // SelectedPath holds, which starts as the current text.
-            folderBrowserDialog.ShowDialog();
+            using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
+            {
+                folderBrowserDialog.SelectedPath = txtDataPath.Text;
+                // The dialog result is not checked, so after Cancel the text box gets whatever
+                // SelectedPath holds, which starts as the current text.
+                folderBrowserDialog.ShowDialog();
 
-            txtDataPath.Text = folderBrowserDialog.SelectedPath;
+                txtDataPath.Text = folderBrowserDialog.SelectedPath;
+            }
 
             SaveConf();
         }
@@ -187,9 +189,10 @@ namespace app
             jObject["add_local_img"] = true;
             jObject["add_sync_oss"] = chkAddSyncOss.Checked;
             jObject["browser_path"] = txtBrowserPath.Text;
-            // Throws FormatException when the interval box holds text that is not a whole number,
-            // before anything is written, so the old file stays untouched.
-            jObject["max_intervalTime"] = Convert.ToInt32(cmbMaxIntervalTime.Text);
+            // When the interval box holds text that is not a whole number, nothing is written and
+            // false is returned, so the old file stays untouched.
+            if (!int.TryParse(cmbMaxIntervalTime.Text, out int maxIntervalTime)) return false;
+            jObject["max_intervalTime"] = maxIntervalTime;
             string conf_path = System.IO.Path.Combine(ExportHelper.GetExecPath(), @"conf\config.json");
             Directory.CreateDirectory(System.IO.Path.GetDirectoryName(conf_path));
             // Overwrites the whole file in one call; keys written here must match the names the
