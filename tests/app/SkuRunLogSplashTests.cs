@@ -58,8 +58,8 @@ namespace tests.app
             }
         }
 
-        [Fact]
-        public void ChangedSavedLayoutIsReplacedAndReportedAndTheLayoutEditorIsRefused()
+        // Runs body with a new temporary folder as the working folder; saved is the SKU page's grid.conf in it.
+        static void InLayoutFolder(Action<string, string> body)
         {
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             string saved = Path.Combine(dir, "conf", "SubFormA1688Sku", "grid.conf");
@@ -67,6 +67,20 @@ namespace tests.app
             Directory.CreateDirectory(Path.GetDirectoryName(saved));
             Environment.CurrentDirectory = dir;
             try
+            {
+                body(dir, saved);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void ChangedSavedLayoutIsReplacedAndReportedAndTheLayoutEditorIsRefused()
+        {
+            InLayoutFolder((dir, saved) =>
             {
                 // The same layout as shipped: nothing to merge, nothing written, no notice.
                 File.WriteAllText(saved, ShippedConf().ToString());
@@ -85,12 +99,7 @@ namespace tests.app
                 bool ok = true;
                 Assert.Equal(new[] { "提示" }, CloseDialogs(() => ok = A1688Sku_Selector_GridConf.GetNewInstance(typeof(SubFormA1688Sku), null).SaveCustomConfAsync().Result));
                 Assert.False(ok);
-            }
-            finally
-            {
-                Environment.CurrentDirectory = cwd;
-                Directory.Delete(dir, true);
-            }
+            });
         }
 
         // A page whose bar manager is an instance property, which the layout reader has no instance to read from.
@@ -102,18 +111,13 @@ namespace tests.app
         [Fact]
         public void LayoutOfAPageWithAnInstanceBarManagerIsMergedAndOnlyAnAcceptedOneIsSaved()
         {
-            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            string saved = Path.Combine(dir, "conf", "SubFormA1688Sku", "grid.conf");
-            string cwd = Environment.CurrentDirectory;
-            Directory.CreateDirectory(Path.GetDirectoryName(saved));
-            Environment.CurrentDirectory = dir;
             Func<A1688Sku_Selector_GridConf> skuLayout = () =>
             {
                 var conf = A1688Sku_Selector_GridConf.GetNewInstance(typeof(InstanceBarPage), null);
                 conf.PageId = "SubFormA1688Sku";
                 return conf;
             };
-            try
+            InLayoutFolder((dir, saved) =>
             {
                 // A saved layout that lacks a column is replaced and reported, as for the SKU page itself.
                 JArray old = ShippedConf();
@@ -130,12 +134,7 @@ namespace tests.app
                 // A page with no layout is rejected and nothing is written.
                 Assert.False(A1688Sku_Selector_GridConf.GetNewInstance(typeof(InstanceBarPage), null).CheckConfValid().Result);
                 Assert.False(Directory.Exists(Path.Combine(dir, "conf", nameof(InstanceBarPage))));
-            }
-            finally
-            {
-                Environment.CurrentDirectory = cwd;
-                Directory.Delete(dir, true);
-            }
+            });
         }
 
         [Fact]
