@@ -9,11 +9,11 @@ public class MySqlParameterFactory
 {
     /// <summary>
     /// Changing this text means also changing the default in
-    /// MyMySqlParameterArrayExtensions.GetReturnBool.
+    /// MySqlParameterArrayExtensions.GetReturnBool.
     /// </summary>
     public const string ReturnValueParam = "@nReturn";
     /// <summary>
-    /// This must match the default of MyMySqlParameterArrayExtensions.GetErrorInfo.
+    /// This must match the default of MySqlParameterArrayExtensions.GetErrorInfo.
     /// </summary>
     public const string ErrorInfo = "@sError";
     private static MySqlParameterFactory VerifyError;

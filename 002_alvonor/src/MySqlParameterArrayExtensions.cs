@@ -8,7 +8,7 @@ using MySql.Data.MySqlClient;
 /// Extension methods over MySQL stored-procedure parameters. The default names match the constants
 /// in MySqlParameterFactory.
 /// </summary>
-public static class MyMySqlParameterArrayExtensions
+public static class MySqlParameterArrayExtensions
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void PrintCallParams(this List<MySqlParameter> parameters, string procedureName)
@@ -97,7 +97,7 @@ public static class MyMySqlParameterArrayExtensions
     /// the AppDomain.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    static MyMySqlParameterArrayExtensions()
+    static MySqlParameterArrayExtensions()
     {
         alvonor.Common.Mapper.ComputeTokenizer();
         PublishError();
