@@ -87,8 +87,8 @@ public static class MySqlParameterArrayExtensions
             return null;
 
         ParameterNameMatcher matcher = new ParameterNameMatcher();
-        matcher.collection = name;
-        return parameters.Where(matcher.AwakeConsumer).Select(ParameterValueSelector._Invocation ?? (ParameterValueSelector._Invocation = ParameterValueSelector.m_Printer.CalcConsumer)).FirstOrDefault();
+        matcher.Name = name;
+        return parameters.Where(matcher.IsMatch).Select(ParameterValueSelector.GetValueFunc ?? (ParameterValueSelector.GetValueFunc = ParameterValueSelector.Instance.GetValue)).FirstOrDefault();
     }
 
     /// <summary>
@@ -114,12 +114,12 @@ public static class MySqlParameterArrayExtensions
     }
 
     /// <summary>
-    /// Nested helper that holds a name in the collection field. AwakeConsumer matches a parameter whose
+    /// Nested helper that holds a name in the Name field. IsMatch matches a parameter whose
     /// name equals it (a null element never matches); DisableConsumer is unused and returns true.
     /// </summary>
     private sealed class ParameterNameMatcher
     {
-        public string collection;
+        public string Name;
         private static ParameterNameMatcher LogoutGlobal;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -128,9 +128,9 @@ public static class MySqlParameterArrayExtensions
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool AwakeConsumer(MySqlParameter parameter)
+        internal bool IsMatch(MySqlParameter parameter)
         {
-            return parameter != null && parameter.ParameterName == collection;
+            return parameter != null && parameter.ParameterName == Name;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -198,18 +198,18 @@ public static class MySqlParameterArrayExtensions
     }
 
     /// <summary>
-    /// Holds a shared instance in m_Printer. The _Invocation delegate is a public mutable static,
+    /// Holds a shared instance in Instance. The GetValueFunc delegate is a public mutable static,
     /// so any code in the class can replace it.
     /// </summary>
     [Serializable]
     private sealed class ParameterValueSelector
     {
-        public static readonly ParameterValueSelector m_Printer;
-        public static Func<MySqlParameter, object> _Invocation;
+        public static readonly ParameterValueSelector Instance;
+        public static Func<MySqlParameter, object> GetValueFunc;
         private static ParameterValueSelector QueryGlobal;
 
         /// <summary>
-        /// m_Printer is readonly, so it can only be assigned here, after the four preparatory calls
+        /// Instance is readonly, so it can only be assigned here, after the four preparatory calls
         /// have finished.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -220,7 +220,7 @@ public static class MySqlParameterArrayExtensions
             MoveGlobal();
             PatchGlobal(); PopGlobal();
 
-            m_Printer = new ParameterValueSelector();
+            Instance = new ParameterValueSelector();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -229,7 +229,7 @@ public static class MySqlParameterArrayExtensions
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal object CalcConsumer(MySqlParameter parameter)
+        internal object GetValue(MySqlParameter parameter)
         {
             return parameter.Value;
         }

@@ -67,8 +67,8 @@ public static class SqlParameterArrayExtensions
             return null;
 
         SqlParameterNameMatcher matcher = new SqlParameterNameMatcher();
-        matcher.m_Field = name;
-        return parameters.Where(matcher.NewConsumer).Select(SqlParameterValueSelector.m_Record ?? (SqlParameterValueSelector.m_Record = SqlParameterValueSelector._Thread.CollectConsumer)).FirstOrDefault();
+        matcher.Name = name;
+        return parameters.Where(matcher.IsMatch).Select(SqlParameterValueSelector.GetValueFunc ?? (SqlParameterValueSelector.GetValueFunc = SqlParameterValueSelector.Instance.GetValue)).FirstOrDefault();
     }
 
     /// <summary>
@@ -93,12 +93,12 @@ public static class SqlParameterArrayExtensions
     }
 
     /// <summary>
-    /// Stores a name in m_Field. NewConsumer matches a parameter whose name equals it (a null element
+    /// Stores a name in Name. IsMatch matches a parameter whose name equals it (a null element
     /// never matches); CustomizeConsumer is unused and returns true.
     /// </summary>
     private sealed class SqlParameterNameMatcher
     {
-        public string m_Field;
+        public string Name;
         private static SqlParameterNameMatcher CreateGlobal;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -107,9 +107,9 @@ public static class SqlParameterArrayExtensions
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool NewConsumer(SqlParameter parameter)
+        internal bool IsMatch(SqlParameter parameter)
         {
-            return parameter != null && parameter.ParameterName == m_Field;
+            return parameter != null && parameter.ParameterName == Name;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -179,18 +179,18 @@ public static class SqlParameterArrayExtensions
     }
 
     /// <summary>
-    /// _Thread is created once in the static constructor. m_Record is a public settable delegate
+    /// Instance is created once in the static constructor. GetValueFunc is a public settable delegate
     /// shared by all callers.
     /// </summary>
     [Serializable]
     private sealed class SqlParameterValueSelector
     {
-        public static readonly SqlParameterValueSelector _Thread;
-        public static Func<SqlParameter, object> m_Record;
+        public static readonly SqlParameterValueSelector Instance;
+        public static Func<SqlParameter, object> GetValueFunc;
         private static SqlParameterValueSelector FlushGlobal;
 
         /// <summary>
-        /// The four setup calls complete before _Thread is assigned, so _Thread is not set until
+        /// The four setup calls complete before Instance is assigned, so Instance is not set until
         /// all of them have run.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -201,7 +201,7 @@ public static class SqlParameterArrayExtensions
             SortGlobal();
             ManageGlobal();
 
-            _Thread = new SqlParameterValueSelector();
+            Instance = new SqlParameterValueSelector();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -210,7 +210,7 @@ public static class SqlParameterArrayExtensions
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal object CollectConsumer(SqlParameter parameter)
+        internal object GetValue(SqlParameter parameter)
         {
             return parameter.Value;
         }
