@@ -17,32 +17,32 @@ namespace alvonor
     /// <summary>
     /// 尝试连接
     /// </summary>
-    /// <param name="asset">资产库名</param>
-    /// <param name="cfg">连接字符串</param>
+    /// <param name="dbName">库名(不带 .sqlite)</param>
+    /// <param name="connectStr">连接字符串</param>
     /// <returns>是否成功</returns>
-    public static bool TryConnect(string asset, ref string cfg)
+    public static bool TryConnect(string dbName, ref string connectStr)
     {
-      // Creates an empty database file when none exists, so this always returns true and fills cfg
+      // Creates an empty database file when none exists, so this always returns true and fills connectStr
       // by reference.
-      if (System.IO.File.Exists(asset + ".sqlite") == false)
+      if (System.IO.File.Exists(dbName + ".sqlite") == false)
       {
-        SQLiteConnection.CreateFile(asset + ".sqlite");
+        SQLiteConnection.CreateFile(dbName + ".sqlite");
       }
-      cfg = "Data Source=" + asset + ".sqlite;Version=3;";
+      connectStr = "Data Source=" + dbName + ".sqlite;Version=3;";
       return true;
     }
     /// <summary>
     /// 执行SQL语句并返回影响的行数
     /// </summary>
-    /// <param name="item">SQL语句</param>
-    /// <param name="token">命令类型</param>
+    /// <param name="cmdText">SQL语句</param>
+    /// <param name="cmdType">命令类型</param>
     /// <param name="vparams">参数字典</param>
     /// <returns>影响的行数</returns>
-    public static int ExecuteNonQuery(string item, CommandType token, params SQLiteParameter[] vparams)
+    public static int ExecuteNonQuery(string cmdText, CommandType cmdType, params SQLiteParameter[] vparams)
     {
       // Each call opens a new connection from ConnectStr through PrepareCommand and closes it
       // after running.
-      SQLiteCommand cmd = PrepareCommand(null, item, token, SQLiteHelper.ConnectStr, vparams);
+      SQLiteCommand cmd = PrepareCommand(null, cmdText, cmdType, SQLiteHelper.ConnectStr, vparams);
       try
       {
         int val = cmd.ExecuteNonQuery();
@@ -58,13 +58,13 @@ namespace alvonor
     /// <summary>
     /// 执行命令返回指定结果
     /// </summary>
-    /// <param name="item">SQL语句</param>
-    /// <param name="pred">命令类型</param>
+    /// <param name="cmdText">SQL语句</param>
+    /// <param name="cmdType">命令类型</param>
     /// <param name="vparams">参数字典</param>
     /// <returns>指定字段的值</returns>
-    public static object ExecuteScalar(string item, CommandType pred, params SQLiteParameter[] vparams)
+    public static object ExecuteScalar(string cmdText, CommandType cmdType, params SQLiteParameter[] vparams)
     {
-      SQLiteCommand cmd = PrepareCommand(null, item, pred, SQLiteHelper.ConnectStr, vparams);
+      SQLiteCommand cmd = PrepareCommand(null, cmdText, cmdType, SQLiteHelper.ConnectStr, vparams);
       try
       {
         object val = cmd.ExecuteScalar();
@@ -80,13 +80,13 @@ namespace alvonor
     /// <summary>
     /// 执行命令返回数据阅读器
     /// </summary>
-    /// <param name="param">SQL语句</param>
-    /// <param name="b">命令类型</param>
+    /// <param name="cmdText">SQL语句</param>
+    /// <param name="cmdType">命令类型</param>
     /// <param name="vparams">参数字典</param>
     /// <returns>数据阅读器</returns>
-    public static SQLiteDataReader ExecuteReader(string param, CommandType b, params SQLiteParameter[] vparams)
+    public static SQLiteDataReader ExecuteReader(string cmdText, CommandType cmdType, params SQLiteParameter[] vparams)
     {
-      SQLiteCommand cmd = PrepareCommand(null, param, b, SQLiteHelper.ConnectStr, vparams);
+      SQLiteCommand cmd = PrepareCommand(null, cmdText, cmdType, SQLiteHelper.ConnectStr, vparams);
       // The connection is left open for the returned reader and closes with it; the caller owns
       // closing the reader.
       SQLiteDataReader val;
@@ -105,13 +105,13 @@ namespace alvonor
     /// <summary>
     /// 执行命令返回一个表
     /// </summary>
-    /// <param name="spec">SQL语句</param>
-    /// <param name="pol">命令类型</param>
+    /// <param name="cmdText">SQL语句</param>
+    /// <param name="cmdType">命令类型</param>
     /// <param name="vparams">参数字典</param>
     /// <returns>表</returns>
-    public static DataTable GetDataTable(string spec, CommandType pol, params SQLiteParameter[] vparams)
+    public static DataTable GetDataTable(string cmdText, CommandType cmdType, params SQLiteParameter[] vparams)
     {
-      SQLiteCommand cmd = PrepareCommand(null, spec, pol, SQLiteHelper.ConnectStr, vparams);
+      SQLiteCommand cmd = PrepareCommand(null, cmdText, cmdType, SQLiteHelper.ConnectStr, vparams);
       SQLiteDataAdapter da = new SQLiteDataAdapter(cmd);
       DataSet ds = new DataSet();
       try
@@ -137,13 +137,13 @@ namespace alvonor
     /// <summary>
     /// 执行命令，返回数据集
     /// </summary>
-    /// <param name="last">SQL命令</param>
-    /// <param name="visitor">命令类型</param>
+    /// <param name="cmdText">SQL命令</param>
+    /// <param name="cmdType">命令类型</param>
     /// <param name="vparams">参数字典</param>
     /// <returns>数据集</returns>
-    public static DataSet GetDataSet(string last, CommandType visitor, params SQLiteParameter[] vparams)
+    public static DataSet GetDataSet(string cmdText, CommandType cmdType, params SQLiteParameter[] vparams)
     {
-      SQLiteCommand cmd = PrepareCommand(null, last, visitor, SQLiteHelper.ConnectStr, vparams);
+      SQLiteCommand cmd = PrepareCommand(null, cmdText, cmdType, SQLiteHelper.ConnectStr, vparams);
       SQLiteDataAdapter da = new SQLiteDataAdapter(cmd);
       DataSet ds = new DataSet();
       try
@@ -171,12 +171,12 @@ namespace alvonor
     /// <summary>
     /// 批量事号
     /// </summary>
-    /// <param name="last">执行命令列表</param>
+    /// <param name="cmdTexts">执行命令列表</param>
     /// <returns></returns>
-    public static bool ExecuteTrans(List<string> last)
+    public static bool ExecuteTrans(List<string> cmdTexts)
     {
       List<SQLite_CommandInfo> infos = new List<SQLite_CommandInfo>();
-      foreach (var item in last)
+      foreach (var item in cmdTexts)
       {
         SQLite_CommandInfo model = new SQLite_CommandInfo();
         model.CommandText = item;
@@ -188,9 +188,9 @@ namespace alvonor
     /// <summary>
     /// 批量事号
     /// </summary>
-    /// <param name="asset">sqlite命令对象列表</param>
+    /// <param name="infos">sqlite命令对象列表</param>
     /// <returns>成功与否</returns>
-    public static bool ExecuteTrans(List<SQLite_CommandInfo> asset)
+    public static bool ExecuteTrans(List<SQLite_CommandInfo> infos)
     {
       // All commands share one connection and transaction; they run before Commit, so an exception
       // from a command leaves the method without logging and disposing the transaction rolls it
@@ -198,9 +198,9 @@ namespace alvonor
       using (System.Data.SQLite.SQLiteConnection conn = new SQLiteConnection(SQLiteHelper.ConnectStr))
       {
         conn.Open();
-        using (System.Data.SQLite.SQLiteTransaction ttrrrans = conn.BeginTransaction())
+        using (System.Data.SQLite.SQLiteTransaction trans = conn.BeginTransaction())
         {
-          foreach (var item in asset)
+          foreach (var item in infos)
           {
             using (SQLiteCommand cmd = new SQLiteCommand())
             {
@@ -219,19 +219,19 @@ namespace alvonor
           }
           try
           {
-            ttrrrans.Commit();
+            trans.Commit();
           }
           catch (Exception ex)
           {
             try
             {
-              ttrrrans.Rollback();
+              trans.Rollback();
             }
             catch
             { }
-            // Only the first command's text is logged, whatever command caused the failure; asset
+            // Only the first command's text is logged, whatever command caused the failure; infos
             // must be non-empty here.
-            alvonor.LiteLog.FcsLog.AddLiteLog(asset[0].CommandText + "：执行不成功：" + ex.ToString() + "");
+            alvonor.LiteLog.FcsLog.AddLiteLog(infos[0].CommandText + "：执行不成功：" + ex.ToString() + "");
             return false;
           }
           if (conn.State == System.Data.ConnectionState.Open)
@@ -247,30 +247,30 @@ namespace alvonor
     /// 批量事号
     /// </summary>
     /// <typeparam name="T">类型</typeparam>
-    /// <param name="v">委托</param>
+    /// <param name="work">委托</param>
     /// <returns>结果</returns>
-    public static T ExecuteTrans<T>(Func<IDbCommand, T> v)
+    public static T ExecuteTrans<T>(Func<IDbCommand, T> work)
     {
       using (System.Data.SQLite.SQLiteConnection conn = new SQLiteConnection(SQLiteHelper.ConnectStr))
       {
         conn.Open();
-        using (System.Data.SQLite.SQLiteTransaction ttrrrans = conn.BeginTransaction())
+        using (System.Data.SQLite.SQLiteTransaction trans = conn.BeginTransaction())
         {
           using (SQLiteCommand cmd = new SQLiteCommand())
           {
             cmd.Connection = conn;
             // The delegate runs all work on the supplied command inside the transaction; its
             // result is returned only when Commit succeeds, else default(T) as the work was rolled back.
-            T item = v(cmd);
+            T item = work(cmd);
             try
             {
-              ttrrrans.Commit();
+              trans.Commit();
             }
             catch (Exception ex)
             {
               try
               {
-                ttrrrans.Rollback();
+                trans.Rollback();
               }
               catch
               { }
@@ -296,9 +296,9 @@ namespace alvonor
     /// <param name="connectString">连接字符串</param>
     /// <param name="vparams">参数</param>
     /// <returns>实例</returns>
-    private static SQLiteCommand PrepareCommand(object trans, object cmdText, CommandType cmdType, object connectString, params SQLiteParameter[] vparams)
+    private static SQLiteCommand PrepareCommand(object trans, string cmdText, CommandType cmdType, string connectString, params SQLiteParameter[] vparams)
     {
-      SQLiteConnection conn = new SQLiteConnection((string)connectString);
+      SQLiteConnection conn = new SQLiteConnection(connectString);
       SQLiteCommand cmd = new SQLiteCommand();
       // The connection is always new here, so it is always opened; the returned command owns it
       // and callers must close it.
@@ -311,18 +311,18 @@ namespace alvonor
         foreach (var item in vparams)
           cmd.Parameters.Add(item);
       }
-      cmd.CommandText = (string)cmdText;
+      cmd.CommandText = cmdText;
       return cmd;
     }
     /// <summary>
     /// 判断某个表是否存在
     /// </summary>
-    /// <param name="last">表名</param>
+    /// <param name="tableName">表名</param>
     /// <returns>是否存在</returns>
-    public static bool IsExistTable(string last)
+    public static bool IsExistTable(string tableName)
     {
       string strSQLiteCommand = @"select * from sqlite_master where name=@name";
-      DataSet ds = GetDataSet(strSQLiteCommand, CommandType.Text, new SQLiteParameter("@name", last));
+      DataSet ds = GetDataSet(strSQLiteCommand, CommandType.Text, new SQLiteParameter("@name", tableName));
       // sqlite_master also lists indexes, triggers and views, so any object with this name counts
       // as existing.
       return (ds.Tables[0].Rows.Count != 0);
