@@ -33,7 +33,7 @@ namespace alvonor
         // 主键取类上 PrimaryKey 特性的名称，没有时为 ID
         protected static string GetPrimaryKey<M>()
         {
-            string key = MappingMap.GetParsedMappingCache<M>().primaryKeys;
+            string key = MappingMap.GetParsedMappingCache<M>().PrimaryKey;
             return string.IsNullOrEmpty(key) ? "ID" : key;
         }
 
@@ -47,7 +47,7 @@ namespace alvonor
         {
             MappingInfo info = MappingMap.GetParsedMappingCache<M>();
             string key = GetPrimaryKey<M>();
-            PropertyInfo[] pis = info.PropertiesPath.Where(p => p.PropertyType.IsArray == false && p.Name != key && false == info.unavailables.Contains(p.Name)).ToArray();
+            PropertyInfo[] pis = info.Properties.Where(p => p.PropertyType.IsArray == false && p.Name != key && false == info.IgnoredNames.Contains(p.Name)).ToArray();
             paras = new List<SqlParameter>();
             foreach (PropertyInfo p in pis)
             {

@@ -60,7 +60,7 @@ namespace alvonor
 
         private static string PrimaryKeyName()
         {
-            string priName = MappingMap.GetParsedMappingCache<T>().primaryKeys;
+            string priName = MappingMap.GetParsedMappingCache<T>().PrimaryKey;
             return String.IsNullOrEmpty(priName) ? "ID" : priName;
         }
 
@@ -74,7 +74,7 @@ namespace alvonor
             MappingInfo info = MappingMap.GetParsedMappingCache<T>();
             string priName = PrimaryKeyName();
             List<string> cols = new List<string>();
-            foreach (PropertyInfo p in info.PropertiesPath.Where(p => false == info.unavailables.Contains(p.Name)))
+            foreach (PropertyInfo p in info.Properties.Where(p => false == info.IgnoredNames.Contains(p.Name)))
             {
                 Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
                 string sqlType = (t == typeof(double) || t == typeof(float) || t == typeof(decimal)) ? "REAL" : (t.IsPrimitive || t.IsEnum) ? "INTEGER" : "TEXT";

@@ -28,9 +28,9 @@ namespace alvonor
                 string _priName = "ID";
                 Type _type = typeof(T);
                 MappingInfo _cacheInfo = MappingMap.GetParsedMappingCache<T>();
-                if (false == String.IsNullOrEmpty(_cacheInfo.primaryKeys))
+                if (false == String.IsNullOrEmpty(_cacheInfo.PrimaryKey))
                 {
-                    _priName = _cacheInfo.primaryKeys;
+                    _priName = _cacheInfo.PrimaryKey;
                 }
 
                 if (String.IsNullOrEmpty(item))
@@ -57,10 +57,10 @@ namespace alvonor
 
             SQLite_SqlModel sqlModel0 = new SQLite_SqlModel();
             Type _type = typeof(T);
-            PropertyInfo[] _pis = MappingMap.GetParsedMappingCache<T>().PropertiesPath;
+            PropertyInfo[] _pis = MappingMap.GetParsedMappingCache<T>().Properties;
             MappingInfo _cacheInfo = MappingMap.GetParsedMappingCache<T>();
 
-            string priName = _cacheInfo.primaryKeys;
+            string priName = _cacheInfo.PrimaryKey;
             if (String.IsNullOrEmpty(priName))
             {
                 priName = "ID";
@@ -69,9 +69,9 @@ namespace alvonor
             stringBuilder0.AppendFormat("INSERT INTO [{0}] (", info.GetType().Name);
             stringBuilder1.AppendFormat("VALUES (");
 
-            var unavailables = _pis.Where(p =>p.PropertyType.IsArray == false && (false == _cacheInfo.unavailables.Contains(p.Name)));
+            var columns = _pis.Where(p =>p.PropertyType.IsArray == false && (false == _cacheInfo.IgnoredNames.Contains(p.Name)));
 
-            foreach (var p in unavailables)
+            foreach (var p in columns)
             {
                 stringBuilder0.AppendFormat("{0},", "[" + p.Name + "]");
                 stringBuilder1.AppendFormat($"@{p.Name},");
@@ -105,9 +105,9 @@ namespace alvonor
             Type _type = task.GetType();
 
             MappingInfo _cacheInfo = MappingMap.GetParsedMappingCache<T>();
-            PropertyInfo[] _pis = _cacheInfo.PropertiesPath;
+            PropertyInfo[] _pis = _cacheInfo.Properties;
 
-            string priName = _cacheInfo.primaryKeys;
+            string priName = _cacheInfo.PrimaryKey;
             if (String.IsNullOrEmpty(priName))
             {
                 priName = "ID";
@@ -115,8 +115,8 @@ namespace alvonor
 
             stringBuilder0.AppendFormat("UPDATE [{0}] SET ", _type.Name);
 
-            var unavailables = _pis.Where(p => p.PropertyType.IsArray == false && (false == _cacheInfo.unavailables.Contains(p.Name)));
-            foreach (var p in unavailables)
+            var columns = _pis.Where(p => p.PropertyType.IsArray == false && (false == _cacheInfo.IgnoredNames.Contains(p.Name)));
+            foreach (var p in columns)
             {
                 stringBuilder0.AppendFormat("{0}={1},", "[" + p.Name + "]", "@" + p.Name);
             }
@@ -140,7 +140,7 @@ namespace alvonor
             {
                 Type _type = typeof(T);
                 MappingInfo _cacheInfo = MappingMap.GetParsedMappingCache<T>();
-                string priName = _cacheInfo.primaryKeys;
+                string priName = _cacheInfo.PrimaryKey;
                 if (String.IsNullOrEmpty(priName))
                 {
                     priName = "ID";
@@ -163,7 +163,7 @@ namespace alvonor
 
             MappingInfo _cacheInfo = MappingMap.GetParsedMappingCache<T>();
 
-            var _pis = _cacheInfo.PropertiesPath.Where(p => false == _cacheInfo.unavailables.Contains(p.Name));            // 未被标记为需忽略的数据成员都要入库
+            var _pis = _cacheInfo.Properties.Where(p => false == _cacheInfo.IgnoredNames.Contains(p.Name));            // 未被标记为需忽略的数据成员都要入库
 
             int _cout = _pis.Count();
             ret = new SQLiteParameter[_cout];

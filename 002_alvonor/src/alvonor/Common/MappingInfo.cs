@@ -8,8 +8,8 @@ namespace alvonor.Common
     /// </summary>
     public class MappingInfo
     {
-        public string primaryKeys;
-        public PropertyInfo[] PropertiesPath;
-        public HashSet<string> unavailables = new HashSet<string>();
+        public string PrimaryKey;
+        public PropertyInfo[] Properties;
+        public HashSet<string> IgnoredNames = new HashSet<string>();
     }
 }

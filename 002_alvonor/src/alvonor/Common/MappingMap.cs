@@ -21,11 +21,11 @@ namespace alvonor.Common
             return m_Cache.GetOrAdd(typeof(T), t =>
             {
                 MappingInfo info = new MappingInfo();
-                info.PropertiesPath = t.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.GetIndexParameters().Length == 0).ToArray();
+                info.Properties = t.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.GetIndexParameters().Length == 0).ToArray();
                 CustomAttributeData pk = t.GetCustomAttributesData().FirstOrDefault(a => a.AttributeType.Name == "PrimaryKeyAttribute" && a.ConstructorArguments.Count > 0);
-                info.primaryKeys = pk?.ConstructorArguments[0].Value as string;
-                foreach (PropertyInfo p in info.PropertiesPath.Where(p => !p.CanRead || !p.CanWrite || p.IsDefined(typeof(IgnoreDataMemberAttribute), true)))
-                    info.unavailables.Add(p.Name);
+                info.PrimaryKey = pk?.ConstructorArguments[0].Value as string;
+                foreach (PropertyInfo p in info.Properties.Where(p => !p.CanRead || !p.CanWrite || p.IsDefined(typeof(IgnoreDataMemberAttribute), true)))
+                    info.IgnoredNames.Add(p.Name);
                 return info;
             });
         }
