@@ -19,7 +19,7 @@ namespace alvonor
         #region 创建SQL语句
 
 
-        public static string GetSelectSql<T>(string item, string ivk)
+        public static string GetSelectSql<T>(string fields, string condition)
         {
             StringBuilder ret_SQL_select = new StringBuilder();
 
@@ -33,22 +33,22 @@ namespace alvonor
                     _priName = _cacheInfo.PrimaryKey;
                 }
 
-                if (String.IsNullOrEmpty(item))
+                if (String.IsNullOrEmpty(fields))
                 {
                     ret_SQL_select.AppendFormat(@" SELECT * FROM [{0}] WHERE ([{1}] != 255)", _type.Name, _priName);
-                    ret_SQL_select.AppendFormat(@"{0}", ivk);
+                    ret_SQL_select.AppendFormat(@"{0}", condition);
                 }
                 else
                 {
-                    ret_SQL_select.AppendFormat(@" SELECT {0} FROM [{1}] WHERE ([{2}] != 255)", item, _type.Name, _priName);
-                    ret_SQL_select.AppendFormat(@"{0}", ivk);                    
+                    ret_SQL_select.AppendFormat(@" SELECT {0} FROM [{1}] WHERE ([{2}] != 255)", fields, _type.Name, _priName);
+                    ret_SQL_select.AppendFormat(@"{0}", condition);                    
                 }
 
             } while (false);
 
             return ret_SQL_select.ToString();
         }
-        public static SQLite_SqlModel GetInsertSqlModel<T>(T info, string cfg, ERetunType rule = ERetunType.ReturnNormal)
+        public static SQLite_SqlModel GetInsertSqlModel<T>(T info, string tableName, ERetunType retunType = ERetunType.ReturnNormal)
         {
             SQLite_SqlModel ret = null;
 
@@ -80,11 +80,11 @@ namespace alvonor
             sqlModel0.CommandText = stringBuilder0.ToString().TrimEnd(',') + ") " + stringBuilder1.ToString().TrimEnd(',') + "); ";
 
 
-            SQLiteParameter[] dbParamters = DestroyConsumer(info, _pis);
+            SQLiteParameter[] dbParamters = GetParameters(info, _pis);
             sqlModel0.ParameterArray = dbParamters;
 
 
-            if (ERetunType.ReturnLastId == rule)
+            if (ERetunType.ReturnLastId == retunType)
             { 
                 sqlModel0.CommandText += $@"SELECT {priName} from [{_type.Name}] order by {priName} desc limit 0, 1";
             }
@@ -95,14 +95,14 @@ namespace alvonor
 
             return ret;
         }
-        public static SQLite_SqlModel GetUpdateSqlModel<T>(T task, string cfg, string condition)
+        public static SQLite_SqlModel GetUpdateSqlModel<T>(T model, string tableName, string condition)
         {
             SQLite_SqlModel ret = null;
 
             StringBuilder stringBuilder0 = new StringBuilder();
 
             SQLite_SqlModel sqlModel0 = new SQLite_SqlModel();
-            Type _type = task.GetType();
+            Type _type = model.GetType();
 
             MappingInfo _cacheInfo = MappingMap.GetParsedMappingCache<T>();
             PropertyInfo[] _pis = _cacheInfo.Properties;
@@ -124,7 +124,7 @@ namespace alvonor
 
             sqlModel0.CommandText = stringBuilder0.ToString().TrimEnd(',') + string.Format(" WHERE [{0}]={1}", priName, "@" + priName);
 
-            SQLiteParameter[] dbParamters = DestroyConsumer(task, _pis);
+            SQLiteParameter[] dbParamters = GetParameters(model, _pis);
             sqlModel0.ParameterArray = dbParamters;
            
             ret = sqlModel0;
@@ -132,7 +132,7 @@ namespace alvonor
 
             return ret;
         }
-        public static string GetDeleteSql<T>(string ident)
+        public static string GetDeleteSql<T>(string id)
         {
             StringBuilder ret_SQL_Delete = new StringBuilder();
 
@@ -145,7 +145,7 @@ namespace alvonor
                 {
                     priName = "ID";
                 }
-                ret_SQL_Delete.AppendFormat(@" DELETE FROM [{0}] WHERE ([{1}]={2})", _type.Name, priName, ToSqlLiteral(ident));
+                ret_SQL_Delete.AppendFormat(@" DELETE FROM [{0}] WHERE ([{1}]={2})", _type.Name, priName, ToSqlLiteral(id));
             } while (false);
 
             return ret_SQL_Delete.ToString();
@@ -157,7 +157,7 @@ namespace alvonor
         }
 
         //假如不是对象类型的字段，用set函数，对象类型就用JSON函数转为字符串
-        static SQLiteParameter[] DestroyConsumer<T>(T task, object map)      // 解析字段到数据库
+        static SQLiteParameter[] GetParameters<T>(T model, object map)      // 解析字段到数据库
         {
             SQLiteParameter[] ret = null;
 
@@ -178,7 +178,7 @@ namespace alvonor
                 SQLiteParameter _odp = null;
 
                 _type = p.PropertyType;
-                _ot = p.GetValue(task, null);
+                _ot = p.GetValue(model, null);
                 if ((false == _type.IsPrimitive) & (_type != typeof(System.String)))
                 {// 非原始类型，又不是字符串类型，则按照JSON对象直接入库
                     if (null == _ot)
@@ -211,7 +211,7 @@ namespace alvonor
 
         }
 
-        public static SQLite_SqlModel GetLogicDeleteSqlModel<T>(int position_init, int remove_SELECTIONAt = 1)
+        public static SQLite_SqlModel GetLogicDeleteSqlModel<T>(int rate, int remove_SELECTIONAt = 1)
         {
             SQLite_SqlModel ret = null;
 
@@ -220,7 +220,7 @@ namespace alvonor
             SQLite_SqlModel sqlModel0 = new SQLite_SqlModel();
             Type _type = typeof(T);
 
-            var _odpConvert = new SQLiteParameter("@rate", position_init);
+            var _odpConvert = new SQLiteParameter("@rate", rate);
 
             var dbParamters = new SQLiteParameter[] { _odpConvert };
 
