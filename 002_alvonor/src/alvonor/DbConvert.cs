@@ -22,31 +22,28 @@ namespace alvonor
         /// </summary>
         public static T DataRowToModel<T>(DataRow dr, string parameter, string attrClass = "")
         {
-            Type typ = typeof(T);
             List<string> attrList = new List<string>();
 
             attrList.AddRange(parameter.Split(',').Select((r) => r.Trim()).ToList());
 
-            return (T)InvokeConsumer<T>(dr, attrList, dr.Table.Columns);
+            return CreateModel<T>(dr, attrList);
         }
 
-        private static T InvokeConsumer<T>(object dr, List<string> attrList, object columns)
+        private static T CreateModel<T>(DataRow row, List<string> attrList)
         {
             // T needs a public parameterless constructor, or Activator.CreateInstance throws.
             T inst = (T)Activator.CreateInstance(typeof(T));
-            DataRow row = (DataRow)dr;
-            DataColumnCollection columnList = (DataColumnCollection)columns;
             foreach (string attr in attrList)
             {
                 // Each name must be a column of the row's table, or the indexer throws.
-                RemoveConsumer<T>(inst, attr, row[attr]);
+                SetProperty<T>(inst, attr, row[attr]);
             }
             return inst;
         }
 
-        private static void RemoveConsumer<T>(T inst, object columns, object value)
+        private static void SetProperty<T>(T inst, string name, object value)
         {
-            SetPropertyValue(inst, (string)columns, value);
+            SetPropertyValue(inst, name, value);
         }
 
         /// <summary>

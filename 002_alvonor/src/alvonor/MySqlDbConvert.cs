@@ -24,7 +24,7 @@ namespace alvonor
             // before any column is read.
             T inst = (T)Activator.CreateInstance(typeof(T));
             foreach (string attr in attrList)
-                AddConsumer<T>(inst, dr[attr], attr);
+                SetProperty<T>(inst, dr[attr], attr);
 
             return inst;
         }
@@ -52,7 +52,7 @@ namespace alvonor
 
             T inst = (T)Activator.CreateInstance(typeof(T));
             foreach (string attr in attrList)
-                AddConsumer<T>(inst, dr[attr], attr);
+                SetProperty<T>(inst, dr[attr], attr);
 
             return inst;
         }
@@ -70,14 +70,14 @@ namespace alvonor
         }
 
         // 把列值写入同名属性(不分大小写)，值转换为属性类型；DBNull 或没有此属性时不写
-        private static void AddConsumer<T>(T inst, object columns, object tag)
+        private static void SetProperty<T>(T inst, object value, string name)
         {
-            PropertyInfo p = typeof(T).GetProperty((string)tag, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
-            if (p == null || !p.CanWrite || columns == null || columns == DBNull.Value)
+            PropertyInfo p = typeof(T).GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            if (p == null || !p.CanWrite || value == null || value == DBNull.Value)
                 return;
 
             Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
-            p.SetValue(inst, t.IsEnum ? Enum.ToObject(t, columns) : Convert.ChangeType(columns, t), null);
+            p.SetValue(inst, t.IsEnum ? Enum.ToObject(t, value) : Convert.ChangeType(value, t), null);
         }
         #endregion
     }

@@ -15,7 +15,6 @@ namespace alvonor
         /// </summary>
         public static T DataRowToModel<T>(DataRow dr, string getParemeter)
         {
-            Type typ = typeof(T);
             List<string> attrList = new List<string>();
 
             attrList.AddRange(getParemeter.Split(',').Select((r) => r.Trim()).ToList());
@@ -23,7 +22,7 @@ namespace alvonor
             // T must have a public parameterless constructor, or CreateInstance throws.
             T inst = (T)Activator.CreateInstance(typeof(T));
             foreach (string attr in attrList)
-                FlushConsumer<T>(inst, dr[attr], attr);
+                SetProperty<T>(inst, dr[attr], attr);
 
             return inst;
         }
@@ -33,9 +32,9 @@ namespace alvonor
             return refTable.Rows.Cast<DataRow>().Select(dr => DataRowToModel<T>(dr, getParemeter)).ToList();
         }
 
-        private static void FlushConsumer<T>(T inst, object value, object columns)
+        private static void SetProperty<T>(T inst, object value, string name)
         {
-            DbConvert.SetPropertyValue(inst, (string)columns, value);
+            DbConvert.SetPropertyValue(inst, name, value);
         }
         #endregion
 
@@ -52,7 +51,7 @@ namespace alvonor
 
             T inst = (T)Activator.CreateInstance(typeof(T));
             foreach (string attr in attrList)
-                FlushConsumer<T>(inst, dr[attr], attr);
+                SetProperty<T>(inst, dr[attr], attr);
 
             return inst;
         }
