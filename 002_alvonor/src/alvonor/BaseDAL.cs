@@ -11,63 +11,60 @@ namespace alvonor
     {
         #region 增加记录
         /// <summary>
-        /// The condition defaults to an empty string, and the return type defaults to ReturnNormal.
-        /// condition 为表名(空时取 T 的类名)。返回影响行数；ReturnLastId 时返回新记录的 ID。
+        /// The table name defaults to an empty string (then the class name of T is used), and the
+        /// return type defaults to ReturnNormal. 返回影响行数；ReturnLastId 时返回新记录的 ID。
         /// </summary>
-        public int Add(T model, string condition="", ERetunType retunType = ERetunType.ReturnNormal)
+        public int Add(T model, string tableName="", ERetunType retunType = ERetunType.ReturnNormal)
         {
-            return Add<T>(model, condition, retunType);
+            return Add<T>(model, tableName, retunType);
         }
 
-        public int Add<M>(M model, string condition, ERetunType retunType = ERetunType.ReturnNormal)
+        public int Add<M>(M model, string tableName, ERetunType retunType = ERetunType.ReturnNormal)
         {
-            SqlModel sqlModel = GetInsertSqlModel(model, condition, retunType);
+            SqlModel sqlModel = GetInsertSqlModel(model, tableName, retunType);
             return System.Convert.ToInt32(Execute(sqlModel, ERetunType.ReturnLastId == retunType));
         }
 
-        /// <summary>
-        /// idFiled 为表名
-        /// </summary>
-        public bool AddList(List<T> moduleList, string idFiled)
+        public bool AddList(List<T> models, string tableName)
         {
             List<CommandInfo> infos = new List<CommandInfo>();
-            foreach (T model in moduleList)
-                infos.Add(ToCommandInfo(GetInsertSqlModel(model, idFiled, ERetunType.ReturnNormal)));
+            foreach (T model in models)
+                infos.Add(ToCommandInfo(GetInsertSqlModel(model, tableName, ERetunType.ReturnNormal)));
             return ExecuteTrans(infos);
         }
         #endregion
 
         #region 更新记录
         /// <summary>
-        /// condition 为表名，按主键更新
+        /// 按主键更新
         /// </summary>
-        public bool Update(T model, string condition)
+        public bool Update(T model, string tableName)
         {
-            return Update<T>(model, condition, null);
+            return Update<T>(model, tableName, null);
         }
 
-        public bool Update<M>(M model, string condition)
+        public bool Update<M>(M model, string tableName)
         {
-            return Update<M>(model, condition, null);
+            return Update<M>(model, tableName, null);
         }
 
         /// <summary>
-        /// condition 为表名，updateFields 为 WHERE 条件，sqlPampers 为条件里的参数
+        /// condition 为 WHERE 条件，paras 为条件里的参数
         /// </summary>
-        public bool Update(T model, string condition, string updateFields, params SqlParameter[] sqlPampers)
+        public bool Update(T model, string tableName, string condition, params SqlParameter[] paras)
         {
-            return Update<T>(model, condition, updateFields, sqlPampers);
+            return Update<T>(model, tableName, condition, paras);
         }
 
-        public bool Update<M>(M model, string condition, string updateFields, params SqlParameter[] sqlPampers)
+        public bool Update<M>(M model, string tableName, string condition, params SqlParameter[] paras)
         {
-            return (int)Execute(GetUpdateSqlModel(model, condition, updateFields, sqlPampers), false) > 0;
+            return (int)Execute(GetUpdateSqlModel(model, tableName, condition, paras), false) > 0;
         }
 
-        public bool UpdateList(List<T> sqlList, string tableName)
+        public bool UpdateList(List<T> models, string tableName)
         {
             List<CommandInfo> infos = new List<CommandInfo>();
-            foreach (T model in sqlList)
+            foreach (T model in models)
                 infos.Add(ToCommandInfo(GetUpdateSqlModel(model, tableName, null, null)));
             return ExecuteTrans(infos);
         }
@@ -83,17 +80,17 @@ namespace alvonor
         }
 
         /// <summary>
-        /// condition 为 WHERE 条件，sqlPampers 为其中的参数
+        /// condition 为 WHERE 条件，paras 为其中的参数
         /// </summary>
-        public bool Delete(string condition, SqlParameter[] sqlPampers, EDeleteType recordType = EDeleteType.LogicalDelete)
+        public bool Delete(string condition, SqlParameter[] paras, EDeleteType recordType = EDeleteType.LogicalDelete)
         {
-            return (int)Execute(GetDeleteSqlModel(condition, sqlPampers, recordType), false) > 0;
+            return (int)Execute(GetDeleteSqlModel(condition, paras, recordType), false) > 0;
         }
 
-        public bool DeleteList(List<int> sqlList, EDeleteType recordType)
+        public bool DeleteList(List<int> ids, EDeleteType recordType)
         {
             List<CommandInfo> infos = new List<CommandInfo>();
-            foreach (int id in sqlList)
+            foreach (int id in ids)
                 infos.Add(ToCommandInfo(GetDeleteSqlModel(id, recordType)));
             return ExecuteTrans(infos);
         }
