@@ -14,60 +14,60 @@ namespace alvonor
         /// <summary>
         /// 备份数据库
         /// </summary>
-        /// <param name="v">完整的连接字符串</param>
-        /// <param name="ivk">要备份的数据库名</param>
-        /// <param name="c">备份完成后保存位置</param>
+        /// <param name="connectStr">完整的连接字符串</param>
+        /// <param name="dataBase">要备份的数据库名</param>
+        /// <param name="path">备份完成后保存位置</param>
         /// <returns></returns>
-        public static bool DoBackup(string v, string ivk, string c)
+        public static bool DoBackup(string connectStr, string dataBase, string path)
         {
-            return Run(v, ivk, "BACKUP DATABASE @db TO DISK = @path WITH INIT", new SqlParameter("@path", c));
+            return Run(connectStr, dataBase, "BACKUP DATABASE @db TO DISK = @path WITH INIT", new SqlParameter("@path", path));
         }
 
         /// <summary>
         /// 还原数据库
         /// </summary>
-        /// <param name="spec">完整的连接字符串</param>
-        /// <param name="connection">要备份的数据库名</param>
-        /// <param name="serv">备份文件存储位置</param>
+        /// <param name="connectStr">完整的连接字符串</param>
+        /// <param name="dataBase">要还原的数据库名</param>
+        /// <param name="path">备份文件存储位置</param>
         /// <returns></returns>
-        public static bool DoRestore(string spec, string connection, string serv)
+        public static bool DoRestore(string connectStr, string dataBase, string path)
         {
-            return Restore(spec, connection, serv, new JObject());
+            return Restore(connectStr, dataBase, path, new JObject());
         }
 
         /// <summary>
         /// 备份日志
         /// </summary>
-        /// <param name="def">完整的连接字符串</param>
-        /// <param name="visitor">备份文件存储位置</param>
+        /// <param name="connectStr">完整的连接字符串</param>
+        /// <param name="path">备份文件存储位置</param>
         /// <returns></returns>
-        public static bool DoZipLog(string def, string visitor)
+        public static bool DoZipLog(string connectStr, string path)
         {
             // 数据库取连接字符串里的 Initial Catalog
-            return Run(def, null, "BACKUP LOG @db TO DISK = @path", new SqlParameter("@path", visitor));
+            return Run(connectStr, null, "BACKUP LOG @db TO DISK = @path", new SqlParameter("@path", path));
         }
 
         /// <summary>
         /// 还原数据库，并把备份里的逻辑文件移到映射给出的文件
         /// </summary>
-        /// <param name="param">完整的连接字符串</param>
-        /// <param name="second">文件名和内部逻辑名映射：JSON 对象，键为备份里的逻辑名，值为还原后的文件名</param>
-        /// <param name="rule">备份文件存储位置</param>
+        /// <param name="connectStr">完整的连接字符串</param>
+        /// <param name="logicNames">文件名和内部逻辑名映射：JSON 对象，键为备份里的逻辑名，值为还原后的文件名</param>
+        /// <param name="path">备份文件存储位置</param>
         /// <returns></returns>
-        public static bool DoModifyLogicName(string param, string second, string rule)
+        public static bool DoModifyLogicName(string connectStr, string logicNames, string path)
         {
             // 还原到连接字符串里 Initial Catalog 所指的数据库
             JObject moves;
             try
             {
-                moves = JObject.Parse(second);
+                moves = JObject.Parse(logicNames);
             }
             catch (Exception ex)
             {
                 alvonor.LiteLog.FcsLog.AddLiteLog("逻辑名映射不是 JSON 对象：" + ex.Message);
                 return false;
             }
-            return Restore(param, null, rule, moves);
+            return Restore(connectStr, null, path, moves);
         }
 
         // 覆盖还原：先断开其他连接，还原后恢复多用户
