@@ -8,27 +8,27 @@ namespace alvonor
     /// </summary>
     public class Base_X_BLL
     {
-        private SHeaderCookies _BModel;
+        private SHeaderCookies m_HeaderCookies;
 
         public SHeaderCookies HeaderCookies
         {
             get
             {
-                return _BModel;
+                return m_HeaderCookies;
             }
             set
             {
-                _BModel = value;
+                m_HeaderCookies = value;
             }
         }
-        public virtual bool SetHeadCookies(SHeaderCookies headen)
+        public virtual bool SetHeadCookies(SHeaderCookies headerCookies)
         {
-            _BModel = headen;
+            m_HeaderCookies = headerCookies;
             return true;
         }
         public void ClearHeaderCookies()
         {
-            _BModel = null;
+            m_HeaderCookies = null;
         }
     }
 }
