@@ -16,44 +16,44 @@ namespace alvonor
         /// either.
         /// </summary>
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void DoIdFieldReceved(DataTable fiterMustHand, List<string> fileds)
+        public static void DoIdFieldReceved(DataTable dt, List<string> fileds)
         {
             // 报告表中没有收到的 id 字段
-            InsertConsumer(fileds.Where(f => fiterMustHand.Columns.Contains(f) == false).Select(f => "id字段未收到:" + f).ToList());
+            TraceLines(fileds.Where(f => dt.Columns.Contains(f) == false).Select(f => "id字段未收到:" + f).ToList());
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void DoIdFieldReceved(SqlDataReader dr, List<string> sparatedFiled)
         {
             List<string> names = Enumerable.Range(0, dr.FieldCount).Select(i => dr.GetName(i)).ToList();
-            InsertConsumer(sparatedFiled.Where(f => names.Contains(f, StringComparer.OrdinalIgnoreCase) == false).Select(f => "id字段未收到:" + f).ToList());
+            TraceLines(sparatedFiled.Where(f => names.Contains(f, StringComparer.OrdinalIgnoreCase) == false).Select(f => "id字段未收到:" + f).ToList());
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
         public static void DoIdFieldReceved(List<string> splitedTimeFileds, List<string> idOrBsmOrPhrFileds)
         {
-            InsertConsumer(idOrBsmOrPhrFileds.Where(f => splitedTimeFileds.Contains(f) == false).Select(f => "id字段未收到:" + f).ToList());
+            TraceLines(idOrBsmOrPhrFileds.Where(f => splitedTimeFileds.Contains(f) == false).Select(f => "id字段未收到:" + f).ToList());
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void DoSameFieldListCheck(string sign, List<string> oldSparatedFileds, List<string> tmpSparatedFileds)
         {
             // 报告两个字段列表中只在一边出现的字段
-            InsertConsumer(oldSparatedFileds.Except(tmpSparatedFileds).Union(tmpSparatedFileds.Except(oldSparatedFileds)).Select(f => sign + " 字段列表不同:" + f).ToList());
+            TraceLines(oldSparatedFileds.Except(tmpSparatedFileds).Union(tmpSparatedFileds.Except(oldSparatedFileds)).Select(f => sign + " 字段列表不同:" + f).ToList());
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
         public static void DoDartyCheck(DataTable dt)
         {
             // 报告未提交修改（新增、修改、删除）的行
-            InsertConsumer(dt.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Unchanged).Select(r => dt.TableName + " 脏数据行:" + dt.Rows.IndexOf(r) + " " + r.RowState).ToList());
+            TraceLines(dt.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Unchanged).Select(r => dt.TableName + " 脏数据行:" + dt.Rows.IndexOf(r) + " " + r.RowState).ToList());
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
-        private static void InsertConsumer(object list)
+        private static void TraceLines(List<string> lines)
         {
-            foreach (object item in (IEnumerable)list)
-                Trace.WriteLine(item);
+            foreach (string line in lines)
+                Trace.WriteLine(line);
         }
     }
 }
