@@ -33,13 +33,13 @@ namespace alvonor
     /// <summary>
     /// 获得表名称列表
     /// </summary>
-    /// <param name="key">数据库名</param>
+    /// <param name="dataBaseName">数据库名</param>
     /// <returns>表名称列表</returns>
-    public static List<string> GetTableList(string key)
+    public static List<string> GetTableList(string dataBaseName)
     {
       // Backticks in the database name are doubled so the name stays inside one quoted identifier;
       // null becomes an empty name.
-      string strCmd = "Show Table Status From `" + (key ?? "").Replace("`", "``") + "`";
+      string strCmd = "Show Table Status From `" + (dataBaseName ?? "").Replace("`", "``") + "`";
       List<string> ls = new List<string>();
       DataTable dt = MySqlHelper.GetDataTable(strCmd);
       foreach (DataRow dr in dt.Rows)
@@ -52,13 +52,13 @@ namespace alvonor
     /// <summary>
     /// 取得表的注释
     /// </summary>
-    /// <param name="key">数据库名</param>
+    /// <param name="dataBaseName">数据库名</param>
     /// <returns>注释列表 key:表名 value:注释</returns>
-    public static JObject GetTableRemarkDct(string key)
+    public static JObject GetTableRemarkDct(string dataBaseName)
     {
       // Table names become JSON keys, so a repeated name would keep only the last comment;
       // comments are trimmed.
-      string strCmd = "Show Table Status From `" + (key ?? "").Replace("`", "``") + "`";
+      string strCmd = "Show Table Status From `" + (dataBaseName ?? "").Replace("`", "``") + "`";
       JObject obj = new JObject();
       DataTable dt = MySqlHelper.GetDataTable(strCmd);
       foreach (DataRow dr in dt.Rows)
@@ -71,17 +71,17 @@ namespace alvonor
     /// <summary>
     /// 获得表注释
     /// </summary>
-    /// <param name="ident">数据库名</param>
-    /// <param name="col">表名</param>
+    /// <param name="dataBaseName">数据库名</param>
+    /// <param name="tableName">表名</param>
     /// <returns>注释</returns>
-    public static string GetTableRemark(string ident, string col)
+    public static string GetTableRemark(string dataBaseName, string tableName)
     {
       MySqlConnection cnn_Value = new MySqlConnection(MySqlHelper.ConnectStr);
 
       cnn_Value.Open();
       // Matches the table by name in the given database, and the name is escaped for the
       // single-quoted literal.
-      string strCmd = "show TABLE STATUS FROM `" + (ident ?? "").Replace("`", "``") + "` WHERE Name='" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(col ?? "") + "'";
+      string strCmd = "show TABLE STATUS FROM `" + (dataBaseName ?? "").Replace("`", "``") + "` WHERE Name='" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(tableName ?? "") + "'";
       MySqlCommand cmd = new MySqlCommand(strCmd, cnn_Value);
       // The status query runs here on its own connection and again through GetDataTable, which
       // supplies the rows used below.
