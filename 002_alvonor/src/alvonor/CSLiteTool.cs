@@ -19,29 +19,29 @@ namespace alvonor
     public class CSLiteTool
     {
         static CSLiteTool m_Instance = null;
-        static object m_Writer = new object();
+        static object m_Lock = new object();
         protected CSLiteTool()
         {
         }
 
 
-        private LiteDatabase m_Base = null;
+        private LiteDatabase m_Db = null;
         private string m_Name = null;
  
-        public static CSLiteTool GetRef(string last = "default.ldb")
+        public static CSLiteTool GetRef(string fileName = "default.ldb")
         {
-            if (null == m_Instance || null == m_Instance.m_Base || m_Instance.m_Name != last)
+            if (null == m_Instance || null == m_Instance.m_Db || m_Instance.m_Name != fileName)
             {
-                lock (m_Writer)
+                lock (m_Lock)
                 {
-                    if (null == m_Instance || null == m_Instance.m_Base || m_Instance.m_Name != last)
+                    if (null == m_Instance || null == m_Instance.m_Db || m_Instance.m_Name != fileName)
                     {
                         m_Instance = new CSLiteTool();
 
-                        string _path_str = System.IO.Path.Combine("db", last);
+                        string _path_str = System.IO.Path.Combine("db", fileName);
 
-                        m_Instance.m_Base = new LiteDatabase(_path_str);
-                        m_Instance.m_Name = last;
+                        m_Instance.m_Db = new LiteDatabase(_path_str);
+                        m_Instance.m_Name = fileName;
                     }
                 }
             }
@@ -53,7 +53,7 @@ namespace alvonor
         {
             get
             {
-                return m_Base;
+                return m_Db;
             }
         }
 
@@ -63,15 +63,15 @@ namespace alvonor
         /// 新增一条记录
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="first"></param>
+        /// <param name="record"></param>
         /// <returns></returns>
-        public void InsertRecord<T>(T first, string ivk = "")
+        public void InsertRecord<T>(T record, string ivk = "")
         {
 
             var col = Db.GetCollection<T>();
 
 
-            col.Insert(first);
+            col.Insert(record);
 
             Db.Commit();
 
@@ -131,14 +131,14 @@ namespace alvonor
         #endregion
 
         #region 按条件获取ID集合 个数
-        public HashSet<string> GetAllIdSet<T>(string reference, string second = "")
+        public HashSet<string> GetAllIdSet<T>(string condition, string second = "")
         {
             var ret = new HashSet<string>();
 
           
 
             var col = Db.GetCollection<T>();
-            var query = BsonExpression.Create(reference);
+            var query = BsonExpression.Create(condition);
             var orders = col.Find(query);
 
             foreach(var order in orders)
