@@ -37,15 +37,15 @@ namespace alvonor
         /// <summary>
         /// set command
         /// </summary>
-        /// <param name="last"></param>
-        /// <param name="pred"></param>
+        /// <param name="commandText"></param>
+        /// <param name="commandType"></param>
         /// <param name="vParams"></param>
-        public void Setting(string last, CommandType pred, params SqlParameter[] vParams)
+        public void Setting(string commandText, CommandType commandType, params SqlParameter[] vParams)
         {
             // Stores the array reference as given. With no trailing arguments ParameterArray is an
             // empty array; with an explicit null it is null.
-            CommandText = last;
-            CommandType = pred;
+            CommandText = commandText;
+            CommandType = commandType;
             ParameterArray = vParams;
         }
 
