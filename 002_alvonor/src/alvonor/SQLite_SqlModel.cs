@@ -9,47 +9,47 @@ namespace alvonor
 {
     public class SQLite_SqlModel
     {
-        private string m_Predicate;
-        private CommandType m_Test;
-        private SQLiteParameter[] _Policy;
+        private string m_CommandText;
+        private CommandType m_CommandType;
+        private SQLiteParameter[] m_ParameterArray;
 
         public string CommandText
         {
             get
             {
-                return m_Predicate;
+                return m_CommandText;
             }
             set
             { 
-                m_Predicate = value; 
+                m_CommandText = value; 
             }
         }
         public CommandType CommandType
         {
             get
             {
-                return m_Test;
+                return m_CommandType;
             }
             set
             {
-                m_Test = value;
+                m_CommandType = value;
             }
         }
         public SQLiteParameter[] ParameterArray
         {
             get
             {
-                if (null == _Policy)
+                if (null == m_ParameterArray)
                 {
-                    _Policy = new SQLiteParameter[] { };
+                    m_ParameterArray = new SQLiteParameter[] { };
                 }
 
-                return _Policy;
+                return m_ParameterArray;
             }
 
             set
             {
-                _Policy = value;
+                m_ParameterArray = value;
             }
         }
 
@@ -61,9 +61,9 @@ namespace alvonor
 
         public void Setting(string commandText, CommandType commandType, params SQLiteParameter[] vParams) // 载入SQL语句
         {
-            m_Predicate = commandText;
-            m_Test = commandType;
-            _Policy = vParams;
+            m_CommandText = commandText;
+            m_CommandType = commandType;
+            m_ParameterArray = vParams;
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
@@ -76,7 +76,7 @@ namespace alvonor
 
             do
             {
-                _printContent = string.Format($"sql ---{ m_Predicate }---");
+                _printContent = string.Format($"sql ---{ m_CommandText }---");
                 System.Diagnostics.Trace.WriteLine(_printContent);
 
                 foreach (SQLiteParameter item in ParameterArray)
