@@ -26,26 +26,26 @@ namespace alvonor
         /// <summary>
         /// Function call execution
         /// </summary>
-        /// <param name="item"></param>
-        /// <param name="issecond"></param>
-        public CommandInfo(string item, bool issecond)
+        /// <param name="commandText"></param>
+        /// <param name="isProc"></param>
+        public CommandInfo(string commandText, bool isProc)
         {
             // Paras stays null with this constructor and with the parameterless one.
-            CommandText = item;
-            IsProc = issecond;
+            CommandText = commandText;
+            IsProc = isProc;
         }
 
         /// <summary>
         /// storage  methods
         /// </summary>
-        /// <param name="reference"></param>
-        /// <param name="stripcont"></param>
-        /// <param name="rule"></param>
-        public CommandInfo(string reference, bool stripcont, SqlParameter[] rule)
+        /// <param name="commandText"></param>
+        /// <param name="isProc"></param>
+        /// <param name="paras"></param>
+        public CommandInfo(string commandText, bool isProc, SqlParameter[] paras)
         {
-            CommandText = reference;
-            IsProc = stripcont;
-            Paras = rule;
+            CommandText = commandText;
+            IsProc = isProc;
+            Paras = paras;
         }
     }
 }

@@ -14,20 +14,20 @@ namespace alvonor
         public SQLite_CommandInfo()
         {
         }
-        public SQLite_CommandInfo(string task, bool evaluateresult)
+        public SQLite_CommandInfo(string commandText, bool isProc)
         {
-            this.CommandText = task;
-            this.IsProc = evaluateresult;
-            this.CommandType = evaluateresult ? CommandType.StoredProcedure : CommandType.Text;
+            this.CommandText = commandText;
+            this.IsProc = isProc;
+            this.CommandType = isProc ? CommandType.StoredProcedure : CommandType.Text;
 
         }
-        public SQLite_CommandInfo(string init, bool iscounter, SQLiteParameter[] role)
+        public SQLite_CommandInfo(string commandText, bool isProc, SQLiteParameter[] paras)
         {
-            this.CommandText = init;
-            this.IsProc = iscounter;
-            this.Paras = role;
-            this.CommandType = iscounter ? CommandType.StoredProcedure : CommandType.Text;
-            this.SQliteParams = role;
+            this.CommandText = commandText;
+            this.IsProc = isProc;
+            this.Paras = paras;
+            this.CommandType = isProc ? CommandType.StoredProcedure : CommandType.Text;
+            this.SQliteParams = paras;
         }
     }
 }
