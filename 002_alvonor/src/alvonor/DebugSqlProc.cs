@@ -13,24 +13,24 @@ namespace alvonor
         /// <summary>
         /// output data
         /// </summary>
-        /// <param name="reference"></param>
-        /// <param name="connection"></param>
-        /// <param name="field"></param>
+        /// <param name="paras"></param>
+        /// <param name="title"></param>
+        /// <param name="color"></param>
         [System.Diagnostics.Conditional("TRACE"), System.Diagnostics.Conditional("DEBUG")]
-        public static void Print(SqlParameter[] reference, string connection, ConsoleColor @field = ConsoleColor.Yellow)
+        public static void Print(SqlParameter[] paras, string title, ConsoleColor color = ConsoleColor.Yellow)
         {
             // The colour is set before the null check, so both return paths reset it. A null array
             // prints no header line.
-            Console.ForegroundColor = @field;
-            if (reference == null)
+            Console.ForegroundColor = color;
+            if (paras == null)
             {
                 Console.WriteLine("参数数组为空！");
                 Console.ResetColor();
                 return;
             }
-            // The connection argument is printed as the header text only.
-            Console.WriteLine(connection);
-            foreach (SqlParameter para in reference)
+            // The title is printed as the header line.
+            Console.WriteLine(title);
+            foreach (SqlParameter para in paras)
             {
                 if (para == null)
                 {
@@ -55,23 +55,23 @@ namespace alvonor
         /// <summary>
         /// output data
         /// </summary>
-        /// <param name="key"></param>
-        /// <param name="connection"></param>
-        /// <param name="tag"></param>
+        /// <param name="paras"></param>
+        /// <param name="title"></param>
+        /// <param name="color"></param>
         [System.Diagnostics.Conditional("TRACE"), System.Diagnostics.Conditional("DEBUG")]
-        public static void Print(MySqlParameter[] key, string connection, ConsoleColor tag = ConsoleColor.Yellow)
+        public static void Print(MySqlParameter[] paras, string title, ConsoleColor color = ConsoleColor.Yellow)
         {
             // This MySQL version mirrors the SqlParameter version line for line, so keep the two
             // in step when changing the output.
-            Console.ForegroundColor = tag;
-            if (key == null)
+            Console.ForegroundColor = color;
+            if (paras == null)
             {
                 Console.WriteLine("参数数组为空！");
                 Console.ResetColor();
                 return;
             }
-            Console.WriteLine(connection);
-            foreach (MySqlParameter para in key)
+            Console.WriteLine(title);
+            foreach (MySqlParameter para in paras)
             {
                 if (para == null)
                 {
