@@ -11,82 +11,82 @@ namespace alvonor
     /// </summary>
     public class BaseBLL<T> : BQuery<T> where T : class
     {
-        private BaseDAL<T> m_Consumer;
+        private BaseDAL<T> m_Dal;
 
-        private BaseDAL<T> Consumer
+        private BaseDAL<T> Dal
         {
             get
             {
-                m_Consumer.ConnectStr = ConnectStr;
-                return m_Consumer;
+                m_Dal.ConnectStr = ConnectStr;
+                return m_Dal;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Add(T entity, string tableName)
         {
-            return Consumer.Add(entity, tableName) > 0;
+            return Dal.Add(entity, tableName) > 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int Add<M>(M model, string tableName, ERetunType state = ERetunType.ReturnNormal)
         {
-            return Consumer.Add<M>(model, tableName, state);
+            return Dal.Add<M>(model, tableName, state);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int AddReturnId(T entity, string tableName)
         {
-            return Consumer.Add(entity, tableName, ERetunType.ReturnLastId);
+            return Dal.Add(entity, tableName, ERetunType.ReturnLastId);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool AddList(List<T> entities, string tableName)
         {
-            return Consumer.AddList(entities, tableName);
+            return Dal.AddList(entities, tableName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Update(T entity, string tableName)
         {
-            return Consumer.Update(entity, tableName);
+            return Dal.Update(entity, tableName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Update<M>(M model, string tableName)
         {
-            return Consumer.Update<M>(model, tableName);
+            return Dal.Update<M>(model, tableName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Update(T entity, string tableName, string condition, params SqlParameter[] paras)
         {
-            return Consumer.Update(entity, tableName, condition, paras);
+            return Dal.Update(entity, tableName, condition, paras);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Update<M>(M model, string tableName, string condition, params SqlParameter[] paras)
         {
-            return Consumer.Update<M>(model, tableName, condition, paras);
+            return Dal.Update<M>(model, tableName, condition, paras);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool UpdateList(List<T> entities, string tableName)
         {
-            return Consumer.UpdateList(entities, tableName);
+            return Dal.UpdateList(entities, tableName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Delete(int id)
         {
             // 逻辑删除
-            return Consumer.Delete(id);
+            return Dal.Delete(id);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BaseBLL()
         {
-            m_Consumer = new BaseDAL<T>();
+            m_Dal = new BaseDAL<T>();
         }
 
         /// <summary>
