@@ -9,46 +9,46 @@ namespace alvonor
     /// <summary>
     /// 将MYSQL的类型转换成C#类型
     /// </summary>
-    /// <param name="v">mysql数据库类型</param>
+    /// <param name="typeName">mysql数据库类型</param>
     /// <returns>对应的C#类型</returns>
-    public static string ChangeToCSharpType(string v)
+    public static string ChangeToCSharpType(string typeName)
     {
       // Input is a .NET type name such as byte[], Int32 or DateTime, though lowercase database
       // names are matched too; anything unmatched becomes string.
-      if (v == "byte[]")
+      if (typeName == "byte[]")
       {
         return "string";
       }
-      else if (v.StartsWith("unsigned") == true)
+      else if (typeName.StartsWith("unsigned") == true)
       {
         return "uint";
       }
-      else if (v == "Int32")
+      else if (typeName == "Int32")
       {
         return "int";
       }
-      else if (v == "tinyint")
+      else if (typeName == "tinyint")
       {
         return "int";
       }
-      else if (v == "varchar")
+      else if (typeName == "varchar")
       {
         return "string";
       }
-      else if (v == "timestamp")
+      else if (typeName == "timestamp")
       {
         // timestamp maps to string, not DateTime, unlike datetime.
         return "string";
       }
-      else if (v == "float")
+      else if (typeName == "float")
       {
         return "double";
       }
-      else if(v=="DateTime")
+      else if(typeName=="DateTime")
       {
         return "DateTime";
       }
-      else if(v=="datetime")
+      else if(typeName=="datetime")
       {
         return "DateTime";
       }

@@ -9,33 +9,33 @@ namespace alvonor
     /// <summary>
     /// 将SQLServer的类型转换成C#类型
     /// </summary>
-    /// <param name="i">sql服务器类型</param>
+    /// <param name="typeName">sql服务器类型</param>
     /// <returns>C#类型</returns>
-    public static string ChangeToCSharpType(string i)
+    public static string ChangeToCSharpType(string typeName)
     {
       // Checked first so any type text beginning with unsigned maps to uint before exact matches;
       // unknown types fall back to string.
-      if (i.StartsWith("unsigned") == true)
+      if (typeName.StartsWith("unsigned") == true)
       {
         return "uint";
       }
-      else if (i == "tinyint")
+      else if (typeName == "tinyint")
       {
         return "uint";
       }
-      else if (i == "int")
+      else if (typeName == "int")
       {
         return "int";
       }
-      else if (i == "varchar")
+      else if (typeName == "varchar")
       {
         return "string";
       }
-      else if (i == "float")
+      else if (typeName == "float")
       {
         return "double";
       }
-      else if (i == "datetime")
+      else if (typeName == "datetime")
       {
         return "DateTime";
       }
