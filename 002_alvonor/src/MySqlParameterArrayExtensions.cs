@@ -30,7 +30,7 @@ public static class MySqlParameterArrayExtensions
     /// missing.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static bool GetReturnBool(this MySqlParameter[] parameters, string name = "@nReturn")
+    public static bool GetReturnBool(this MySqlParameter[] parameters, string name = MySqlParameterFactory.ReturnValueParam)
     {
         return parameters.GetInt32Param(name, 0) > 0;
     }
@@ -39,7 +39,7 @@ public static class MySqlParameterArrayExtensions
     /// The error text, or an empty string when the parameter is missing or null.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static string GetErrorInfo(this MySqlParameter[] parameters, string name = "@sError")
+    public static string GetErrorInfo(this MySqlParameter[] parameters, string name = MySqlParameterFactory.ErrorInfo)
     {
         return parameters.GetStringParam(name);
     }

@@ -8,12 +8,11 @@ using MySql.Data.MySqlClient;
 public class MySqlParameterFactory
 {
     /// <summary>
-    /// Changing this text means also changing the default in
-    /// MySqlParameterArrayExtensions.GetReturnBool.
+    /// The default name of MySqlParameterArrayExtensions.GetReturnBool.
     /// </summary>
     public const string ReturnValueParam = "@nReturn";
     /// <summary>
-    /// This must match the default of MySqlParameterArrayExtensions.GetErrorInfo.
+    /// The default name of MySqlParameterArrayExtensions.GetErrorInfo.
     /// </summary>
     public const string ErrorInfo = "@sError";
     private static MySqlParameterFactory VerifyError;

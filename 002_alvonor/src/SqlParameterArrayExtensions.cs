@@ -10,7 +10,7 @@ public static class SqlParameterArrayExtensions
     /// missing.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static bool GetReturnBool(this SqlParameter[] parameters, string name = "@returnValue")
+    public static bool GetReturnBool(this SqlParameter[] parameters, string name = SqlParameterFactory.ReturnValueParam)
     {
         return parameters.GetInt32Param(name, 0) > 0;
     }
@@ -19,7 +19,7 @@ public static class SqlParameterArrayExtensions
     /// The return number, or -1 when the parameter is missing, null or not a number.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static int GetReturnInt(this SqlParameter[] parameters, string name = "@returnValue")
+    public static int GetReturnInt(this SqlParameter[] parameters, string name = SqlParameterFactory.ReturnValueParam)
     {
         return parameters.GetInt32Param(name);
     }
@@ -28,7 +28,7 @@ public static class SqlParameterArrayExtensions
     /// The return text, or null when the parameter is missing or null.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static string GetReturnString(this SqlParameter[] parameters, string name = "@returnValue")
+    public static string GetReturnString(this SqlParameter[] parameters, string name = SqlParameterFactory.ReturnValueParam)
     {
         return parameters.GetStringParam(name, null);
     }
@@ -37,7 +37,7 @@ public static class SqlParameterArrayExtensions
     /// The error text, or an empty string when the parameter is missing or null.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static string GetErrorInfo(this SqlParameter[] parameters, string name = "@ErrorInfo")
+    public static string GetErrorInfo(this SqlParameter[] parameters, string name = SqlParameterFactory.ErrorInfo)
     {
         return parameters.GetStringParam(name);
     }
