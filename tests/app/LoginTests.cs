@@ -112,7 +112,7 @@ namespace tests.app
             {
                 Assert.True(AppStart.GetRef().DoStart());
                 foreach (string key in dirs)
-                    Assert.True(Directory.Exists(ConfigurationHandlerFactory.RunTest().GetConfig(key)));
+                    Assert.True(Directory.Exists(ConfigurationHandlerFactory.GetRef().GetConfig(key)));
                 Assert.True(Guid.TryParse((string)Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(guidFile))["Guid"], out _));
 
                 // 查询Windows服务失败(Mono未实现)时打印信息并返回false
@@ -122,7 +122,7 @@ namespace tests.app
             {
                 File.Delete(guidFile);
                 foreach (string key in dirs)
-                    Directory.Delete(ConfigurationHandlerFactory.RunTest().GetConfig(key), true);
+                    Directory.Delete(ConfigurationHandlerFactory.GetRef().GetConfig(key), true);
             }
         }
     }

@@ -72,7 +72,7 @@ namespace app
                     MessageWrapper.PrintUtils("服务已经安装");
                     WindowsService.StopService(_service);
                     MessageWrapper.PrintUtils("服务已经停止");
-                    WindowsService.UninstallService(Environment2024024.RegisterTest() + "\\Monitor.exe");
+                    WindowsService.UninstallService(EnvironmentHelper.GetInstallDir() + "\\Monitor.exe");
                     MessageWrapper.PrintUtils("服务已经注销");
                 }
                 else
@@ -93,10 +93,10 @@ namespace app
 
             try
             {
-                FileUtilsHelper2024131 fileUilts = new FileUtilsHelper2024131();
-                fileUilts.CreateDir(ConfigurationHandlerFactory.RunTest().GetConfig("CefDataDir"));
-                fileUilts.CreateDir(ConfigurationHandlerFactory.RunTest().GetConfig("CefCacheDir"));
-                fileUilts.CreateDir(ConfigurationHandlerFactory.RunTest().GetConfig("WebPageDir"));
+                FileUtilsHelper fileUtils = new FileUtilsHelper();
+                fileUtils.CreateDir(ConfigurationHandlerFactory.GetRef().GetConfig("CefDataDir"));
+                fileUtils.CreateDir(ConfigurationHandlerFactory.GetRef().GetConfig("CefCacheDir"));
+                fileUtils.CreateDir(ConfigurationHandlerFactory.GetRef().GetConfig("WebPageDir"));
                 _log.Info("文件夹创建成功");
 
                 _log.Info("写入配置文件");

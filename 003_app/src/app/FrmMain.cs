@@ -145,7 +145,7 @@ namespace app
             if (Cef.IsInitialized)
                 return;
             CefSettings settings = new CefSettings();
-            settings.CachePath = DataCollect.Conf.Handler.ConfigurationHandlerFactory.RunTest().GetConfig("CefCacheDir");
+            settings.CachePath = DataCollect.Conf.Handler.ConfigurationHandlerFactory.GetRef().GetConfig("CefCacheDir");
             Cef.Initialize(settings);
         }
 

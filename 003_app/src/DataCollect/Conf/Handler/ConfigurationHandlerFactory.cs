@@ -4,7 +4,7 @@ namespace DataCollect.Conf.Handler
     {
         private static readonly ConfigurationHandler handler = new ConfigurationHandler();
 
-        public static ConfigurationHandler RunTest()
+        public static ConfigurationHandler GetRef()
         {
             return handler;
         }

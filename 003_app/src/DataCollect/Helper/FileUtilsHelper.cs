@@ -2,7 +2,7 @@ using System.IO;
 
 namespace DataCollect.Helper
 {
-    public class FileUtilsHelper2024131
+    public class FileUtilsHelper
     {
         /// <summary>
         /// 创建文件夹(已存在时不变)

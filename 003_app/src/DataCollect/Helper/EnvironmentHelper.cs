@@ -1,11 +1,11 @@
 namespace DataCollect.Helper
 {
-    public class Environment2024024
+    public class EnvironmentHelper
     {
         /// <summary>
         /// 程序安装目录(不带结尾分隔符)
         /// </summary>
-        public static string RegisterTest()
+        public static string GetInstallDir()
         {
             return ExportHelper.GetExecPath().TrimEnd('\\', '/');
         }
