@@ -13,60 +13,60 @@ namespace app.SM.Login
     /// </summary>
     public class SplashScreen1 : SplashScreen
     {
-        IContainer _RolePool;
-        MarqueeProgressBarControl m_MappingPool;
-        LabelControl m_InitializerPool, decoratorPool;
-        PictureEdit m_AttributePool;
-        LabelControl m_IssuerPool;
+        IContainer components;
+        MarqueeProgressBarControl progressBar;
+        LabelControl labelInfo, labelTitle;
+        PictureEdit pictureSplash;
+        LabelControl labelVersion;
         internal static SplashScreen1 PopInfo;
         [MethodImpl(MethodImplOptions.NoInlining)]
         public SplashScreen1()
         {
-            SearchVisitor();
+            InitializeComponent();
             // 启动消息发往本窗口
             app.WelcomeHelper.Handler = Handle;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public override void ProcessCommand(Enum init,object connection)
+        public override void ProcessCommand(Enum cmd, object arg)
         {
-            base.ProcessCommand(init, connection);
+            base.ProcessCommand(cmd, arg);
         }
         /// <summary>
         /// 以指定颜色显示启动信息
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void SetInfo(string v, Color ord)
+        public void SetInfo(string info, Color color)
         {
-            m_InitializerPool.Text = v;
-            m_InitializerPool.ForeColor = ord;
+            labelInfo.Text = info;
+            labelInfo.ForeColor = color;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override  void WndProc(ref Message setup)
+        protected override  void WndProc(ref Message m)
         {
             // 欢迎消息：文字在消息体中，颜色为 lParam 中的 ARGB；版本消息：显示程序版本
-            if (setup.Msg == app.CustomMsgDefineEx.WM_WELCOME_MSG)
-                SetInfo(bstlib.Helper.PostMessageEx.GetMsgEntry(setup).s, Color.FromArgb(setup.LParam.ToInt32()));
-            else if (setup.Msg == app.CustomMsgDefineEx.WM_WELCOME_VERSION)
-                m_IssuerPool.Text = "版本 " + typeof(SplashScreen1).Assembly.GetName().Version;
+            if (m.Msg == app.CustomMsgDefineEx.WM_WELCOME_MSG)
+                SetInfo(bstlib.Helper.PostMessageEx.GetMsgEntry(m).s, Color.FromArgb(m.LParam.ToInt32()));
+            else if (m.Msg == app.CustomMsgDefineEx.WM_WELCOME_VERSION)
+                labelVersion.Text = "版本 " + typeof(SplashScreen1).Assembly.GetName().Version;
             else
-                base.WndProc(ref setup);
+                base.WndProc(ref m);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override void Dispose(bool countvalue)
+        protected override void Dispose(bool disposing)
         {
-            if (countvalue && _RolePool != null) _RolePool.Dispose();
-            base.Dispose(countvalue);
+            if (disposing && components != null) components.Dispose();
+            base.Dispose(disposing);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        void SearchVisitor()
+        void InitializeComponent()
         {
-            _RolePool = new Container();
-            m_AttributePool = new PictureEdit { Location = new Point(0, 0), Size = new Size(450, 180), SizeMode = PictureBoxSizeMode.Zoom, Image = app.AssemblyHelper.GetImage("app.Resources.splash.png") };
-            decoratorPool = new LabelControl { Location = new Point(20, 190), AutoSize = true, Text = "1688SKU采集" };
-            m_InitializerPool = new LabelControl { Location = new Point(20, 220), Size = new Size(410, 20), Text = "正在启动..." };
-            m_IssuerPool = new LabelControl { Location = new Point(20, 245), AutoSize = true };
-            m_MappingPool = new MarqueeProgressBarControl { Location = new Point(20, 275), Size = new Size(410, 16) };
-            Controls.AddRange(new Control[] { m_AttributePool, decoratorPool, m_InitializerPool, m_IssuerPool, m_MappingPool });
+            components = new Container();
+            pictureSplash = new PictureEdit { Location = new Point(0, 0), Size = new Size(450, 180), SizeMode = PictureBoxSizeMode.Zoom, Image = app.AssemblyHelper.GetImage("app.Resources.splash.png") };
+            labelTitle = new LabelControl { Location = new Point(20, 190), AutoSize = true, Text = "1688SKU采集" };
+            labelInfo = new LabelControl { Location = new Point(20, 220), Size = new Size(410, 20), Text = "正在启动..." };
+            labelVersion = new LabelControl { Location = new Point(20, 245), AutoSize = true };
+            progressBar = new MarqueeProgressBarControl { Location = new Point(20, 275), Size = new Size(410, 16) };
+            Controls.AddRange(new Control[] { pictureSplash, labelTitle, labelInfo, labelVersion, progressBar });
             FormBorderStyle = FormBorderStyle.None;
             StartPosition = FormStartPosition.CenterScreen;
             ClientSize = new Size(450, 310);
