@@ -52,12 +52,12 @@ namespace tests.app
                 Assert.Equal("user", ConnMainSingleton.UserInfo.User_Account);
                 Assert.Equal("已登录：user", Field<Label>(page, "labelState").Text);
 
-                var button = Field<BarButtonItem>(main, "globalVisitor");
+                var button = Field<BarButtonItem>(main, "btnLogin");
                 main.SetLoginedStatus(true);
                 Assert.Equal("已登录:user", button.Caption);
 
                 // 关闭窗口时退出登录，之后回到注册登录页
-                main.GetType().GetMethod("ReflectVisitor", BindingFlags.NonPublic | BindingFlags.Instance)
+                main.GetType().GetMethod("FrmMain_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(main, new object[] { null, new FormClosingEventArgs(CloseReason.UserClosing, false) });
                 main.SetLoginedStatus(true);
                 Assert.Equal(FrmMain.XPageNameSpace.Name_注册登录, button.Caption);

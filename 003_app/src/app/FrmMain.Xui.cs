@@ -18,7 +18,7 @@ namespace app
         /// The designer-created component container. Dispose releases it together with the
         /// components it holds.
         /// </summary>
-        private System.ComponentModel.IContainer _ProcessVisitor = null;
+        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// 功能管理 - XTABControl
@@ -39,24 +39,24 @@ namespace app
         /// The timer that is stopped when the form closes and when the login page is reopened.
         /// These two places stop it so that no tick runs after those transitions.
         /// </summary>
-        private Timer _TestsVisitor;
+        private Timer timer;
         
         private BottomWidget facadeVisitor;
         /// <summary>
         /// The ribbon whose SelectedPage is switched to move between the main pages.
         /// </summary>
-        private DevExpress.XtraBars.Ribbon.RibbonControl dispatcherVisitor;
+        private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl;
         private DevExpress.XtraBars.BarButtonItem _AuthenticationVisitor;
         /// <summary>
-        /// The ribbon page that InitVisitor, AwakeVisitor and NeedLoginAuthProcEx select as the
+        /// The ribbon page that FrmMain_Load, btnLogin_ItemClick and NeedLoginAuthProcEx select as the
         /// register and login page.
         /// </summary>
-        private DevExpress.XtraBars.Ribbon.RibbonPage _ReponseVisitor;
+        private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPageLogin;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup _RegVisitor;
         /// <summary>
         /// The button that NeedLoginAuthProcEx marks as pressed when the login page is forced open.
         /// </summary>
-        private DevExpress.XtraBars.BarButtonItem globalVisitor;
+        private DevExpress.XtraBars.BarButtonItem btnLogin;
         private DevExpress.XtraBars.BarButtonItem m_InstanceVisitor;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup fieldVisitor;
         private DevExpress.XtraBars.BarButtonItem rulesVisitor;
@@ -91,7 +91,7 @@ namespace app
         /// <summary>
         /// The status-bar item that InitBottomData fills with the path of the SQLite database file.
         /// </summary>
-        private DevExpress.XtraBars.BarStaticItem candidatePool;
+        private DevExpress.XtraBars.BarStaticItem barItemDbFile;
         private DevExpress.XtraBars.BarStaticItem m_ParamsPool;
         private DevExpress.XtraBars.PopupMenu stubPool;
         private DevExpress.XtraEditors.DropDownButton _ResolverPool;
@@ -105,50 +105,50 @@ namespace app
         /// </summary>
         private void InitializeComponent()
         {
-            this._ProcessVisitor = new System.ComponentModel.Container();
-            this._TestsVisitor = new Timer(this._ProcessVisitor);
-            this.dispatcherVisitor = new DevExpress.XtraBars.Ribbon.RibbonControl();
-            this._ReponseVisitor = new DevExpress.XtraBars.Ribbon.RibbonPage();
-            this.globalVisitor = new DevExpress.XtraBars.BarButtonItem();
-            this.candidatePool = new DevExpress.XtraBars.BarStaticItem();
+            this.components = new System.ComponentModel.Container();
+            this.timer = new Timer(this.components);
+            this.ribbonControl = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            this.ribbonPageLogin = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.btnLogin = new DevExpress.XtraBars.BarButtonItem();
+            this.barItemDbFile = new DevExpress.XtraBars.BarStaticItem();
             ToolStrip varTopBar = new ToolStrip();
             StatusStrip varStatusBar = new StatusStrip();
             this.SuspendLayout();
             // 
-            // dispatcherVisitor
+            // ribbonControl
             // 
-            this.dispatcherVisitor.Controls.Add(new DevExpress.XtraBars.Ribbon.RibbonPage { Text = FrmMain.XPageNameSpace.Name_1688链接采集 });
-            this.dispatcherVisitor.Controls.Add(new DevExpress.XtraBars.Ribbon.RibbonPage { Text = FrmMain.XPageNameSpace.Name_1688SKU采集 });
-            this.dispatcherVisitor.Controls.Add(new DevExpress.XtraBars.Ribbon.RibbonPage { Text = FrmMain.XPageNameSpace.Name_运行日志 });
-            this.dispatcherVisitor.Controls.Add(this._ReponseVisitor);
-            this.dispatcherVisitor.Dock = DockStyle.Top;
-            this.dispatcherVisitor.Height = 26;
-            this.dispatcherVisitor.SelectedPageChanged += new System.EventHandler(this.OrderVisitor);
+            this.ribbonControl.Controls.Add(new DevExpress.XtraBars.Ribbon.RibbonPage { Text = FrmMain.XPageNameSpace.Name_1688链接采集 });
+            this.ribbonControl.Controls.Add(new DevExpress.XtraBars.Ribbon.RibbonPage { Text = FrmMain.XPageNameSpace.Name_1688SKU采集 });
+            this.ribbonControl.Controls.Add(new DevExpress.XtraBars.Ribbon.RibbonPage { Text = FrmMain.XPageNameSpace.Name_运行日志 });
+            this.ribbonControl.Controls.Add(this.ribbonPageLogin);
+            this.ribbonControl.Dock = DockStyle.Top;
+            this.ribbonControl.Height = 26;
+            this.ribbonControl.SelectedPageChanged += new System.EventHandler(this.ribbonControl_SelectedPageChanged);
             // 
-            // _ReponseVisitor
+            // ribbonPageLogin
             // 
-            this._ReponseVisitor.Text = FrmMain.XPageNameSpace.Name_注册登录;
+            this.ribbonPageLogin.Text = FrmMain.XPageNameSpace.Name_注册登录;
             // 
-            // globalVisitor
+            // btnLogin
             // 
-            this.globalVisitor.Caption = "注册登录";
-            varTopBar.Items.Add(this.globalVisitor);
+            this.btnLogin.Caption = "注册登录";
+            varTopBar.Items.Add(this.btnLogin);
             // 
-            // candidatePool
+            // barItemDbFile
             // 
-            varStatusBar.Items.Add(this.candidatePool);
+            varStatusBar.Items.Add(this.barItemDbFile);
             // 
             // FrmMain
             // 
             this.ClientSize = new System.Drawing.Size(1100, 700);
-            this.Controls.Add(this.dispatcherVisitor);
+            this.Controls.Add(this.ribbonControl);
             this.Controls.Add(varTopBar);
             this.Controls.Add(varStatusBar);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "1688链接与SKU采集";
-            this.Load += new System.EventHandler(this.InitVisitor);
-            this.FormClosing += new FormClosingEventHandler(this.ReflectVisitor);
-            this.FormClosed += new FormClosedEventHandler(this.ExcludeVisitor);
+            this.Load += new System.EventHandler(this.FrmMain_Load);
+            this.FormClosing += new FormClosingEventHandler(this.FrmMain_FormClosing);
+            this.FormClosed += new FormClosedEventHandler(this.FrmMain_FormClosed);
             this.ResumeLayout(false);
         }
     }

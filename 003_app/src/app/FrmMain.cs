@@ -33,7 +33,7 @@ namespace app
     public partial class FrmMain : XtraForm
     {
         /// <summary>
-        /// Once true, InitVisitor skips the licence check entirely. SwitchToLicensePage sets it
+        /// Once true, FrmMain_Load skips the licence check entirely. SwitchToLicensePage sets it
         /// after its dialog closes, and nothing in this class sets it back to false.
         /// </summary>
         public static bool g_bForceExtSys = false;
@@ -44,17 +44,17 @@ namespace app
         
         private int mapVisitor = 4;
         
-        private bool m_WatcherVisitor = false;
+        private bool m_Initialized = false;
         
-        private SubFormLicense _ClientVisitor;
+        private SubFormLicense m_SubFormLicense;
         
-        private SubFormA1688Link m_IteratorVisitor;
+        private SubFormA1688Link m_SubFormA1688Link;
         
-        private SubFormA1688Sku _RuleVisitor;
+        private SubFormA1688Sku m_SubFormA1688Sku;
         
-        private SubFormRunLog m_CollectionVisitor;
+        private SubFormRunLog m_SubFormRunLog;
         
-        private static FrmMain m_ExporterVisitor;
+        private static FrmMain m_Instance;
         
         private int _EventVisitor = 5;
         
@@ -112,29 +112,29 @@ namespace app
         }
 
         /// <summary>
-        /// Returns the static field m_ExporterVisitor, creating the main window on first use.
+        /// Returns the static field m_Instance, creating the main window on first use.
         /// </summary>
         public  static FrmMain GetRef()
         {
-            return m_ExporterVisitor ?? (m_ExporterVisitor = new FrmMain());
+            return m_Instance ?? (m_Instance = new FrmMain());
         }
 
-        private async void OrderVisitor(object first, EventArgs visitor)
+        private async void ribbonControl_SelectedPageChanged(object sender, EventArgs e)
         {
-            SelectVisitor();
+            ShowSelectedPage();
         }
 
         protected  void _InitPage()
         {
             // TopLevel must be false before a Form can be placed inside another control. Otherwise
             // adding it as a child throws.
-            _ClientVisitor = new SubFormLicense {TopLevel = false, FormBorderStyle = FormBorderStyle.None,Dock = DockStyle.Fill};
+            m_SubFormLicense = new SubFormLicense {TopLevel = false, FormBorderStyle = FormBorderStyle.None,Dock = DockStyle.Fill};
             
-            m_IteratorVisitor= new SubFormA1688Link {TopLevel = false,FormBorderStyle = FormBorderStyle.None,Dock = DockStyle.Fill,Form = this};
+            m_SubFormA1688Link= new SubFormA1688Link {TopLevel = false,FormBorderStyle = FormBorderStyle.None,Dock = DockStyle.Fill,Form = this};
                 
-            _RuleVisitor= new SubFormA1688Sku {TopLevel = false,FormBorderStyle = FormBorderStyle.None,Dock = DockStyle.Fill,Form = this};
+            m_SubFormA1688Sku= new SubFormA1688Sku {TopLevel = false,FormBorderStyle = FormBorderStyle.None,Dock = DockStyle.Fill,Form = this};
             
-            m_CollectionVisitor= new SubFormRunLog {TopLevel = false,FormBorderStyle = FormBorderStyle.None,Dock = DockStyle.Fill,Form = this};
+            m_SubFormRunLog= new SubFormRunLog {TopLevel = false,FormBorderStyle = FormBorderStyle.None,Dock = DockStyle.Fill,Form = this};
         }
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace app
         /// </summary>
         private void InitEvents()
         {
-            globalVisitor.ItemClick += AwakeVisitor;
+            btnLogin.ItemClick += btnLogin_ItemClick;
         }
 
         private async Task ValidateVisitor()
@@ -167,15 +167,15 @@ namespace app
         /// </summary>
        public void InitBottomData()
         {
-            candidatePool.Caption = string.Format("数据库文件:{0}", PathHelper.GetSqliteDbFilePath());
+            barItemDbFile.Caption = string.Format("数据库文件:{0}", PathHelper.GetSqliteDbFilePath());
         }
 
         /// <summary>
         /// 初始化主界面
         /// </summary>
-        /// <param name="setup"></param>
-        /// <param name="cfg"></param>
-        private async void InitVisitor(object setup, EventArgs cfg) 
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private async void FrmMain_Load(object sender, EventArgs e) 
         {
             // Runs the licence check only while g_bForceExtSys is false. When the check fails, the
             // licence page is shown and this method returns before any subpage, event or timer is
@@ -199,10 +199,10 @@ namespace app
             InitEvents();
 
             // 开启TOKEN刷新定时器
-            await PushVisitor();
-            // Set only after PushVisitor has been awaited, so it never reads true while
+            await RefreshTokenAsync();
+            // Set only after RefreshTokenAsync has been awaited, so it never reads true while
             // initialisation is still partway through.
-            m_WatcherVisitor = true;
+            m_Initialized = true;
 
             InitBottomData();
             
@@ -212,7 +212,7 @@ namespace app
             System.Threading.Thread.Sleep(1000);
 
             //进入注册登录页面
-            dispatcherVisitor.SelectedPage = _ReponseVisitor;
+            ribbonControl.SelectedPage = ribbonPageLogin;
 
             IncludeVisitor();
         }
@@ -230,15 +230,15 @@ namespace app
         /// <summary>
         /// 显示所选功能区页面的子窗体（子窗体由_InitPage创建，创建前不显示）
         /// </summary>
-        private  void SelectVisitor()
+        private  void ShowSelectedPage()
         {
             Form varPage;
-            switch (dispatcherVisitor.SelectedPage?.Text)
+            switch (ribbonControl.SelectedPage?.Text)
             {
-                case XPageNameSpace.Name_1688链接采集: varPage = m_IteratorVisitor; break;
-                case XPageNameSpace.Name_1688SKU采集: varPage = _RuleVisitor; break;
-                case XPageNameSpace.Name_运行日志: varPage = m_CollectionVisitor; break;
-                default: varPage = _ClientVisitor; break;
+                case XPageNameSpace.Name_1688链接采集: varPage = m_SubFormA1688Link; break;
+                case XPageNameSpace.Name_1688SKU采集: varPage = m_SubFormA1688Sku; break;
+                case XPageNameSpace.Name_运行日志: varPage = m_SubFormRunLog; break;
+                default: varPage = m_SubFormLicense; break;
             }
             if (varPage == null)
                 return;
@@ -250,13 +250,13 @@ namespace app
         /// <summary>
         /// 窗体关闭前事件
         /// </summary>
-        /// <param name="asset"></param>
-        /// <param name="col"></param>
-        private void ReflectVisitor(object asset, FormClosingEventArgs col)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The timer is stopped first so its ticks cannot run against pages and forms that are
             // closed just below.
-            _TestsVisitor.Stop();
+            timer.Stop();
             
             
             // 关闭所有窗口
@@ -283,14 +283,14 @@ namespace app
                     MsgNotification.SendLogOutEventNotification("程序退出");
                 }
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
                 // just log it.
-                LogHelper.LogError(e.ToString());
+                LogHelper.LogError(ex.ToString());
             }
         }
         
-        private  void ExcludeVisitor(object setup, FormClosedEventArgs caller)
+        private  void FrmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
            
         }
@@ -306,28 +306,28 @@ namespace app
         public  void NeedLoginAuthProcEx()
         {
             // 停止定时器防止读多次
-            _TestsVisitor.Stop();
+            timer.Stop();
 
-            dispatcherVisitor.SelectedPage = _ReponseVisitor;
+            ribbonControl.SelectedPage = ribbonPageLogin;
 
             // Shows the login button as pressed so it matches the page that was just selected.
-            globalVisitor.Down = true;
+            btnLogin.Down = true;
         }
         
         // 切换到授权码页
         public  void SwitchToLicensePage()
         {
             // ShowDialog blocks until the licence window closes. Only after that is the flag
-            // raised and initialisation rerun, so the second InitVisitor call never reaches the
+            // raised and initialisation rerun, so the second FrmMain_Load call never reaches the
             // licence check again.
             FrmLicense license = new FrmLicense();
             license.ShowDialog();
 
             FrmMain.g_bForceExtSys = true;
 
-            // The null sender and arguments are never read by InitVisitor, so calling it directly
+            // The null sender and arguments are never read by FrmMain_Load, so calling it directly
             // like this is equivalent to the original event call.
-            InitVisitor(null, null);
+            FrmMain_Load(null, null);
         }
 
         /// <summary>
@@ -337,13 +337,13 @@ namespace app
         {
             if (!forcespec || ConnMainSingleton.UserInfo == null)
             {
-                globalVisitor.Caption = XPageNameSpace.Name_注册登录;
+                btnLogin.Caption = XPageNameSpace.Name_注册登录;
                 NeedLoginAuthProcEx();
                 return;
             }
 
-            globalVisitor.Caption = "已登录:" + ConnMainSingleton.UserInfo.User_Account;
-            globalVisitor.Down = false;
+            btnLogin.Caption = "已登录:" + ConnMainSingleton.UserInfo.User_Account;
+            btnLogin.Down = false;
         }
 
         public  void OpenQQ()
@@ -351,62 +351,58 @@ namespace app
             ExecuteHelper.StartExe(ConfUitl.GetMainFormPath(), "");
         }
 
-        protected override  void WndProc(ref Message last)
+        protected override  void WndProc(ref Message m)
         {
-            base.WndProc(ref last);
+            base.WndProc(ref m);
         }
 
         /// <summary>
         /// 添加状态日志
         /// </summary>
-        /// <param name="key"></param>
-        /// <param name="vis"></param>
-        public void AddStatusLog(string key, string vis = "BLACK")
+        /// <param name="msg"></param>
+        /// <param name="color"></param>
+        public void AddStatusLog(string msg, string color = "BLACK")
         {
             // Every status line goes to the run-log page, whichever page the caller is on.
-            var varMethod = XPageNameSpace.Name_运行日志;
-
-            BsUtils.AddStatusLog(varMethod, key, vis);
+            BsUtils.AddStatusLog(XPageNameSpace.Name_运行日志, msg, color);
         }
         
         /// <summary>
         /// 添加状态日志
         /// </summary>
-        /// <param name="param"></param>
-        /// <param name="result"></param>
-        /// <param name="isrole"></param>
-        public  void AddStatusLog(string param, System.Drawing.Color result, bool isrole = true)
+        /// <param name="msg"></param>
+        /// <param name="color"></param>
+        /// <param name="writeLog"></param>
+        public  void AddStatusLog(string msg, System.Drawing.Color color, bool writeLog = true)
         {
-            string varKey = XPageNameSpace.Name_运行日志;
-
-            string serverVisitor = "";
+            string colorName = "";
 
             // Only exact red and green map to named colours. Any other colour, including near
             // shades, is logged as BLACK.
-            if (result.Equals(Color.Red))
+            if (color.Equals(Color.Red))
             {
-                serverVisitor = "RED";
+                colorName = "RED";
 
             }
-            else if (result.Equals(Color.Green))
+            else if (color.Equals(Color.Green))
             {
-                serverVisitor = "GREEN";
+                colorName = "GREEN";
 
             }
             else
             {
-                serverVisitor = "BLACK";
+                colorName = "BLACK";
                 
             }
 
-            // isrole is passed through unchanged, and it defaults to true here.
-            BsUtils.AddStatusLog(varKey, param, serverVisitor, isrole);
+            // writeLog is passed through unchanged, and it defaults to true here.
+            BsUtils.AddStatusLog(XPageNameSpace.Name_运行日志, msg, colorName, writeLog);
         }
         
-        private void AwakeVisitor(object setup, ItemClickEventArgs pol)
+        private void btnLogin_ItemClick(object sender, ItemClickEventArgs e)
         {
             //注册页面
-            dispatcherVisitor.SelectedPage = _ReponseVisitor;
+            ribbonControl.SelectedPage = ribbonPageLogin;
         }
 
         /// <summary>
@@ -459,15 +455,15 @@ namespace app
            
         }
         
-        protected  override void Dispose(bool candef)
+        protected  override void Dispose(bool disposing)
         {
             // The designer container is disposed only on explicit disposal and only if it was
             // created. It is not touched during finalisation.
-            if (candef && (_ProcessVisitor != null))
+            if (disposing && (components != null))
             {
-                _ProcessVisitor.Dispose();
+                components.Dispose();
             }
-            base.Dispose(candef);
+            base.Dispose(disposing);
         }
 
         private void CountVisitor()
@@ -477,7 +473,7 @@ namespace app
         /// <summary>
         /// 刷新TOKEN
         /// </summary>
-        private  async Task PushVisitor()
+        private  async Task RefreshTokenAsync()
         {
            
         }
@@ -486,7 +482,7 @@ namespace app
         /// 退出登录
         /// </summary>
         /// <returns></returns>
-        private async Task AssetVisitor()
+        private async Task LogoutAsync()
         {
         }
 
@@ -522,7 +518,7 @@ namespace app
         internal static bool AssetInfo() => true;
         
 
-        internal static FrmMain CompareInfo() => m_ExporterVisitor;
+        internal static FrmMain CompareInfo() => m_Instance;
         
 
         /// <summary>

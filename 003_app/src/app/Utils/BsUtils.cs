@@ -8,12 +8,12 @@ namespace app.Utils
         /// <param name="key">页面名</param>
         /// <param name="msg">日志内容</param>
         /// <param name="color">颜色名：BLACK/RED/GREEN</param>
-        /// <param name="isrole">是否写入日志</param>
-        public static void AddStatusLog(string key, string msg, string color = "BLACK", bool isrole = true)
+        /// <param name="writeLog">是否写入日志</param>
+        public static void AddStatusLog(string key, string msg, string color = "BLACK", bool writeLog = true)
         {
             if (key == FrmMain.XPageNameSpace.Name_运行日志)
                 SubFormRunLog.SetTest?.AddLog(msg, color);
-            if (!isrole)
+            if (!writeLog)
                 return;
             if (color == "RED")
                 AppLog.SystemLog.Warn("[" + key + "] " + msg);
