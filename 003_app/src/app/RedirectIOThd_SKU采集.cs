@@ -7,23 +7,23 @@ namespace app
 {
     public class RedirectIOThd_SKU采集
     {
-        private static ConcurrentQueue<DataCollect.Models.A1688SkuModel> _PublisherVisitor = null;
-        public static void PushData(DataCollect.Models.A1688SkuModel init)
+        private static ConcurrentQueue<DataCollect.Models.A1688SkuModel> _queue = null;
+        public static void PushData(DataCollect.Models.A1688SkuModel model)
         {
-            _PublisherVisitor.Enqueue(init);
+            _queue.Enqueue(model);
         }
         /// <summary>
         /// Items are enqueued one at a time in list order, so records pushed from other threads may
         /// interleave with them. A null list throws before anything is queued.
         /// </summary>
-        public static void PushDataList(List<DataCollect.Models.A1688SkuModel> init)
+        public static void PushDataList(List<DataCollect.Models.A1688SkuModel> models)
         {
-            foreach(var item in init)
+            foreach(var item in models)
             {
-                _PublisherVisitor.Enqueue(item);
+                _queue.Enqueue(item);
             }
         }
-        private static bool _CandidateVisitor = default(bool);
+        private static bool _isRunning = default(bool);
      
         /// <summary>
         /// 交付循环是否已开始
@@ -32,9 +32,9 @@ namespace app
         {
             get
             {
-                        return _CandidateVisitor; 
+                        return _isRunning; 
              }
-            set { _CandidateVisitor = value; }
+            set { _isRunning = value; }
 
         }
 
@@ -49,7 +49,7 @@ namespace app
             {
                 await Task.Delay(1000).ConfigureAwait(false);
                 List<DataCollect.Models.A1688SkuModel> rows = new List<DataCollect.Models.A1688SkuModel>();
-                while (_PublisherVisitor.TryDequeue(out var m)) rows.Add(m);
+                while (_queue.TryDequeue(out var m)) rows.Add(m);
                 if (rows.Count > 0) SubFormA1688Sku.CurrentPage?.AddRows(rows);
             }
         }
@@ -65,7 +65,7 @@ namespace app
             InitProccesor();
             CreateProccesor();
             EnableProccesor();
-            _PublisherVisitor = new ConcurrentQueue<DataCollect.Models.A1688SkuModel>();
+            _queue = new ConcurrentQueue<DataCollect.Models.A1688SkuModel>();
         }
         internal static bool NewProccesor()
         {

@@ -13,13 +13,13 @@ namespace app
         /// <summary>
         /// Static queue shared by every caller; PushData adds to it from any thread without a lock.
         /// </summary>
-        private static ConcurrentQueue<A1688LinkModel> dic = new ConcurrentQueue<A1688LinkModel>();
+        private static ConcurrentQueue<A1688LinkModel> queue = new ConcurrentQueue<A1688LinkModel>();
         private static bool _isRunning = false;
         private static RedirectIOThd_链接采集 NewMessage;
         /// <summary>
         /// 保存链接用的数据访问对象
         /// </summary>
-        private static A1688LinkBLL controlTokenizer = new A1688LinkBLL();
+        private static A1688LinkBLL bll = new A1688LinkBLL();
 
         /// <summary>
         /// The value last set; false until set.
@@ -46,7 +46,7 @@ namespace app
         /// </summary>
         public static void PushData(A1688LinkModel param)
         {
-            dic.Enqueue(param);
+            queue.Enqueue(param);
         }
 
         public static void PushDataList(List<A1688LinkModel> lstParam)
@@ -66,10 +66,10 @@ namespace app
             while (true)
             {
                 // The queue is kept across passes, so no link pushed between passes is lost.
-                await SelectMessage(m =>
+                await SaveQueuedAsync(m =>
                 {
                     AppLog.SystemLog.Info("开始保存：" + m.sMd5Id);
-                    controlTokenizer.Add(m);
+                    bll.Add(m);
                     AppLog.SystemLog.Info("保存完成：" + m.sMd5Id);
                 }, async () =>
                 {
@@ -84,10 +84,10 @@ namespace app
         /// <summary>
         /// 一轮保存：先等待，再逐条取出队列中的链接交给保存方法
         /// </summary>
-        private static async System.Threading.Tasks.Task SelectMessage(Action<A1688LinkModel> save, Func<System.Threading.Tasks.Task> wait)
+        private static async System.Threading.Tasks.Task SaveQueuedAsync(Action<A1688LinkModel> save, Func<System.Threading.Tasks.Task> wait)
         {
             await wait();
-            while (dic.TryDequeue(out A1688LinkModel m))
+            while (queue.TryDequeue(out A1688LinkModel m))
             {
                 save(m);
             }
