@@ -91,7 +91,7 @@ namespace tests.app
             UiThread.MarshalAwaitsHere();
             Field<TextBox>(page, "memoKeyword").Text = keywords;
             A1688LinkSpider spider = Field<A1688LinkSpider>(page, "m_Spider");
-            Task job = page.CollectAsync(byLinks ? (Func<Task>)spider.DoDollectByDirectAsync : spider.DoDollectByKeywordAsync);
+            Task job = page.CollectAsync(byLinks ? (Func<Task>)spider.DoCollectByDirectAsync : spider.DoCollectByKeywordAsync);
             while (job.IsCompleted == false)
                 Application.DoEvents();
             job.Wait();

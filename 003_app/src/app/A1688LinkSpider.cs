@@ -43,16 +43,16 @@ namespace app
         }
 
         //获得累计销售信息字符串
-        //setup 设置的当前采集模式，config当前的配置。
-        public string GetSaleTotalString(string setup, string cfg)
+        //mode 设置的当前采集模式，config当前的配置。
+        public string GetSaleTotalString(string mode, string config)
         {
             // Only the exact mode "config_init" reads the ".init" file; every other mode,
             // including null, reads the ".ini" file.
-            if (setup == "config_init")//还没有采集的时候
+            if (mode == "config_init")//还没有采集的时候
             {
-                // The file name is built from the platform, the setup tag and cfg, so each
+                // The file name is built from the platform, the mode tag and config, so each
                 // configuration keeps its own total.
-                string configname = Conf.platform + "_saletotal" + "_" + cfg + ".init";
+                string configname = Conf.platform + "_saletotal" + "_" + config + ".init";
                 if (SimpleFileUtil.IsFileExist(configname))
                 {
                     string content = SimpleFileUtil.ReadLocalFile(configname);
@@ -72,7 +72,7 @@ namespace app
             }
             else
             {
-                string configname = Conf.platform + "_saletotal" + "_" + cfg + ".ini";
+                string configname = Conf.platform + "_saletotal" + "_" + config + ".ini";
                 if (SimpleFileUtil.IsFileExist(configname))
                 {
                     string content= SimpleFileUtil.ReadLocalFile(configname);
@@ -103,10 +103,10 @@ namespace app
         private EngineControl Engine { get { return CrossPageData.engine_control; } }
 
         //对获取到的数据进行初步的解析
-        //config 商品数据(JSON数组)，selection 关键词，role 页码，first2 页面网址
-        public async Task _ParseJson(string config, string selection, int role, string first2)
+        //json 商品数据(JSON数组)，keyword 关键词，page 页码，url 页面网址
+        public async Task _ParseJson(string json, string keyword, int page, string url)
         {
-            JArray offers = JsonConvert.DeserializeObject<JArray>(config);
+            JArray offers = JsonConvert.DeserializeObject<JArray>(json);
             foreach (JToken offer in offers)
             {
                 string link = offer.Value<string>("url");
@@ -121,10 +121,10 @@ namespace app
                     sShopName = offer.Value<string>("shop"),
                     sShopUrl = offer.Value<string>("shopUrl"),
                     sHeadImg = offer.Value<string>("img"),
-                    sKeyword = selection,
+                    sKeyword = keyword,
                 });
             }
-            Log(string.Format("第{0}页解析到{1}个链接 {2}", role, offers.Count, first2));
+            Log(string.Format("第{0}页解析到{1}个链接 {2}", page, offers.Count, url));
         }
 
         #region 业务处理
@@ -280,7 +280,7 @@ namespace app
         }
 
         //实现根据链接进行采集
-        public async Task DoDollectByDirectAsync()
+        public async Task DoCollectByDirectAsync()
         {
             Log("开始采集");
 
@@ -301,7 +301,7 @@ namespace app
         }
 
         //实现根据关键词采集
-        public async Task DoDollectByKeywordAsync()
+        public async Task DoCollectByKeywordAsync()
         {
             Log("开始采集");
 
@@ -384,7 +384,7 @@ namespace app
         /// </summary>
         public class SCrossPageData
         {
-            public bool IsRuning { get; set; }
+            public bool IsRunning { get; set; }
             public EngineControl engine_control { get; set; }
             public JObject jsnInputParams { get; set; }
             public Action<List<A1688LinkModel>> actShowLst链接采集 { get; set; }

@@ -88,8 +88,8 @@ namespace app
             ClientSize = new Size(900, 600);
             Text = FrmMain.XPageNameSpace.Name_1688链接采集;
 
-            btnKeyword.Click += async (s, e) => await CollectAsync(m_Spider.DoDollectByKeywordAsync);
-            btnDirect.Click += async (s, e) => await CollectAsync(m_Spider.DoDollectByDirectAsync);
+            btnKeyword.Click += async (s, e) => await CollectAsync(m_Spider.DoCollectByKeywordAsync);
+            btnDirect.Click += async (s, e) => await CollectAsync(m_Spider.DoCollectByDirectAsync);
             btnShop.Click += async (s, e) => await CollectAsync(m_Spider.DoCollectByShopAsync);
             btnClear.Click += btnClear_Click;
             btnSetting.Click += btnSetting_Click;
@@ -107,12 +107,12 @@ namespace app
                 AddLog("请先输入关键词、链接或店铺网址", Color.Red);
                 return;
             }
-            if (m_Spider.CrossPageData != null && m_Spider.CrossPageData.IsRuning)
+            if (m_Spider.CrossPageData != null && m_Spider.CrossPageData.IsRunning)
                 return;
 
             m_Spider.CrossPageData = new A1688LinkSpider.SCrossPageData
             {
-                IsRuning = true,
+                IsRunning = true,
                 engine_control = engine,
                 jsnInputParams = new JObject { ["input_关键词采集"] = memoKeyword.Text },
                 actLog = AddLog,
@@ -133,7 +133,7 @@ namespace app
                 AddLog("采集出错：" + ex.Message, Color.Red);
                 AppLog.ErrorLog.Error(ex.ToString());
             }
-            m_Spider.CrossPageData.IsRuning = false;
+            m_Spider.CrossPageData.IsRunning = false;
             AddLog("采集结束", Color.Green);
 
             // 入库线程每秒保存一轮，稍候再刷新列表
