@@ -22,7 +22,7 @@ namespace app
 		/// <summary>
 		/// 最近创建的运行日志页，BsUtils.AddStatusLog 写到它的日志框
 		/// </summary>
-		internal static SubFormRunLog SetTest;
+		internal static SubFormRunLog CurrentPage;
 
 		/// <summary>
 		/// 主窗体
@@ -34,7 +34,7 @@ namespace app
 			InitializeComponent();
 			// 先建日志框句柄：Mono 的 RichTextBox 在句柄建立前加的文字显示时不留颜色
 			System.IntPtr handle = richEditLog.Handle;
-			SetTest = this;
+			CurrentPage = this;
 		}
 
 		private void InitializeComponent()

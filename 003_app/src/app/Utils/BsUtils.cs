@@ -12,7 +12,7 @@ namespace app.Utils
         public static void AddStatusLog(string key, string msg, string color = "BLACK", bool writeLog = true)
         {
             if (key == FrmMain.XPageNameSpace.Name_运行日志)
-                SubFormRunLog.SetTest?.AddLog(msg, color);
+                SubFormRunLog.CurrentPage?.AddLog(msg, color);
             if (!writeLog)
                 return;
             if (color == "RED")
