@@ -10,16 +10,16 @@ namespace app
         /// Never assigned or read in this class.
         /// </summary>
         static string m_ImporterVisitor;
-        static System.Reflection.Assembly m_RequestVisitor;
+        static System.Reflection.Assembly s_Assembly;
 
         /// <summary>
         /// 读取程序集中嵌入的图片资源，没有该资源时返回空白占位图
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Image GetImage(string item)
+        public static Image GetImage(string resourceName)
         {
-            if (m_RequestVisitor == null) m_RequestVisitor = typeof(AssemblyHelper).Assembly;
-            System.IO.Stream stream = m_RequestVisitor.GetManifestResourceStream(item);
+            if (s_Assembly == null) s_Assembly = typeof(AssemblyHelper).Assembly;
+            System.IO.Stream stream = s_Assembly.GetManifestResourceStream(resourceName);
             return stream == null ? new Bitmap(1, 1) : Image.FromStream(stream);
         }
 

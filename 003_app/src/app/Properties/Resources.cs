@@ -14,8 +14,8 @@ namespace app.Properties
     [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "15.0.0.0")]
     internal class Resources
     {
-        static ResourceManager filterPool;
-        static CultureInfo indexerPool;
+        static ResourceManager resourceMan;
+        static CultureInfo resourceCulture;
         static Resources RateInfo;
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal Resources()
