@@ -32,15 +32,15 @@ namespace app
         {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static A1688Sku_Selector_GridConf GetRef(Type spec)
+        public static A1688Sku_Selector_GridConf GetRef(Type ownerType)
         {
-            if (null == spec)
+            if (null == ownerType)
             {
                 // With no type given, the owner type is taken from the converter page id as a type
                 // in the "app." namespace; null comes back when neither gives a type.
                 string pageId = DomainUtils.GetConverterPageId();
-                if (!string.IsNullOrEmpty(pageId)) spec = typeof(A1688Sku_Selector_GridConf).Assembly.GetType("app." + pageId);
-                if (null == spec) return null;
+                if (!string.IsNullOrEmpty(pageId)) ownerType = typeof(A1688Sku_Selector_GridConf).Assembly.GetType("app." + pageId);
+                if (null == ownerType) return null;
             }
             // Double-checked lock so only one shared instance is created. The owner type is still
             // overwritten on every call, so the last caller decides which page it serves.
@@ -48,23 +48,23 @@ namespace app
                 {
                     if (null == _instance) _instance = new A1688Sku_Selector_GridConf();
                 }
-            _instance._ownerType = spec;
+            _instance._ownerType = ownerType;
             return _instance;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static A1688Sku_Selector_GridConf GetNewInstance(Type task, string map)
+        public static A1688Sku_Selector_GridConf GetNewInstance(Type ownerType, string pageId)
         {
-            if (null == task)
+            if (null == ownerType)
             {
-                if (string.IsNullOrEmpty(map)) map = DomainUtils.GetConverterPageId();
-                if (!string.IsNullOrEmpty(map)) task = typeof(A1688Sku_Selector_GridConf).Assembly.GetType("app." + map);
-                if (null == task) return null;
+                if (string.IsNullOrEmpty(pageId)) pageId = DomainUtils.GetConverterPageId();
+                if (!string.IsNullOrEmpty(pageId)) ownerType = typeof(A1688Sku_Selector_GridConf).Assembly.GetType("app." + pageId);
+                if (null == ownerType) return null;
             }
             // Unlike GetRef, this returns a separate instance with its own caches, for pages that
             // must not share layout state.
             A1688Sku_Selector_GridConf cfgInst = new A1688Sku_Selector_GridConf();
-            cfgInst._ownerType = task;
+            cfgInst._ownerType = ownerType;
             return cfgInst;
         }
         public string PageId
@@ -134,19 +134,19 @@ namespace app
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private JArray MergeConf(JArray asset)
+        private JArray MergeConf(JArray userConf)
         {
             JObject newFd = null;
             JArray updatedFdArr = new JArray();
             bool hasChange = false;
             // Walks the stored layout in order and pairs each column with the entry of the same
-            // "name" in asset, so the result keeps this layout's column order.
+            // "name" in userConf, so the result keeps this layout's column order.
             foreach (JObject fd in JArrGridConf)
             {
                 string newFdName = fd.GetValue("name").ToString();
-                newFd = asset.Children<JObject>().Where(p => p.GetValue("name").ToString() == newFdName).FirstOrDefault();
+                newFd = userConf.Children<JObject>().Where(p => p.GetValue("name").ToString() == newFdName).FirstOrDefault();
                 // A column whose "tag" differs between the two layouts is taken from this layout,
-                // as a column missing from asset is.
+                // as a column missing from userConf is.
                 if (null != newFd && fd.GetValue("tag").ToString() != newFd.GetValue("tag").ToString()) newFd = null;
                 string cloneJsonStr;
                 if (null != newFd)
@@ -191,7 +191,7 @@ namespace app
             }
             // Different counts always count as a change. With equal counts and no copied columns
             // the method returns null, which callers read as "nothing changed".
-            if (updatedFdArr.Count != asset.Count) hasChange = true;
+            if (updatedFdArr.Count != userConf.Count) hasChange = true;
             else if (!hasChange) return null;
             return updatedFdArr;
         }
@@ -225,7 +225,7 @@ namespace app
             // The save runs on a pool thread, so waiting for it here does not hold up the awaits
             // that resume on the UI thread; true is returned once a change has been recorded,
             // whatever the save returns.
-            if (hasUpd) { bool isValid = Task.Run(() => SaveConfToFile()).GetAwaiter().GetResult(); return true; }
+            if (hasUpd) { Task.Run(() => SaveConfToFile()).GetAwaiter().GetResult(); return true; }
             return false;
         }
 
@@ -328,8 +328,7 @@ namespace app
                 // The current layout is copied to the helper before saving, but only when it is
                 // not empty.
                 if (gcb.JArrGridConf.Count > 0) gcb.m_gridHelper.GridViewConf.JArrGridConf = gcb.JArrGridConf;
-                bool isValid = await gcb.m_gridHelper.SaveGridConfig("conf" + Path.DirectorySeparatorChar + pageid + Path.DirectorySeparatorChar + "grid.conf");
-                return isValid;
+                return await gcb.m_gridHelper.SaveGridConfig("conf" + Path.DirectorySeparatorChar + pageid + Path.DirectorySeparatorChar + "grid.conf");
             }
             return await base.SaveGridConfig("conf" + Path.DirectorySeparatorChar + pageid + Path.DirectorySeparatorChar + "grid.conf");
         }
