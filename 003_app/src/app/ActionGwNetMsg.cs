@@ -21,18 +21,12 @@ namespace app
 
         public static async Task<BigParam> AllocateReq(int max_task, string cfg, BigParam control)
         {
-            string strActionName = $"{nameof(ActionGwNetMsg)}.{nameof(AllocateReq)}.";
-
-            var result = await LocalNetwork.AllocateProcessHandler(max_task, cfg, control);
-            return result;
+            return await LocalNetwork.AllocateProcessHandler(max_task, cfg, control);
         }
         
         public static async Task<BigParam> ConsumeReq(BigParam msgResult)
         {
-            string strActionName = $"{nameof(ActionGwNetMsg)}.{nameof(ConsumeReq)}.";
-
-            var result = await LocalNetwork.ConsumeProcessHandler(msgResult);
-            return result;
+            return await LocalNetwork.ConsumeProcessHandler(msgResult);
         }
 
         /// <summary>

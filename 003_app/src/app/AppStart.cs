@@ -65,9 +65,8 @@ namespace app
             try
             {
                 string _service = "1688App";
-                bool state = WindowsService.ServiceIsExisted(_service);
 
-                if (state)
+                if (WindowsService.ServiceIsExisted(_service))
                 {
                     MessageWrapper.PrintUtils("服务已经安装");
                     WindowsService.StopService(_service);

@@ -78,9 +78,8 @@ namespace app
         {
             //settingPath-serverType
             string path = MessageWrapper.CloneTest() + "\\settings\\serverType";
-            string fileText = File.ReadAllText(path);
 
-            return fileText;
+            return File.ReadAllText(path);
         }
 
         static WCFClientInit()
