@@ -43,11 +43,11 @@ namespace app
         /// <summary>
         /// 设置日志
         /// </summary>
-        /// <param name="last"></param>
+        /// <param name="log"></param>
         /// <returns></returns>
-        public bool SetLog(log4net.ILog last)
+        public bool SetLog(log4net.ILog log)
         {
-            _log = last;
+            _log = log;
             return true;
         }
 

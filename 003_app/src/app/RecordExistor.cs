@@ -64,22 +64,22 @@ namespace app
         /// <summary>
         /// 链接(按产品Id)已标记时返回true；否则标记它并返回false
         /// </summary>
-        public bool ExistRecord_链接(A1688LinkModel reference)
+        public bool ExistRecord_链接(A1688LinkModel model)
         {
             lock (lockobj)
             {
-                return RecordIdSet.Add(reference.sProductId) == false;
+                return RecordIdSet.Add(model.sProductId) == false;
             }
         }
 
         /// <summary>
         /// SKU(按唯一编码)已标记时返回true；否则标记它并返回false
         /// </summary>
-        public bool ExistRecord_SKU(A1688SkuModel reference)
+        public bool ExistRecord_SKU(A1688SkuModel model)
         {
             lock (lockobj)
             {
-                return RecordIdSet.Add(reference.sMd5Id) == false;
+                return RecordIdSet.Add(model.sMd5Id) == false;
             }
         }
 
