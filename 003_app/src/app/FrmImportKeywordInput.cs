@@ -99,23 +99,23 @@ namespace app
         /// </summary>
         private void ReadConf()
         {
-            JObject targetUrl = GetConf();
+            JObject conf = GetConf();
 
             // An empty object means no config file yet; the controls then keep their designer
             // defaults.
-            if (targetUrl.HasValues)
+            if (conf.HasValues)
             {
-                txtDataPath.Text = (string)targetUrl["data_path"];
-                chkAddLinkId.Checked = Convert.ToBoolean(targetUrl["add_linkId"]);
-                chkAddGoodsId.Checked = Convert.ToBoolean(targetUrl["add_goodsId"]);
-                chkAddSkuProps.Checked = Convert.ToBoolean(targetUrl["add_skuProps"]);
-                chkAddAllImg.Checked = Convert.ToBoolean(targetUrl["add_all_img"]);
-                chkAddSelectImg.Checked = Convert.ToBoolean(targetUrl["add_select_img"]);
-                chkAddSyncOss.Checked = Convert.ToBoolean(targetUrl["add_sync_oss"]);
-                txtBrowserPath.Text = (string)targetUrl["browser_path"];
+                txtDataPath.Text = (string)conf["data_path"];
+                chkAddLinkId.Checked = Convert.ToBoolean(conf["add_linkId"]);
+                chkAddGoodsId.Checked = Convert.ToBoolean(conf["add_goodsId"]);
+                chkAddSkuProps.Checked = Convert.ToBoolean(conf["add_skuProps"]);
+                chkAddAllImg.Checked = Convert.ToBoolean(conf["add_all_img"]);
+                chkAddSelectImg.Checked = Convert.ToBoolean(conf["add_select_img"]);
+                chkAddSyncOss.Checked = Convert.ToBoolean(conf["add_sync_oss"]);
+                txtBrowserPath.Text = (string)conf["browser_path"];
                 // The cast to int throws if max_intervalTime is missing or null, so a config must
                 // always carry this key once it has any values.
-                cmbMaxIntervalTime.Text = ((int)targetUrl["max_intervalTime"]).ToString();
+                cmbMaxIntervalTime.Text = ((int)conf["max_intervalTime"]).ToString();
             }
         }
 
@@ -152,19 +152,19 @@ namespace app
         /// </summary>
         public bool LoadConf()
         {
-            JObject targetUrl = GetConf();
+            JObject conf = GetConf();
 
-            if (targetUrl.HasValues)
+            if (conf.HasValues)
             {
-                txtDataPath.Text = (string)targetUrl["data_path"];
-                chkAddLinkId.Checked = Convert.ToBoolean(targetUrl["add_linkId"]);
-                chkAddGoodsId.Checked = Convert.ToBoolean(targetUrl["add_goodsId"]);
-                chkAddSkuProps.Checked = Convert.ToBoolean(targetUrl["add_skuProps"]);
-                chkAddAllImg.Checked = Convert.ToBoolean(targetUrl["add_all_img"]);
-                chkAddSelectImg.Checked = Convert.ToBoolean(targetUrl["add_select_img"]);
-                chkAddSyncOss.Checked = Convert.ToBoolean(targetUrl["add_sync_oss"]);
-                txtBrowserPath.Text = (string)targetUrl["browser_path"];
-                cmbMaxIntervalTime.Text = ((int)targetUrl["max_intervalTime"]).ToString();
+                txtDataPath.Text = (string)conf["data_path"];
+                chkAddLinkId.Checked = Convert.ToBoolean(conf["add_linkId"]);
+                chkAddGoodsId.Checked = Convert.ToBoolean(conf["add_goodsId"]);
+                chkAddSkuProps.Checked = Convert.ToBoolean(conf["add_skuProps"]);
+                chkAddAllImg.Checked = Convert.ToBoolean(conf["add_all_img"]);
+                chkAddSelectImg.Checked = Convert.ToBoolean(conf["add_select_img"]);
+                chkAddSyncOss.Checked = Convert.ToBoolean(conf["add_sync_oss"]);
+                txtBrowserPath.Text = (string)conf["browser_path"];
+                cmbMaxIntervalTime.Text = ((int)conf["max_intervalTime"]).ToString();
                 return true;
             }
 
