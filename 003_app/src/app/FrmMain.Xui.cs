@@ -23,17 +23,17 @@ namespace app
         /// <summary>
         /// 功能管理 - XTABControl
         /// </summary>
-        private DevExpress.XtraTab.XtraTabControl _TokenVisitor;
+        private DevExpress.XtraTab.XtraTabControl tabControl;
         
         /// <summary>
         /// 1688链接采集 -> Home Tab
         /// </summary>
-        private DevExpress.XtraTab.XtraTabPage systemVisitor;
+        private DevExpress.XtraTab.XtraTabPage tabPageHome;
         
         /// <summary>
         /// 1688链接采集 -> 代下架Tab
         /// </summary>
-        private DevExpress.XtraTab.XtraTabPage m_ValVisitor;  
+        private DevExpress.XtraTab.XtraTabPage tabPageOffShelf;
 
         /// <summary>
         /// The timer that is stopped when the form closes and when the login page is reopened.
@@ -41,7 +41,7 @@ namespace app
         /// </summary>
         private Timer timer;
         
-        private BottomWidget facadeVisitor;
+        private BottomWidget bottomWidget;
         /// <summary>
         /// The ribbon whose SelectedPage is switched to move between the main pages.
         /// </summary>

@@ -333,9 +333,9 @@ namespace app
         /// <summary>
         /// 显示登录状态：未登录时打开注册登录页
         /// </summary>
-        public  void SetLoginedStatus(bool forcespec)
+        public  void SetLoginedStatus(bool logined)
         {
-            if (!forcespec || ConnMainSingleton.UserInfo == null)
+            if (!logined || ConnMainSingleton.UserInfo == null)
             {
                 btnLogin.Caption = XPageNameSpace.Name_注册登录;
                 NeedLoginAuthProcEx();
