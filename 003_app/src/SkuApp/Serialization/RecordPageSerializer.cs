@@ -39,9 +39,9 @@ namespace SkuApp.Serialization
             DicWrapper.CreateUtils(DicWrapper.ListEvent);
             RulesWrapper.CreateUtils(false, RulesWrapper.CollectEvent);
             app.Instances.ClassTokenizerInstance.CalculateExporter();
-            // ChangeVisitor is passed as a ResolveEventHandler, so it is called when an assembly
+            // OnAssemblyResolve is passed as a ResolveEventHandler, so it is called when an assembly
             // cannot be resolved.
-            TagSystem.CreateUtils(WriterSystem.CreateUtils(WriterSystem.VerifyEvent), new ResolveEventHandler(ChangeVisitor), TagSystem.InstantiateEvent);
+            TagSystem.CreateUtils(WriterSystem.CreateUtils(WriterSystem.VerifyEvent), new ResolveEventHandler(OnAssemblyResolve), TagSystem.InstantiateEvent);
             ValSystem.CreateUtils(RegistryModel.CreateUtils(typeof(SplashScreen1).TypeHandle, RegistryModel.DisableCollection), ValSystem.SetEvent);
             // The steps after this line run only once this call returns.
             app.AppUtils.Run();
@@ -51,7 +51,7 @@ namespace SkuApp.Serialization
             CustomerWrapper.CreateUtils(mutex, CustomerWrapper.CalcEvent);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static Assembly ChangeVisitor(object init,object cont)
+        static Assembly OnAssemblyResolve(object sender, object args)
         {
             // Returning null means this handler does not supply the requested assembly.
             return null;
