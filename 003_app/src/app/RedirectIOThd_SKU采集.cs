@@ -23,7 +23,7 @@ namespace app
                 _queue.Enqueue(item);
             }
         }
-        private static bool _isRunning = default(bool);
+        private static bool _isRunning;
      
         /// <summary>
         /// 交付循环是否已开始
