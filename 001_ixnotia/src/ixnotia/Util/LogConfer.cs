@@ -12,10 +12,10 @@ namespace ixnotia.Util {
         private static LogConfer _obj = new LogConfer();
 
         /// <summary>
-        /// Delegates to Fill on the shared static instance held in _obj.
+        /// Delegates to Configure on the shared static instance held in _obj.
         /// </summary>
         public static Boolean ReadConf(String config) {
-            return _obj.Fill(config);
+            return _obj.Configure(config);
         }
     }
 }

@@ -6,7 +6,7 @@ namespace ixnotia.Util {
         /// <summary>
         /// 从配置文件初始化 log4net；文件不存在时返回 false
         /// </summary>
-        public Boolean Fill(String config) {
+        public Boolean Configure(String config) {
             if (!File.Exists(config)) {
                 return false;
             }
