@@ -35,11 +35,11 @@ namespace ixnotia.Models.processUtility
         {
             var allday = var1.GetDayIndexOfMonth();
             var thisweek = var1.GetWeekIndexOfYear();
-            var weekindex = Dev2_Note.GetMonthFirstM1(var1).GetWeekIndexOfYear();
+            var weekindex = MonthFirstNote.GetMonthFirstM1(var1).GetWeekIndexOfYear();
             do
             {
                 allday--;
-                weekindex = DevCommon_.conf(allday, 1).GetWeekIndexOfYear();
+                weekindex = DateByKind.Get(allday, 1).GetWeekIndexOfYear();
             } while (thisweek == weekindex);
             // The loop stops one day past the block start, so this steps back onto the first day
             // still in the block.
@@ -236,23 +236,23 @@ namespace ixnotia.Models.processUtility
         public static DateTime GetLastMonth1(this DateTime first)
         {
             var tmonth1 = first.GetThisMonth1();
-            return DevCommon_.conf(tmonth1.AddDays(-1), 3);
+            return DateByKind.Get(tmonth1.AddDays(-1), 3);
         }
         public static DateTime GetLastMonth30(this DateTime instance)
         {
             var tmonth1 = instance.GetThisMonth1();
-            var d = DevCommon_.conf(tmonth1.AddDays(-1).GetThisMonth1(), 5);
+            var d = DateByKind.Get(tmonth1.AddDays(-1).GetThisMonth1(), 5);
             return d.GetThisMonth30();
         }
         public static DateTime GetLastYear1(this DateTime spec)
         {
             var tmonth1 = spec.GetThisYear1();
-            return DevCommon_.conf(tmonth1.AddDays(-1), 2);
+            return DateByKind.Get(tmonth1.AddDays(-1), 2);
         }
         public static DateTime GetLastYear365(this DateTime key)
         {
             var tmonth1 = key.GetThisYear1();
-            var d = DevCommon_.conf(tmonth1.AddDays(-1).GetThisYear1(), 5);
+            var d = DateByKind.Get(tmonth1.AddDays(-1).GetThisYear1(), 5);
             return d.GetThisYear365();
         }
 

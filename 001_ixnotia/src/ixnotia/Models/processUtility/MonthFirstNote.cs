@@ -2,13 +2,13 @@ using System;
 
 namespace ixnotia.Models.processUtility
 {
-    public static class Dev2_Note
+    public static class MonthFirstNote
     {
         [ThreadStatic]
         internal static DateTime MonthFirst;
 
         /// <summary>
-        /// 当月 1 日，并记下它供 DevCommon_.conf 按日序号取日期
+        /// 当月 1 日，并记下它供 DateByKind.Get 按日序号取日期
         /// </summary>
         public static DateTime GetMonthFirstM1(DateTime date)
         {

@@ -2,20 +2,20 @@ using System;
 
 namespace ixnotia.Models.processUtility
 {
-    public static class DevCommon_
+    public static class DateByKind
     {
         /// <summary>
         /// 1：上次 GetMonthFirstM1 所记月份的第 day 日
         /// </summary>
-        public static DateTime conf(int day, int kind)
+        public static DateTime Get(int day, int kind)
         {
-            return Dev2_Note.MonthFirst.AddDays(day - 1);
+            return MonthFirstNote.MonthFirst.AddDays(day - 1);
         }
 
         /// <summary>
         /// 2：当年 1 月 1 日；3：当月 1 日；其余原样返回
         /// </summary>
-        public static DateTime conf(DateTime date, int kind)
+        public static DateTime Get(DateTime date, int kind)
         {
             switch (kind)
             {
