@@ -13,18 +13,18 @@ namespace ixnotia.Models.processIoT
     /// Pairs a name with a count, both set by the constructor and both publicly writable
     /// afterwards.
     /// </summary>
-    public class XTwoModel
+    public class NameCountModel
     {
         private string issuer;
         private int m_Container;
-        private static XTwoModel DestroyRequest;
+        private static NameCountModel DestroyRequest;
 
-        public XTwoModel(string i, int IDconnection)
+        public NameCountModel(string name, int count)
         {
-            this.sName = i;
+            this.sName = name;
             // The second constructor argument becomes nCount; issuer and m_Container are never
             // assigned here.
-            this.nCount = IDconnection;
+            this.nCount = count;
         }
 
         public int nCount { get; set; }

@@ -10,15 +10,15 @@ namespace ixnotia.Models.logicInventory
     /// Carries a single name passed at construction; m_Database and CheckRequest are not touched
     /// here.
     /// </summary>
-    public class XOneModel
+    public class NameModel
     {
         private string m_Database;
-        internal static XOneModel CheckRequest;
+        internal static NameModel CheckRequest;
 
-        public XOneModel(string asset)
+        public NameModel(string name)
         {
             // The name is stored as given, with no null or empty check.
-            this.sName = asset;
+            this.sName = name;
         }
 
         public string sName { get; set; }
