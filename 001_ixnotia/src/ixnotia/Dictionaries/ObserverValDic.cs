@@ -1,7 +1,7 @@
 using ixnotia.Common;
 using ixnotia.Util;
 using Newtonsoft.Json;
-using static ixnotia.Util.FilmUtil;
+using static ixnotia.Util.WhiteSpaceUtil;
 using System.Runtime.CompilerServices;
 
 namespace ixnotia.Dictionaries
@@ -37,7 +37,7 @@ namespace ixnotia.Dictionaries
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string ManageParser(object first)
         {
-            return complement.MyReplace(links, first.ToString());
+            return WhiteSpace.MyReplace(Space, first.ToString());
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool ComputeContainer()

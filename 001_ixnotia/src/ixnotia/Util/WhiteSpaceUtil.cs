@@ -2,11 +2,11 @@ using System.Text.RegularExpressions;
 
 namespace ixnotia.Util
 {
-    internal static class FilmUtil
+    internal static class WhiteSpaceUtil
     {
-        internal static readonly Regex complement = new Regex(@"\s+");
+        internal static readonly Regex WhiteSpace = new Regex(@"\s+");
 
-        internal static string links = " ";
+        internal static string Space = " ";
 
         /// <summary>
         /// 用正则把文本中的空白替换为 replacement
