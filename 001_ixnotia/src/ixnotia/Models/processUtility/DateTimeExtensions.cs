@@ -57,13 +57,13 @@ namespace ixnotia.Models.processUtility
             var result = "";
             switch (widx)
             {
-                case 1: result = Cust_.GetResString("星期日"); break;
-                case 2: result = Cust_.GetResString("星期一"); break;
-                case 3: result = Cust_.GetResString("星期二"); break;
-                case 4: result = Cust_.GetResString("星期三"); break;
-                case 5: result = Cust_.GetResString("星期四"); break;
-                case 6: result = Cust_.GetResString("星期五"); break;
-                case 7: result = Cust_.GetResString("星期六"); break;
+                case 1: result = ResStrings.GetResString("星期日"); break;
+                case 2: result = ResStrings.GetResString("星期一"); break;
+                case 3: result = ResStrings.GetResString("星期二"); break;
+                case 4: result = ResStrings.GetResString("星期三"); break;
+                case 5: result = ResStrings.GetResString("星期四"); break;
+                case 6: result = ResStrings.GetResString("星期五"); break;
+                case 7: result = ResStrings.GetResString("星期六"); break;
             }
             return result;
         }
@@ -76,18 +76,18 @@ namespace ixnotia.Models.processUtility
             var result = "";
             switch (ident.Month)
             {
-                case 1: result = Cust_.GetResString("一月"); break;
-                case 2: result = Cust_.GetResString("二月"); break;
-                case 3: result = Cust_.GetResString("三月"); break;
-                case 4: result = Cust_.GetResString("四月"); break;
-                case 5: result = Cust_.GetResString("五月"); break;
-                case 6: result = Cust_.GetResString("六月"); break;
-                case 7: result = Cust_.GetResString("七月"); break;
-                case 8: result = Cust_.GetResString("八月"); break;
-                case 9: result = Cust_.GetResString("九月"); break;
-                case 10: result = Cust_.GetResString("十月"); break;
-                case 11: result = Cust_.GetResString("十一月"); break;
-                case 12: result = Cust_.GetResString("十二月"); break;
+                case 1: result = ResStrings.GetResString("一月"); break;
+                case 2: result = ResStrings.GetResString("二月"); break;
+                case 3: result = ResStrings.GetResString("三月"); break;
+                case 4: result = ResStrings.GetResString("四月"); break;
+                case 5: result = ResStrings.GetResString("五月"); break;
+                case 6: result = ResStrings.GetResString("六月"); break;
+                case 7: result = ResStrings.GetResString("七月"); break;
+                case 8: result = ResStrings.GetResString("八月"); break;
+                case 9: result = ResStrings.GetResString("九月"); break;
+                case 10: result = ResStrings.GetResString("十月"); break;
+                case 11: result = ResStrings.GetResString("十一月"); break;
+                case 12: result = ResStrings.GetResString("十二月"); break;
             }
             return result;
         }
