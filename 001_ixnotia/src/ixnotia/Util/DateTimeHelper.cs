@@ -22,10 +22,10 @@ namespace ixnotia.Util
         /// gives false rather than throwing.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool IsDateTime(string i)
+        public static bool IsDateTime(string text)
         {
             DateTime tmp;
-            return DateTime.TryParse(i, out tmp);
+            return DateTime.TryParse(text, out tmp);
         }
 
         /// <summary>
@@ -130,10 +130,10 @@ namespace ixnotia.Util
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string GetNowDeletaDate(int no__def)
+        public static string GetNowDeletaDate(int days)
         {
             // Same as GetDeletaDate but counts back in whole days, not minutes.
-            DateTime now = DateTime.Now.AddDays(0 - no__def);
+            DateTime now = DateTime.Now.AddDays(0 - days);
             return now.ToString("yyyy/MM/dd ") + now.ToString("HH:mm:ss");
         }
 
@@ -141,25 +141,25 @@ namespace ixnotia.Util
         /// 轉換區間日期
         /// </summary>
         /// <param name="value"></param>
-        /// <param name="ivk"></param>
+        /// <param name="end"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static List<string> GetDateSequence(string value, string ivk)
+        public static List<string> GetDateSequence(string value, string end)
         {
             // Both inputs must be yyyyMMdd with at least 8 characters. Shorter text makes
             // Substring throw, and invalid digits make Parse throw.
             DateTime src = DateTime.Parse(value.Substring(0, 4) + "/" + value.Substring(4, 2) + "/" + value.Substring(6, 2));
 
-            DateTime src2 = DateTime.Parse(ivk.Substring(0, 4) + "/" + ivk.Substring(4, 2) + "/" + ivk.Substring(6, 2));
+            DateTime src2 = DateTime.Parse(end.Substring(0, 4) + "/" + end.Substring(4, 2) + "/" + end.Substring(6, 2));
 
             List<string> collection = new List<string>();
 
-            // The sign picks the walking direction: negative means value is earlier than ivk.
+            // The sign picks the walking direction: negative means value is earlier than end.
             long index = DateTime.Compare(src, src2);
 
-            // Signed whole-day gap from value to ivk. For 20150720 and 20150723 it is 3, so the
+            // Signed whole-day gap from value to end. For 20150720 and 20150723 it is 3, so the
             // list is 20150720, 20150721, 20150722, 20150723.
-            long limit = DateTimeEx.GetDaysCha(value, ivk);
+            long limit = DateTimeEx.GetDaysCha(value, end);
 
             if (index == 0)
             {
@@ -192,28 +192,28 @@ namespace ixnotia.Util
         /// <summary>
         /// 轉換區間一周日期 (預設上週日~本週六)
         /// </summary>
-        /// <param name="ident"></param>
-        /// <param name="vis"></param>
-        /// <param name="comp"></param>
+        /// <param name="start"></param>
+        /// <param name="end"></param>
+        /// <param name="weekStart"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static List<string> GetWeekDateSequence(string ident, string vis, DayOfWeek comp = DayOfWeek.Sunday)
+        public static List<string> GetWeekDateSequence(string start, string end, DayOfWeek weekStart = DayOfWeek.Sunday)
         {
             //取指定週別基準日 2對1 
-            DateTime src = DateTime.Parse(ident.Substring(0, 4) + "/" + ident.Substring(4, 2) + "/" + ident.Substring(6, 2));
+            DateTime src = DateTime.Parse(start.Substring(0, 4) + "/" + start.Substring(4, 2) + "/" + start.Substring(6, 2));
 
             // The second date only bounds how many weeks are generated; week alignment uses the
             // first date alone.
-            DateTime src2 = DateTime.Parse(vis.Substring(0, 4) + "/" + vis.Substring(4, 2) + "/" + vis.Substring(6, 2));
+            DateTime src2 = DateTime.Parse(end.Substring(0, 4) + "/" + end.Substring(4, 2) + "/" + end.Substring(6, 2));
 
             List<string> collection = new List<string>();
 
             DateTime user = src;
 
             // Moves the first date to the start of its week. Sunday steps back to the Sunday on or
-            // before it. Thursday steps forward to the Thursday on or after it. Any other comp
+            // before it. Thursday steps forward to the Thursday on or after it. Any other weekStart
             // leaves the date as it is.
-            switch (comp)
+            switch (weekStart)
             {
                 case DayOfWeek.Sunday:
                     {
@@ -341,26 +341,26 @@ namespace ixnotia.Util
         /// earlier, zero when the same day.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static int Compare(string value, string cust)
+        public static int Compare(string value, string other)
         {
             DateTime target = DateTime.Parse(value.Substring(0, 4) + "/" + value.Substring(4, 2) + "/" + value.Substring(6, 2));
-            DateTime source = DateTime.Parse(cust.Substring(0, 4) + "/" + cust.Substring(4, 2) + "/" + cust.Substring(6, 2));
+            DateTime source = DateTime.Parse(other.Substring(0, 4) + "/" + other.Substring(4, 2) + "/" + other.Substring(6, 2));
             return DateTime.Compare(target, source);
         }
 
         /// <summary>
         /// 取得二個日期之間的天數
         /// </summary>
-        /// <param name="item"></param>
-        /// <param name="reg"></param>
+        /// <param name="start"></param>
+        /// <param name="end"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static int GetDaysCha(string item, string reg)
+        public static int GetDaysCha(string start, string end)
         {
-            // Whole days from item to reg, positive when reg is later. Only the yyyyMMdd part is
+            // Whole days from start to end, positive when end is later. Only the yyyyMMdd part is
             // read; characters past position 8 are ignored.
-            DateTime target = DateTime.Parse(item.Substring(0, 4) + "/" + item.Substring(4, 2) + "/" + item.Substring(6, 2));
-            DateTime source = DateTime.Parse(reg.Substring(0, 4) + "/" + reg.Substring(4, 2) + "/" + reg.Substring(6, 2));
+            DateTime target = DateTime.Parse(start.Substring(0, 4) + "/" + start.Substring(4, 2) + "/" + start.Substring(6, 2));
+            DateTime source = DateTime.Parse(end.Substring(0, 4) + "/" + end.Substring(4, 2) + "/" + end.Substring(6, 2));
             TimeSpan uly = source - target;
             return uly.Days;
         }
@@ -370,33 +370,33 @@ namespace ixnotia.Util
         /// </summary>
         /// <returns>ex:2015/07/21</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static DateTime ToDateTime(int item_Low)
+        public static DateTime ToDateTime(int date)
         {
             //verify data
-            if (item_Low < 20000101)
+            if (date < 20000101)
                 throw new Exception("'1. Min DataTime 20000101");
             // Accepts 20000101 through 20990101 inclusive. Inside that range an impossible date
             // such as 20150231 still makes Parse throw.
-            if (item_Low > 20990101)
+            if (date > 20990101)
                 throw new Exception("'2. Max DataTime 20990101");
-            return DateTime.Parse(item_Low.ToString().Substring(0, 4) + "/" + item_Low.ToString().Substring(4, 2) + "/" + item_Low.ToString().Substring(6, 2));
+            return DateTime.Parse(date.ToString().Substring(0, 4) + "/" + date.ToString().Substring(4, 2) + "/" + date.ToString().Substring(6, 2));
         }
 
         /// <summary>
         /// 日期格式 DateTime 換算 秒
         /// </summary>
-        /// <param name="ident"></param>
+        /// <param name="time"></param>
         /// <returns>ex:59</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static int ToSeconds(DateTime ident)
+        public static int ToSeconds(DateTime time)
         {
             //TimeSpan
             //減法運算 input=action
             //Period elapsed
             //已完成 output
-            TimeSpan vis = DateTime.Now - ident;
+            TimeSpan elapsed = DateTime.Now - time;
             //已過秒數
-            return (int)vis.TotalSeconds;
+            return (int)elapsed.TotalSeconds;
         }
 
         /// <summary>
@@ -435,15 +435,15 @@ namespace ixnotia.Util
         /// <summary>
         /// 轉換日期格式 
         /// </summary>
-        /// <param name="res"></param>
+        /// <param name="date"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string GetWeekDay(DateTime res)
+        public static string GetWeekDay(DateTime date)
         {
             // Maps each weekday to its single Chinese numeral; Sunday is "日". Every DayOfWeek
             // value is covered.
             string spec = string.Empty;
-            switch (res.DayOfWeek)
+            switch (date.DayOfWeek)
             {
                 case DayOfWeek.Friday: spec = "五"; break;
                 case DayOfWeek.Monday: spec = "一"; break;
@@ -459,30 +459,30 @@ namespace ixnotia.Util
         /// <summary>
         /// 取出二個日期之間 N 時 N 分 N 秒
         /// </summary>
-        /// <param name="var1"></param>
-        /// <param name="visitor"></param>
+        /// <param name="end"></param>
+        /// <param name="start"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string GetChaInfo(DateTime var1, DateTime visitor)
+        public static string GetChaInfo(DateTime end, DateTime start)
         {
-            // Only the minutes component (-59 to 59) of var1 minus visitor. A gap of 1 h 10 min
+            // Only the minutes component (-59 to 59) of end minus start. A gap of 1 h 10 min
             // returns "10".
-            TimeSpan item = var1 - visitor;
-            return item.Minutes.ToString();
+            TimeSpan gap = end - start;
+            return gap.Minutes.ToString();
         }
 
         /// <summary>
         /// 取得月圓月缺信息
         /// </summary>
-        /// <param name="config"></param>
+        /// <param name="date"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string GetMoonDate(string config)
+        public static string GetMoonDate(string date)
         {
-            // A new MoonCalendar is built on every call; the config text is passed through
+            // A new MoonCalendar is built on every call; the date text is passed through
             // unchanged.
             MoonCalendar calendar = new MoonCalendar();
-            return calendar.GetMoonInfo(config);
+            return calendar.GetMoonInfo(date);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -620,16 +620,16 @@ namespace ixnotia.Util
         internal static DateStdFormat PatchContainer;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string GetStdFormatDate(string i)
+        public static string GetStdFormatDate(string text)
         {
             string tmp = "0000/00/00";
             // Null or empty input returns the fixed placeholder instead of throwing.
-            if (string.IsNullOrEmpty(i))
+            if (string.IsNullOrEmpty(text))
                 return tmp;
             // The text is trimmed before the length test, so " 20150723 " gives 2015/07/23. Any
             // other length also returns the placeholder.
-            if (i.Trim().Length == 8)
-                tmp = i.Trim().Substring(0, 4) + "/" + i.Trim().Substring(4, 2) + "/" + i.Trim().Substring(6, 2);
+            if (text.Trim().Length == 8)
+                tmp = text.Trim().Substring(0, 4) + "/" + text.Trim().Substring(4, 2) + "/" + text.Trim().Substring(6, 2);
             return tmp;
         }
 
