@@ -44,10 +44,10 @@ namespace ixnotia.Http
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JArray BuildQueryJArrayOfCS(string init)
+        public static JArray BuildQueryJArrayOfCS(string query)
         {
             JArray arr = new JArray();
-            NameValueCollection nvc = UrlEx.DecodeUrlParams(init);
+            NameValueCollection nvc = UrlEx.DecodeUrlParams(query);
             foreach (string key in nvc)
             {
                 foreach (string val in nvc.GetValues(key))
@@ -59,15 +59,15 @@ namespace ixnotia.Http
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string BuildQueryListOfCS(string param)
+        public static string BuildQueryListOfCS(string query)
         {
-            return "new NameValueCollection { " + string.Join(", ", BuildQueryJArrayOfCS(param).Select(p => "{ " + JsonConvert.ToString((string)p[0]) + ", " + JsonConvert.ToString((string)p[1]) + " }")) + " }";
+            return "new NameValueCollection { " + string.Join(", ", BuildQueryJArrayOfCS(query).Select(p => "{ " + JsonConvert.ToString((string)p[0]) + ", " + JsonConvert.ToString((string)p[1]) + " }")) + " }";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string BuildQueryListOfPython(string instance)
+        public static string BuildQueryListOfPython(string query)
         {
-            return "[" + string.Join(", ", BuildQueryJArrayOfCS(instance).Select(p => "(" + JsonConvert.ToString((string)p[0]) + ", " + JsonConvert.ToString((string)p[1]) + ")")) + "]";
+            return "[" + string.Join(", ", BuildQueryJArrayOfCS(query).Select(p => "(" + JsonConvert.ToString((string)p[0]) + ", " + JsonConvert.ToString((string)p[1]) + ")")) + "]";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -191,34 +191,34 @@ namespace ixnotia.Http
         /// here has no effect on callers already compiled until they are rebuilt.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static HttpResult DoFastGetRequest(string v, string counter, string temp = "", int spec2_count = 10, bool isivk3 = false)
+        public static HttpResult DoFastGetRequest(string url, string cookie, string referer = "", int timeoutSeconds = 10, bool useProxy = false)
         {
-            return DoCommReq(v, new HttpItem { Cookie = counter, Referer = temp, Timeout = spec2_count * 1000, UseProxy = isivk3 });
+            return DoCommReq(url, new HttpItem { Cookie = cookie, Referer = referer, Timeout = timeoutSeconds * 1000, UseProxy = useProxy });
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static HttpResult DoFastPostRequest(string spec, string map, string field, int result2counter = 10, bool iscounter3 = false)
+        public static HttpResult DoFastPostRequest(string url, string cookie, string postData, int timeoutSeconds = 10, bool useProxy = false)
         {
-            return DoCommReq(spec, new HttpItem { Method = "POST", Cookie = map, Postdata = field, ContentType = "application/x-www-form-urlencoded", Timeout = result2counter * 1000, UseProxy = iscounter3 });
+            return DoCommReq(url, new HttpItem { Method = "POST", Cookie = cookie, Postdata = postData, ContentType = "application/x-www-form-urlencoded", Timeout = timeoutSeconds * 1000, UseProxy = useProxy });
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static HttpResult DoFastPostUtf8BuffRequest(string key, string cfg, byte[] template, int vis2amount = 10, bool iscol3 = false)
+        public static HttpResult DoFastPostUtf8BuffRequest(string url, string cookie, byte[] postBytes, int timeoutSeconds = 10, bool useProxy = false)
         {
-            return DoCommReq(key, new HttpItem { Method = "POST", Cookie = cfg, PostdataByte = template, PostDataType = PostDataType.Byte, ContentType = "application/x-www-form-urlencoded", Timeout = vis2amount * 1000, UseProxy = iscol3 });
+            return DoCommReq(url, new HttpItem { Method = "POST", Cookie = cookie, PostdataByte = postBytes, PostDataType = PostDataType.Byte, ContentType = "application/x-www-form-urlencoded", Timeout = timeoutSeconds * 1000, UseProxy = useProxy });
         }
 
         /// <summary>
-        /// Defaults are counter = 3 and field_X = 10. A call such as Get(url) gets both values.
+        /// Defaults are tries = 3 and timeoutSeconds = 10. A call such as Get(url) gets both values.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static HttpResult Get(string setup, int counter = 3, int field_X = 10)
+        public static HttpResult Get(string url, int tries = 3, int timeoutSeconds = 10)
         {
             HttpResult result;
             do
             {
-                result = DoCommReq(setup, new HttpItem { Timeout = field_X * 1000 });
-            } while (result.StatusCode == 0 && --counter > 0);
+                result = DoCommReq(url, new HttpItem { Timeout = timeoutSeconds * 1000 });
+            } while (result.StatusCode == 0 && --tries > 0);
             return result;
         }
 
@@ -227,13 +227,13 @@ namespace ixnotia.Http
         /// in another format must pass their own type.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static HttpResult Post(string param, string cust, int ruleZ = 3, int cust2high = 10, string info3 = "application/x-www-form-urlencoded")
+        public static HttpResult Post(string url, string postData, int tries = 3, int timeoutSeconds = 10, string contentType = "application/x-www-form-urlencoded")
         {
             HttpResult result;
             do
             {
-                result = DoCommReq(param, new HttpItem { Method = "POST", Postdata = cust, ContentType = info3, Timeout = cust2high * 1000 });
-            } while (result.StatusCode == 0 && --ruleZ > 0);
+                result = DoCommReq(url, new HttpItem { Method = "POST", Postdata = postData, ContentType = contentType, Timeout = timeoutSeconds * 1000 });
+            } while (result.StatusCode == 0 && --tries > 0);
             return result;
         }
 
@@ -431,22 +431,22 @@ namespace ixnotia.Http
         /// because the call is ambiguous. Cast it to pick an overload, for example (JObject)null.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string EncodeUrlParams(string config, NameValueCollection pred, Encoding consumer = null, string key2 = "")
+        public static string EncodeUrlParams(string url, NameValueCollection parameters, Encoding encoding = null, string safeChars = "")
         {
             List<string> parts = new List<string>();
-            foreach (string key in pred)
+            foreach (string key in parameters)
             {
-                foreach (string val in pred.GetValues(key))
+                foreach (string val in parameters.GetValues(key))
                 {
-                    parts.Add(EncodeOneParam(key, consumer, key2) + "=" + EncodeOneParam(val, consumer, key2));
+                    parts.Add(EncodeOneParam(key, encoding, safeChars) + "=" + EncodeOneParam(val, encoding, safeChars));
                 }
             }
             string query = string.Join("&", parts);
-            if (string.IsNullOrEmpty(config))
+            if (string.IsNullOrEmpty(url))
             {
                 return query;
             }
-            return config + (config.Contains("?") ? "&" : "?") + query;
+            return url + (url.Contains("?") ? "&" : "?") + query;
         }
 
         /// <summary>
@@ -455,35 +455,35 @@ namespace ixnotia.Http
         /// a cast.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string EncodeUrlParams(string v, JObject counter, Encoding rule = null, string ident2 = "")
+        public static string EncodeUrlParams(string url, JObject parameters, Encoding encoding = null, string safeChars = "")
         {
             NameValueCollection nvc = new NameValueCollection();
-            foreach (JProperty p in counter.Properties())
+            foreach (JProperty p in parameters.Properties())
             {
                 nvc.Add(p.Name, (string)p.Value);
             }
-            return EncodeUrlParams(v, nvc, rule, ident2);
+            return EncodeUrlParams(url, nvc, encoding, safeChars);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string EncodeUrlParams(string task, JArray pred, Encoding dir = null, string res2 = "")
+        public static string EncodeUrlParams(string url, JArray parameters, Encoding encoding = null, string safeChars = "")
         {
             NameValueCollection nvc = new NameValueCollection();
-            foreach (JArray p in pred)
+            foreach (JArray p in parameters)
             {
                 nvc.Add((string)p[0], (string)p[1]);
             }
-            return EncodeUrlParams(task, nvc, dir, res2);
+            return EncodeUrlParams(url, nvc, encoding, safeChars);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string EncodeOneParam(string i, Encoding col = null, string third = "")
+        public static string EncodeOneParam(string text, Encoding encoding = null, string safeChars = "")
         {
             StringBuilder sb = new StringBuilder();
-            foreach (byte b in (col ?? Encoding.UTF8).GetBytes(i))
+            foreach (byte b in (encoding ?? Encoding.UTF8).GetBytes(text))
             {
                 char c = (char)b;
-                if (b < 128 && (char.IsLetterOrDigit(c) || "-_.~".IndexOf(c) >= 0 || third.IndexOf(c) >= 0))
+                if (b < 128 && (char.IsLetterOrDigit(c) || "-_.~".IndexOf(c) >= 0 || safeChars.IndexOf(c) >= 0))
                 {
                     sb.Append(c);
                 }
@@ -514,10 +514,10 @@ namespace ixnotia.Http
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static NameValueCollection DecodeUrlParams(string setup, Encoding ivk = null)
+        public static NameValueCollection DecodeUrlParams(string url, Encoding encoding = null)
         {
-            int q = setup.IndexOf('?');
-            return HttpUtility.ParseQueryString(q >= 0 ? setup.Substring(q + 1) : setup, ivk ?? Encoding.UTF8);
+            int q = url.IndexOf('?');
+            return HttpUtility.ParseQueryString(q >= 0 ? url.Substring(q + 1) : url, encoding ?? Encoding.UTF8);
         }
 
         /// <summary>
@@ -525,9 +525,9 @@ namespace ixnotia.Http
         /// same parameters and differ only in return type, which C# cannot overload on.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JObject DecodeUrlParams2(string task, Encoding cust = null)
+        public static JObject DecodeUrlParams2(string url, Encoding encoding = null)
         {
-            NameValueCollection nvc = DecodeUrlParams(task, cust);
+            NameValueCollection nvc = DecodeUrlParams(url, encoding);
             JObject jo = new JObject();
             foreach (string key in nvc)
             {
@@ -537,41 +537,41 @@ namespace ixnotia.Http
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string DecodeOneParam(string url, Encoding cust = null)
+        public static string DecodeOneParam(string url, Encoding encoding = null)
         {
-            return HttpUtility.UrlDecode(url, cust ?? Encoding.UTF8);
+            return HttpUtility.UrlDecode(url, encoding ?? Encoding.UTF8);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetAbsolutePath(string res)
+        public static string GetAbsolutePath(string url)
         {
-            return new Uri(res).AbsolutePath;
+            return new Uri(url).AbsolutePath;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetUrlFileName(string last)
+        public static string GetUrlFileName(string url)
         {
-            string path = GetAbsolutePath(last);
+            string path = GetAbsolutePath(url);
             return path.Substring(path.LastIndexOf('/') + 1);
         }
 
         /// <summary>
-        /// isb defaults to false, so AutoScheme(url) and AutoScheme(url, false) behave the same.
+        /// https defaults to false, so AutoScheme(url) and AutoScheme(url, false) behave the same.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string AutoScheme(string url, bool isb = false)
+        public static string AutoScheme(string url, bool https = false)
         {
             if (url.Contains("://"))
             {
                 return url;
             }
-            return Formated(url.StartsWith("//") ? url : "//" + url, isb ? "https:" : "http:");
+            return Formated(url.StartsWith("//") ? url : "//" + url, https ? "https:" : "http:");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetBaseUrl(string reference)
+        public static string GetBaseUrl(string url)
         {
-            return new Uri(reference).GetLeftPart(UriPartial.Authority);
+            return new Uri(url).GetLeftPart(UriPartial.Authority);
         }
 
         /// <summary>
@@ -579,22 +579,22 @@ namespace ixnotia.Http
         /// caller-supplied value should follow the same form.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string Formated(string instance, string ord = "https:")
+        public static string Formated(string url, string scheme = "https:")
         {
-            instance = instance.Trim();
-            return instance.StartsWith("//") ? ord + instance : instance;
+            url = url.Trim();
+            return url.StartsWith("//") ? scheme + url : url;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetHostName(string instance)
+        public static string GetHostName(string url)
         {
-            return new Uri(instance).Host;
+            return new Uri(url).Host;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetDomain(string init)
+        public static string GetDomain(string url)
         {
-            string host = GetHostName(init);
+            string host = GetHostName(url);
             string[] parts = host.Split('.');
             if (parts.Length <= 2 || Uri.CheckHostName(host) == UriHostNameType.IPv4)
             {
@@ -606,9 +606,9 @@ namespace ixnotia.Http
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool UrlExist(string asset)
+        public static bool UrlExist(string url)
         {
-            return RequestEx.DoCommReq(asset, new HttpItem { Method = "HEAD" }).StatusCode == HttpStatusCode.OK;
+            return RequestEx.DoCommReq(url, new HttpItem { Method = "HEAD" }).StatusCode == HttpStatusCode.OK;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
