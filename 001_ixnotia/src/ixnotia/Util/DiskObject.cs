@@ -18,41 +18,41 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetStdFileName(string v)
+        public static string GetStdFileName(string name)
         {
             // 文件名中不允许的字符换成下划线
             foreach (char c in "\\/:*?\"<>|\r\n\t")
-                v = v.Replace(c, '_');
-            return v.Trim();
+                name = name.Replace(c, '_');
+            return name.Trim();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void TouchFile(string v)
+        public static void TouchFile(string path)
         {
-            if (File.Exists(v))
-                File.SetLastWriteTime(v, System.DateTime.Now);
+            if (File.Exists(path))
+                File.SetLastWriteTime(path, System.DateTime.Now);
             else
-                File.WriteAllBytes(v, new byte[0]);
+                File.WriteAllBytes(path, new byte[0]);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void RemoveFile(string setup)
+        public static void RemoveFile(string path)
         {
-            if (File.Exists(setup))
-                File.Delete(setup);
+            if (File.Exists(path))
+                File.Delete(path);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool CopyFile(string asset, string reg)
+        public static bool CopyFile(string src, string dest)
         {
             // CopyFile, CopyMultiFile and MoveFile return false when the source is missing or the
             // copy fails; an existing destination is overwritten.
-            if (!File.Exists(asset))
+            if (!File.Exists(src))
                 return false;
             try
             {
-                MakeDirIfNeed(Path.GetDirectoryName(Path.GetFullPath(reg)));
-                File.Copy(asset, reg, true);
+                MakeDirIfNeed(Path.GetDirectoryName(Path.GetFullPath(dest)));
+                File.Copy(src, dest, true);
                 return true;
             }
             catch (System.Exception e)
@@ -63,57 +63,57 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// 把 param 目录下符合 result 通配符的文件复制到 dir 目录
+        /// 把 srcDir 目录下符合 pattern 通配符的文件复制到 destDir 目录
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool CopyMultiFile(string param, string result, string dir)
+        public static bool CopyMultiFile(string srcDir, string pattern, string destDir)
         {
-            if (!Directory.Exists(param))
+            if (!Directory.Exists(srcDir))
                 return false;
             bool ok = true;
-            foreach (string file in Directory.GetFiles(param, result))
-                ok &= CopyFile(file, Path.Combine(dir, Path.GetFileName(file)));
+            foreach (string file in Directory.GetFiles(srcDir, pattern))
+                ok &= CopyFile(file, Path.Combine(destDir, Path.GetFileName(file)));
             return ok;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool MoveFile(string res, string token)
+        public static bool MoveFile(string src, string dest)
         {
-            if (!CopyFile(res, token))
+            if (!CopyFile(src, dest))
                 return false;
-            File.Delete(res);
+            File.Delete(src);
             return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void MakeDir(string asset)
+        public static void MakeDir(string path)
         {
-            Directory.CreateDirectory(asset);
+            Directory.CreateDirectory(path);
         }
 
         /// <summary>
         /// 目录不存在时创建
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void MakeDirIfNeed(string def)
+        public static void MakeDirIfNeed(string path)
         {
-            if (!string.IsNullOrEmpty(def) && !Directory.Exists(def))
-                Directory.CreateDirectory(def);
+            if (!string.IsNullOrEmpty(path) && !Directory.Exists(path))
+                Directory.CreateDirectory(path);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void RemoveDirs(string v)
+        public static void RemoveDirs(string path)
         {
-            if (Directory.Exists(v))
-                Directory.Delete(v, true);
+            if (Directory.Exists(path))
+                Directory.Delete(path, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void RemoveSubDirs(string reference)
+        public static void RemoveSubDirs(string path)
         {
-            if (!Directory.Exists(reference))
+            if (!Directory.Exists(path))
                 return;
-            foreach (string sub in Directory.GetDirectories(reference))
+            foreach (string sub in Directory.GetDirectories(path))
                 Directory.Delete(sub, true);
         }
 
