@@ -18,41 +18,41 @@ namespace ixnotia.Util
     /// </summary>
     private static Dictionary<string,string> initializerWrapper;
     private static Base64Ex ExcludeSpecification;
-    //Base64加密 (UTF-8)；testselection 为 true 时 URL 安全：'+' '/' 换成 '-' '_'，去掉补位 '='
+    //Base64加密 (UTF-8)；urlSafe 为 true 时 URL 安全：'+' '/' 换成 '-' '_'，去掉补位 '='
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static string Encode(string setup,bool testselection = true)
+    public static string Encode(string text,bool urlSafe = true)
     {
-      string result = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(setup));
-      if (testselection)
+      string result = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(text));
+      if (urlSafe)
       {
         result = result.Replace('+', '-').Replace('/', '_').TrimEnd('=');
       }
       return result;
     }
-    //Base64解密；iscounter 为 true 时先把 URL 安全字符换回并补齐 '='
+    //Base64解密；urlSafe 为 true 时先把 URL 安全字符换回并补齐 '='
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static string Decode(string i,bool iscounter = true)
+    public static string Decode(string text,bool urlSafe = true)
     {
-      if (iscounter)
+      if (urlSafe)
       {
-        i = i.Replace('-', '+').Replace('_', '/');
-        i = i.PadRight(i.Length + (4 - i.Length % 4) % 4, '=');
+        text = text.Replace('-', '+').Replace('_', '/');
+        text = text.PadRight(text.Length + (4 - text.Length % 4) % 4, '=');
       }
-      return System.Text.Encoding.UTF8.GetString(System.Convert.FromBase64String(i));
+      return System.Text.Encoding.UTF8.GetString(System.Convert.FromBase64String(text));
     }
 
     //Base64加密 非URL安全
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static string base64_std_encode(string res)
+    public static string base64_std_encode(string text)
     {
-      return Encode(res, false);
+      return Encode(text, false);
     }
 
     //Base64解密 非URL安全
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static string base64_std_decode(string res)
+    public static string base64_std_decode(string text)
     {
-      return Decode(res, false);
+      return Decode(text, false);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public Base64Ex()

@@ -17,18 +17,18 @@ namespace ixnotia.Util
         /// <summary>
         /// Calc Hmac Md5
         /// </summary>
-        /// <param name="instance"></param>
-        /// <param name="counter"></param>
+        /// <param name="data"></param>
+        /// <param name="key"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string GetHmacMd5(string instance, string counter)
+        public static string GetHmacMd5(string data, string key)
         {
             //https://msdn.microsoft.com/library/system.security.cryptography.hmacmd5.aspx
-            byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(counter);
+            byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(key);
             // HMAC-MD5 yields 16 bytes, so 32 hex characters.
-            using (HashAlgorithm cfg = new HMACMD5(keyBytes))
+            using (HashAlgorithm hmac = new HMACMD5(keyBytes))
             {
-                byte[] result = cfg.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(instance));
+                byte[] result = hmac.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(data));
                 return HexStringHelper.ToHexString(result);
             }
         }
@@ -36,17 +36,17 @@ namespace ixnotia.Util
         /// <summary>
         /// Calc Hmac Sha1
         /// </summary>
-        /// <param name="spec"></param>
-        /// <param name="cfg"></param>
+        /// <param name="data"></param>
+        /// <param name="key"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string GetHmacSha1(string spec, string cfg)
+        public static string GetHmacSha1(string data, string key)
         {
-            byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(cfg);
+            byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(key);
             // HMAC-SHA1 yields 20 bytes, so 40 hex characters.
-            using (HashAlgorithm ulen = new HMACSHA1(keyBytes))
+            using (HashAlgorithm hmac = new HMACSHA1(keyBytes))
             {
-                byte[] result = ulen.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(spec));
+                byte[] result = hmac.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(data));
                 return HexStringHelper.ToHexString(result);
             }
         }
@@ -54,17 +54,17 @@ namespace ixnotia.Util
         /// <summary>
         /// Calc Hmac SHA256
         /// </summary>
-        /// <param name="item"></param>
-        /// <param name="caller"></param>
+        /// <param name="data"></param>
+        /// <param name="key"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string GetHmacSha256(string item, string caller)
+        public static string GetHmacSha256(string data, string key)
         {
-            byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(caller);
+            byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(key);
             // HMAC-SHA256 yields 32 bytes, so 64 hex characters.
-            using (HashAlgorithm min = new HMACSHA256(keyBytes))
+            using (HashAlgorithm hmac = new HMACSHA256(keyBytes))
             {
-                byte[] result = min.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(item));
+                byte[] result = hmac.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(data));
                 return HexStringHelper.ToHexString(result);
             }
         }
@@ -72,17 +72,17 @@ namespace ixnotia.Util
         /// <summary>
         /// Calc Hmac SHA384
         /// </summary>
-        /// <param name="setup"></param>
-        /// <param name="selection"></param>
+        /// <param name="data"></param>
+        /// <param name="key"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string GetHmacSha384(string setup, string selection)
+        public static string GetHmacSha384(string data, string key)
         {
-            byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(selection);
+            byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(key);
             // HMAC-SHA384 yields 48 bytes, so 96 hex characters.
             using (HashAlgorithm hmac = new HMACSHA384(keyBytes))
             {
-                byte[] result = hmac.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(setup));
+                byte[] result = hmac.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(data));
                 return HexStringHelper.ToHexString(result);
             }
         }
@@ -90,17 +90,17 @@ namespace ixnotia.Util
         /// <summary>
         /// Calc Hmac SHA512
         /// </summary>
-        /// <param name="last"></param>
-        /// <param name="map"></param>
+        /// <param name="data"></param>
+        /// <param name="key"></param>
         /// <returns></returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static string GetHmacSha512(string last, string map)
+        public static string GetHmacSha512(string data, string key)
         {
-            byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(map);
+            byte[] keyBytes = Encoding.GetEncoding("UTF-8").GetBytes(key);
             // HMAC-SHA512 yields 64 bytes, so 128 hex characters.
-            using (HashAlgorithm res = new HMACSHA512(keyBytes))
+            using (HashAlgorithm hmac = new HMACSHA512(keyBytes))
             {
-                byte[] result = res.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(last));
+                byte[] result = hmac.ComputeHash(Encoding.GetEncoding("UTF-8").GetBytes(data));
                 return HexStringHelper.ToHexString(result);
             }
         }
