@@ -38,9 +38,9 @@ namespace ixnotia.Util {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void PrintType(object last)
+        public static void PrintType(object obj)
         {
-            Console.WriteLine("{0}: {1}", last == null ? "null" : last.GetType().FullName, last);
+            Console.WriteLine("{0}: {1}", obj == null ? "null" : obj.GetType().FullName, obj);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -140,113 +140,113 @@ namespace ixnotia.Util {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"),Conditional("DEBUG")]
-        public static void WriteDebugFile(string asset, string second)
+        public static void WriteDebugFile(string path, string text)
         {
-            // asset 为文件路径, second 为写入的内容
-            DiskObject.MakeDirIfNeed(Path.GetDirectoryName(Path.GetFullPath(asset)));
-            File.WriteAllText(asset, second);
+            // path 为文件路径, text 为写入的内容
+            DiskObject.MakeDirIfNeed(Path.GetDirectoryName(Path.GetFullPath(path)));
+            File.WriteAllText(path, text);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"),Conditional("DEBUG")]
         public static void PrintWaring(string key)
         {
-            RevertParser(key, ConsoleColor.Yellow);
+            WriteInColor(key, ConsoleColor.Yellow);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"), Conditional("DEBUG")]
-        public static void Write(int valuecounter, string connection = "white")
+        public static void Write(int value, string color = "white")
         {
-            RevertParser(valuecounter, GetColor(connection));
+            WriteInColor(value, GetColor(color));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"),Conditional("TRACE")]
-        public static void WriteWithColor(object ident, System.ConsoleColor connection = ConsoleColor.White)
+        public static void WriteWithColor(object value, System.ConsoleColor color = ConsoleColor.White)
         {
-            RevertParser(ident, connection);
+            WriteInColor(value, color);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"), Conditional("DEBUG")]
-        public static void Write(uint value_min, string caller = "white")
+        public static void Write(uint value, string color = "white")
         {
-            RevertParser(value_min, GetColor(caller));
+            WriteInColor(value, GetColor(color));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"), Conditional("DEBUG")]
-        public static void Write(string value, string col = "white")
+        public static void Write(string value, string color = "white")
         {
-            RevertParser(value, GetColor(col));
+            WriteInColor(value, GetColor(color));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void Write(string value, ConsoleColor selection)
+        public static void Write(string value, ConsoleColor color)
         {
-            RevertParser(value, selection);
+            WriteInColor(value, color);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void WriteEx(string item, params object[] args)
+        public static void WriteEx(string format, params object[] args)
         {
-            RevertParser(string.Format(item, args), ConsoleColor.White);
+            WriteInColor(string.Format(format, args), ConsoleColor.White);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"),Conditional("DEBUG")]
-        public static void WriteGreen(string setup) { RevertParser(setup, ConsoleColor.Green); }
+        public static void WriteGreen(string value) { WriteInColor(value, ConsoleColor.Green); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"),Conditional("TRACE")]
-        public static void WriteBlue(string last) { RevertParser(last, ConsoleColor.Blue); }
+        public static void WriteBlue(string value) { WriteInColor(value, ConsoleColor.Blue); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"),Conditional("TRACE")]
-        public static void WriteYellow(string value) { RevertParser(value, ConsoleColor.Yellow); }
+        public static void WriteYellow(string value) { WriteInColor(value, ConsoleColor.Yellow); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"),Conditional("DEBUG")]
-        public static void WriteBrown(string info) { RevertParser(info, ConsoleColor.DarkYellow); }
+        public static void WriteBrown(string value) { WriteInColor(value, ConsoleColor.DarkYellow); }
 
         /// <summary>
         /// Unlike the other colour writers, WriteRed is not conditional, so its calls are compiled
         /// into every build.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void WriteRed(string value) { RevertParser(value, ConsoleColor.Red); }
+        public static void WriteRed(string value) { WriteInColor(value, ConsoleColor.Red); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"), Conditional("DEBUG")]
-        public static void WriteRedEx(string setup, params object[] args) { RevertParser(string.Format(setup, args), ConsoleColor.Red); }
+        public static void WriteRedEx(string format, params object[] args) { WriteInColor(string.Format(format, args), ConsoleColor.Red); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("TRACE"),Conditional("DEBUG")]
-        public static void WriteWithTid(string first, System.ConsoleColor cust = System.ConsoleColor.White)
+        public static void WriteWithTid(string value, System.ConsoleColor color = System.ConsoleColor.White)
         {
-            RevertParser("[" + System.Threading.Thread.CurrentThread.ManagedThreadId + "] " + first, cust);
+            WriteInColor("[" + System.Threading.Thread.CurrentThread.ManagedThreadId + "] " + value, color);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"),Conditional("TRACE")]
-        public static void WriteWithRedTid(string last) { WriteWithTid(last, ConsoleColor.Red); }
+        public static void WriteWithRedTid(string value) { WriteWithTid(value, ConsoleColor.Red); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"),Conditional("TRACE")]
-        public static void WriteWithYellowTid(string reference) { WriteWithTid(reference, ConsoleColor.Yellow); }
+        public static void WriteWithYellowTid(string value) { WriteWithTid(value, ConsoleColor.Yellow); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"),Conditional("TRACE")]
-        public static void WriteWithGreenTid(string res) { WriteWithTid(res, ConsoleColor.Green); }
+        public static void WriteWithGreenTid(string value) { WriteWithTid(value, ConsoleColor.Green); }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"), Conditional("TRACE")]
-        private static void RevertParser(object first, System.ConsoleColor b)
+        private static void WriteInColor(object value, System.ConsoleColor color)
         {
-            WriteParts(first, b);
+            WriteParts(value, color);
         }
         #endregion
 
@@ -265,16 +265,16 @@ namespace ixnotia.Util {
         }
 
         /// <summary>
-        /// 按分隔符 token 切开 first, 各段依次用 control, ord2, vis3 三种颜色写在同一行。
+        /// 按分隔符 separator 切开 text, 各段依次用 color1, color2, color3 三种颜色写在同一行。
         /// 颜色名为字符串, 由 GetColor 换成 ConsoleColor。
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void WriteColor(string first, string token = "---+",  string control = "BLUE", string ord2 = "GREEN",
-                                      string vis3 = "YELLOW")
+        public static void WriteColor(string text, string separator = "---+",  string color1 = "BLUE", string color2 = "GREEN",
+                                      string color3 = "YELLOW")
         {
-            string[] segs = first.Split(new[] { token }, StringSplitOptions.None);
-            var cols = new[] { control, ord2, vis3 };
+            string[] segs = text.Split(new[] { separator }, StringSplitOptions.None);
+            var cols = new[] { color1, color2, color3 };
             var parts = new List<object>();
             for (int i = 0; i < segs.Length; i++)
             {
@@ -285,13 +285,13 @@ namespace ixnotia.Util {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected static ConsoleColor GetColor(string instance)
+        protected static ConsoleColor GetColor(string name)
         {
             // 颜色名不分大小写, BROWN 为暗黄; 不认识的名字用白色
-            if (string.Equals(instance, "BROWN", StringComparison.OrdinalIgnoreCase))
+            if (string.Equals(name, "BROWN", StringComparison.OrdinalIgnoreCase))
                 return ConsoleColor.DarkYellow;
             ConsoleColor col;
-            return Enum.TryParse(instance, true, out col) ? col : ConsoleColor.White;
+            return Enum.TryParse(name, true, out col) ? col : ConsoleColor.White;
         }
 
         private static readonly object m_Lock = new object();
