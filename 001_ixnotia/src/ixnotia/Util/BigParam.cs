@@ -28,24 +28,24 @@ namespace ixnotia.Util
       _SingletonWrapper = new JObject();
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public BigParam(JObject first)
+    public BigParam(JObject data)
       : base()
     {
-      _SingletonWrapper = first ?? new JObject();
+      _SingletonWrapper = data ?? new JObject();
     }
     /// <summary>
     /// Key and value go into the JSON object; the value is a JToken, so nested objects and arrays
     /// are allowed.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public void Add(string task,JToken ivk)
+    public void Add(string key,JToken value)
     {
-      _SingletonWrapper[task] = ivk;
+      _SingletonWrapper[key] = value;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public bool Remove(string res)
+    public bool Remove(string key)
     {
-      return _SingletonWrapper.Remove(res);
+      return _SingletonWrapper.Remove(key);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public bool Exist(string key)
@@ -93,41 +93,41 @@ namespace ixnotia.Util
     /// to an empty string.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public string GetStringValue(string init,string visitor = "")
+    public string GetStringValue(string key,string defaultValue = "")
     {
-      JToken token = GetValue(init);
+      JToken token = GetValue(key);
       if (token == null || token.Type == JTokenType.Null)
-        return visitor;
+        return defaultValue;
       return token.ToString();
     }
     /// <summary>
     /// Falls back to the second argument, zero by default.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public int GetInt32Value(string key,int secondLow = 0)
+    public int GetInt32Value(string key,int defaultValue = 0)
     {
       int value;
-      return int.TryParse(GetStringValue(key), out value) ? value : secondLow;
+      return int.TryParse(GetStringValue(key), out value) ? value : defaultValue;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public long GetInt64Value(string task,long no__caller = 0)
+    public long GetInt64Value(string key,long defaultValue = 0)
     {
       long value;
-      return long.TryParse(GetStringValue(task), out value) ? value : no__caller;
+      return long.TryParse(GetStringValue(key), out value) ? value : defaultValue;
     }
     /// <summary>
     /// Falls back to the second argument when the value is missing or not true/false.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public bool GetBoolValue(string last,bool ismap = false)
+    public bool GetBoolValue(string key,bool defaultValue = false)
     {
       bool value;
-      return bool.TryParse(GetStringValue(last), out value) ? value : ismap;
+      return bool.TryParse(GetStringValue(key), out value) ? value : defaultValue;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public JToken GetValue(string reference)
+    public JToken GetValue(string key)
     {
-      return _SingletonWrapper[reference];
+      return _SingletonWrapper[key];
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public string Dumps()
@@ -156,19 +156,19 @@ namespace ixnotia.Util
       return string.Join("&", pairs);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public void Update(JObject key)
+    public void Update(JObject json)
     {
       // 同名的 key 用新值覆盖
-      foreach (JProperty item in key.Properties())
+      foreach (JProperty item in json.Properties())
         _SingletonWrapper[item.Name] = item.Value;
     }
     /// <summary>
     /// Overload that takes another bag instead of a raw JObject, so callers need not unwrap it.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public void Update(BigParam ident)
+    public void Update(BigParam other)
     {
-      Update(ident.JsonData);
+      Update(other.JsonData);
     }
     /// <summary>
     /// True when the bag holds at least one key.
@@ -179,9 +179,9 @@ namespace ixnotia.Util
       return Count() > 0;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public void Print(string titile = "")
+    public void Print(string title = "")
     {
-      Console.WriteLine(titile);
+      Console.WriteLine(title);
       Console.WriteLine(format_string());
     }
     /// <summary>
