@@ -26,64 +26,63 @@ namespace ixnotia.Util {
         #region String压缩解压
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string EncodeString(string item)
+        public static string EncodeString(string text)
         {
             // UTF-8 文本 GZip 压缩后转 Base64
-            return System.Convert.ToBase64String(TestParser(Encoding.UTF8.GetBytes(item)));
+            return System.Convert.ToBase64String(Compress(Encoding.UTF8.GetBytes(text)));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string DecodeString(string instance)
+        public static string DecodeString(string text)
         {
             // EncodeString 的逆过程
-            return Encoding.UTF8.GetString(ReflectParser(System.Convert.FromBase64String(instance)));
+            return Encoding.UTF8.GetString(Decompress(System.Convert.FromBase64String(text)));
         }
         #endregion
 
         #region 文件压缩解压
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool EncodeFile(string instance, string pol)
+        public static bool EncodeFile(string src, string dest)
         {
-            // 源文件不存在时返回 false，否则把 GZip 压缩结果写到 pol
-            if (!File.Exists(instance))
+            // 源文件不存在时返回 false，否则把 GZip 压缩结果写到 dest
+            if (!File.Exists(src))
             {
                 return false;
             }
-            CompressFile(instance, pol);
+            CompressFile(src, dest);
             return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool DecodeFile(string ident, string connection)
+        public static bool DecodeFile(string src, string dest)
         {
-            // 源文件不存在时返回 false，否则把解压结果写到 connection
-            if (!File.Exists(ident))
+            // 源文件不存在时返回 false，否则把解压结果写到 dest
+            if (!File.Exists(src))
             {
                 return false;
             }
-            DeCompressFile(ident, connection);
+            DeCompressFile(src, dest);
             return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void CompressFile(string key, string cont)
+        public static void CompressFile(string src, string dest)
         {
-            File.WriteAllBytes(cont, TestParser(File.ReadAllBytes(key)));
+            File.WriteAllBytes(dest, Compress(File.ReadAllBytes(src)));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void DeCompressFile(string def, string cfg)
+        public static void DeCompressFile(string src, string dest)
         {
-            File.WriteAllBytes(cfg, ReflectParser(File.ReadAllBytes(def)));
+            File.WriteAllBytes(dest, Decompress(File.ReadAllBytes(src)));
         }
         #endregion
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static byte[] TestParser(object ident)
+        private static byte[] Compress(byte[] data)
         {
             // GZip 压缩
-            byte[] data = (byte[])ident;
             MemoryStream ms = new MemoryStream();
             using (GZipStream zip = new GZipStream(ms, CompressionMode.Compress))
             {
@@ -93,10 +92,10 @@ namespace ixnotia.Util {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static byte[] ReflectParser(object init)
+        private static byte[] Decompress(byte[] data)
         {
             // GZip 解压
-            using (GZipStream zip = new GZipStream(new MemoryStream((byte[])init), CompressionMode.Decompress))
+            using (GZipStream zip = new GZipStream(new MemoryStream(data), CompressionMode.Decompress))
             using (MemoryStream ms = new MemoryStream())
             {
                 zip.CopyTo(ms);
