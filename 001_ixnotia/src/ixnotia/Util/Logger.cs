@@ -6,12 +6,12 @@ using ixnotia.Util;
 namespace ixnotia.Util {
     public class Logger {
         /// <summary>
-        /// 日志写到程序目录下 log\{ident}.log (ident 为完整路径时写到该路径 + .log)
+        /// 日志写到程序目录下 log\{name}.log (name 为完整路径时写到该路径 + .log)
         /// </summary>
-        public Logger(string ident) {
-            m_Name = ident;
+        public Logger(string name) {
+            m_Name = name;
             m_Level = LogLevel.DEBUG;
-            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log", ident + ".log");
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log", name + ".log");
             DiskObject.MakeDirIfNeed(Path.GetDirectoryName(path));
             m_Writer = new StreamWriter(path, true) { AutoFlush = true };
         }
@@ -24,12 +24,12 @@ namespace ixnotia.Util {
             }
         }
 
-        public static Logger get_logger(String asset) {
+        public static Logger get_logger(String name) {
             lock (m_Loggers) {
                 Logger log;
-                if (!m_Loggers.TryGetValue(asset, out log)) {
-                    log = new Logger(asset);
-                    m_Loggers[asset] = log;
+                if (!m_Loggers.TryGetValue(name, out log)) {
+                    log = new Logger(name);
+                    m_Loggers[name] = log;
                 }
                 return log;
             }
@@ -37,8 +37,8 @@ namespace ixnotia.Util {
         /// <summary>
         /// 按调试模式设置级别: 调试时记 DEBUG 及以上, 否则 INFO 及以上
         /// </summary>
-        public static Logger get_smart_logger(String v) {
-            Logger log = get_logger(v);
+        public static Logger get_smart_logger(String name) {
+            Logger log = get_logger(name);
             log.SetLevel(DebugInfo.IsDebugMode() ? LogLevel.DEBUG : LogLevel.INFO);
             return log;
         }
@@ -54,22 +54,22 @@ namespace ixnotia.Util {
         /// <summary>
         /// When no level is given, the message is logged at WARNING.
         /// </summary>
-        public void Log(String res, LogLevel token = LogLevel.WARNING) {
-            if (token < m_Level)
+        public void Log(String message, LogLevel level = LogLevel.WARNING) {
+            if (level < m_Level)
                 return;
             lock (m_Writer) {
-                m_Writer.WriteLine("{0:yyyy-MM-dd HH:mm:ss.fff} [{1}] {2}: {3}", DateTime.Now, LevelName(token), m_Name, res);
+                m_Writer.WriteLine("{0:yyyy-MM-dd HH:mm:ss.fff} [{1}] {2}: {3}", DateTime.Now, LevelName(level), m_Name, message);
             }
         }
 
-        public void Debug(String reference) { Log(reference, LogLevel.DEBUG); }
-        public void Info(String task) { Log(task, LogLevel.INFO); }
-        public void Warning(String last) { Log(last, LogLevel.WARNING); }
-        public void Error(String config) { Log(config, LogLevel.ERROR); }
-        public void Critical(String param) { Log(param, LogLevel.CRITICAL); }
+        public void Debug(String message) { Log(message, LogLevel.DEBUG); }
+        public void Info(String message) { Log(message, LogLevel.INFO); }
+        public void Warning(String message) { Log(message, LogLevel.WARNING); }
+        public void Error(String message) { Log(message, LogLevel.ERROR); }
+        public void Critical(String message) { Log(message, LogLevel.CRITICAL); }
 
-        private String LevelName(LogLevel res) {
-            return res.ToString();
+        private String LevelName(LogLevel level) {
+            return level.ToString();
         }
 
         private static readonly System.Collections.Generic.Dictionary<String, Logger> m_Loggers = new System.Collections.Generic.Dictionary<String, Logger>();

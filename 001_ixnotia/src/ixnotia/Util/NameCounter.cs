@@ -36,9 +36,9 @@ namespace ixnotia.Util {
                 return m_Counts;
             }
         }
-        public void Add(string init) {
+        public void Add(string name) {
             lock (m_Lock) {
-                m_Counts[init] = GetCount(init) + 1;
+                m_Counts[name] = GetCount(name) + 1;
             }
         }
 
@@ -48,16 +48,16 @@ namespace ixnotia.Util {
             }
         }
 
-        public void ClearName(string first) {
+        public void ClearName(string name) {
             lock (m_Lock) {
-                m_Counts.Remove(first);
+                m_Counts.Remove(name);
             }
         }
 
-        public int GetCount(String res) {
+        public int GetCount(String name) {
             lock (m_Lock) {
                 int count;
-                return m_Counts.TryGetValue(res, out count) ? count : 0;
+                return m_Counts.TryGetValue(name, out count) ? count : 0;
             }
         }
 

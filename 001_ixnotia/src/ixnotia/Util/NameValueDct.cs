@@ -11,28 +11,28 @@ namespace ixnotia.Util {
             m_Values = new Dictionary<string, string>();
         }
 
-        public void Add(string def, string result) {
-            m_Values[def] = result;
+        public void Add(string key, string value) {
+            m_Values[key] = value;
         }
 
-        public string this[string def] {
+        public string this[string key] {
             get {
-                return GetValue(def);
+                return GetValue(key);
             }
             set {
-                Add(def, value);
+                Add(key, value);
             }
         }
 
-        public bool Exist(string info) {
-            return m_Values.ContainsKey(info);
+        public bool Exist(string key) {
+            return m_Values.ContainsKey(key);
         }
         /// <summary>
         /// The optional second argument defaults to an empty string.
         /// </summary>
-        public string GetValue(string key, string selection = "") {
+        public string GetValue(string key, string defaultValue = "") {
             string value;
-            return m_Values.TryGetValue(key, out value) ? value : selection;
+            return m_Values.TryGetValue(key, out value) ? value : defaultValue;
         }
         public void Clear() {
             m_Values.Clear();

@@ -8,9 +8,9 @@ namespace ixnotia.Util
     public static class StringExtensions_PadLeft
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string PadLeftZeroEx(this string setup, int insert_SELECTIONAt, char third = '0')
+        public static string PadLeftZeroEx(this string text, int totalWidth, char paddingChar = '0')
         {
-            return setup.PadLeft(insert_SELECTIONAt, third);
+            return text.PadLeft(totalWidth, paddingChar);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         static StringExtensions_PadLeft()

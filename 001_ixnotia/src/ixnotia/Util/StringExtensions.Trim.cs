@@ -13,27 +13,27 @@ namespace ixnotia.Util
         /// 去掉字符串中所有位置上的这些字符（不只两端）
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string TrimAll(this string item, string pol = "\r\n\t ")
+        public static string TrimAll(this string text, string chars = "\r\n\t ")
         {
-            return string.Concat(item.Where(c => pol.IndexOf(c) < 0));
+            return string.Concat(text.Where(c => chars.IndexOf(c) < 0));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string TrimLeft(this string last, string pol = "\r\n\t ")
+        public static string TrimLeft(this string text, string chars = "\r\n\t ")
         {
-            return last.TrimStart(pol.ToCharArray());
+            return text.TrimStart(chars.ToCharArray());
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string TrimRight(this string config, string pol = "\r\n\t ")
+        public static string TrimRight(this string text, string chars = "\r\n\t ")
         {
-            return config.TrimEnd(pol.ToCharArray());
+            return text.TrimEnd(chars.ToCharArray());
         }
         /// <summary>
         /// Here the character set is named connection, but it has the same default as the others.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string TrimEx(this string asset, string connection = "\r\n\t ")
+        public static string TrimEx(this string text, string chars = "\r\n\t ")
         {
-            return asset.Trim(connection.ToCharArray());
+            return text.Trim(chars.ToCharArray());
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         static StringExtensions_Trim()

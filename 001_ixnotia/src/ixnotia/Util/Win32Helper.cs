@@ -14,20 +14,20 @@ namespace ixnotia.Util
         private static Win32Helper SetSerializer;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void UrlShortcut(string config, string map)
+        public static void UrlShortcut(string path, string url)
         {
-            // config 为快捷方式文件路径, map 为网址
-            File.WriteAllText(config, "[InternetShortcut]\r\nURL=" + map + "\r\n");
+            // path 为快捷方式文件路径, url 为网址
+            File.WriteAllText(path, "[InternetShortcut]\r\nURL=" + url + "\r\n");
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void OpenDataDir(string setup)
+        public static void OpenDataDir(string path)
         {
-            ShellOpen(setup);
+            ShellOpen(path);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void OpenFile(string init)
+        public static void OpenFile(string path)
         {
-            ShellOpen(init);
+            ShellOpen(path);
         }
         /// <summary>
         /// 交给系统外壳打开(目录用资源管理器); 打不开时只打印异常
