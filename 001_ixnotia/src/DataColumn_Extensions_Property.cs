@@ -4,20 +4,20 @@ using ixnotia.Managers;
 public static class DataColumn_Extensions_Property
 {
     //************************静态函数****************************
-    public static bool ExistProperty(this DataColumn param, string attr)
+    public static bool ExistProperty(this DataColumn column, string key)
     {
-        return param.ExtendedProperties.ContainsKey(attr);
+        return column.ExtendedProperties.ContainsKey(key);
     }
 
-    public static void SetProperty(this DataColumn config, string caller, object role)
+    public static void SetProperty(this DataColumn column, string key, object value)
     {
-        config.ExtendedProperties[caller] = role;
+        column.ExtendedProperties[key] = value;
     }
 
-    public static object GetProperty(this DataColumn instance, string cont)
+    public static object GetProperty(this DataColumn column, string key)
     {
         // 不存在时返回null
-        return instance.ExtendedProperties[cont];
+        return column.ExtendedProperties[key];
     }
 
     /// <summary>

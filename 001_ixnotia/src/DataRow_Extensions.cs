@@ -6,23 +6,23 @@ using ixnotia.Managers;
 public static class DataRow_Extensions
 {
     /// <summary>
-    /// 按列顺序把col中的值填入行(null填DBNull)
+    /// 按列顺序把values中的值填入行(null填DBNull)
     /// </summary>
-    public static void AddListData(this DataRow row, List<object> col)
+    public static void AddListData(this DataRow row, List<object> values)
     {
-        for (int i = 0; i < col.Count; i++)
+        for (int i = 0; i < values.Count; i++)
         {
-            row[i] = col[i] ?? DBNull.Value;
+            row[i] = values[i] ?? DBNull.Value;
         }
     }
 
     /// <summary>
     /// 获得行中各列值的文本集合
     /// </summary>
-    public static List<string> GetFieldList(this DataRow def)
+    public static List<string> GetFieldList(this DataRow row)
     {
         List<string> list = new List<string>();
-        foreach (object o in def.ItemArray)
+        foreach (object o in row.ItemArray)
         {
             list.Add(o.ToString());
         }

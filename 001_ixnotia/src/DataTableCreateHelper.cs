@@ -9,10 +9,10 @@ public class DataTableCreateHelper
     /// <summary>
     /// 根据列模型(英文名,中文名)创建table
     /// </summary>
-    public static DataTable CreateDataTable(List<TColumnModel> first)
+    public static DataTable CreateDataTable(List<TColumnModel> columns)
     {
         DataTable dt = new DataTable();
-        foreach (TColumnModel m in first)
+        foreach (TColumnModel m in columns)
         {
             dt.AddColumnEx(m.sFieldName, m.sCaption);
         }
@@ -20,12 +20,12 @@ public class DataTableCreateHelper
     }
 
     /// <summary>
-    /// 创建res_high列、row_caller个空行的table,列名由c(列序号)给出
+    /// 创建columnCount列、rowCount个空行的table,列名由columnName(列序号)给出
     /// </summary>
-    public static DataTable CreateDataTable(int res_high, int row_caller, Func<int, string> c)
+    public static DataTable CreateDataTable(int columnCount, int rowCount, Func<int, string> columnName)
     {
-        DataTable dt = CreateDataTable(res_high, c);
-        for (int i = 0; i < row_caller; i++)
+        DataTable dt = CreateDataTable(columnCount, columnName);
+        for (int i = 0; i < rowCount; i++)
         {
             dt.Rows.Add(dt.NewRow());
         }
@@ -33,17 +33,17 @@ public class DataTableCreateHelper
     }
 
     /// <summary>
-    /// 创建spec_low列的table,列名由cont(列序号,从0起)给出;cont为null时用默认列名Column1,Column2...
+    /// 创建columnCount列的table,列名由columnName(列序号,从0起)给出;columnName为null时用默认列名Column1,Column2...
     /// </summary>
-    public static DataTable CreateDataTable(int spec_low, Func<int, string> cont = null)
+    public static DataTable CreateDataTable(int columnCount, Func<int, string> columnName = null)
     {
         DataTable dt = new DataTable();
-        for (int i = 0; i < spec_low; i++)
+        for (int i = 0; i < columnCount; i++)
         {
-            if (cont == null)
+            if (columnName == null)
                 dt.Columns.Add();
             else
-                dt.Columns.Add(cont(i));
+                dt.Columns.Add(columnName(i));
         }
         return dt;
     }
@@ -53,10 +53,10 @@ public class DataTableCreateHelper
     /// </summary>
     /// <param name="v">列名集合</param>
     /// <returns></returns>
-    public static DataTable CreateDataTable(List<string> v)
+    public static DataTable CreateDataTable(List<string> names)
     {
         DataTable dt = new DataTable();
-        foreach (string name in v)
+        foreach (string name in names)
         {
             dt.Columns.Add(name);
         }

@@ -5,13 +5,13 @@ using ixnotia.Managers;
 public static class DataTable_Extensions_AddRowEx
 {
     /// <summary>
-    /// 按列顺序用pred中的值新增一行
+    /// 按列顺序用values中的值新增一行
     /// </summary>
-    public static void AddRowEx(this DataTable instance, List<object> pred)
+    public static void AddRowEx(this DataTable table, List<object> values)
     {
-        DataRow row = instance.NewRow();
-        row.AddListData(pred);
-        instance.Rows.Add(row);
+        DataRow row = table.NewRow();
+        row.AddListData(values);
+        table.Rows.Add(row);
     }
 
     /// <summary>

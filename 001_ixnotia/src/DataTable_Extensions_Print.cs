@@ -10,32 +10,32 @@ public static class DataTable_Extensions_Print
     /// <summary>
     /// 显示表的数据结构(每列的英文名、中文名、类型)
     /// </summary>
-    public static void PrintTableStruct(this DataTable spec)
+    public static void PrintTableStruct(this DataTable table)
     {
-        foreach (DataColumn col in spec.Columns)
+        foreach (DataColumn col in table.Columns)
         {
             Console.WriteLine(col.ColumnName + "\t" + col.Caption + "\t" + col.DataType.Name);
         }
     }
 
     /// <summary>
-    /// 显示表的数据:先列名,再逐行,用second分隔
+    /// 显示表的数据:先列名,再逐行,用separator分隔
     /// </summary>
-    public static void PrintTableData(this DataTable config, string second = ", ")
+    public static void PrintTableData(this DataTable table, string separator = ", ")
     {
-        Console.WriteLine(string.Join(second, config.GetColumnFieldList()));
-        foreach (DataRow row in config.Rows)
+        Console.WriteLine(string.Join(separator, table.GetColumnFieldList()));
+        foreach (DataRow row in table.Rows)
         {
-            row.PrintDataRow(second);
+            row.PrintDataRow(separator);
         }
     }
 
     /// <summary>
-    /// 显示一行的数据,用map分隔(默认" | ")
+    /// 显示一行的数据,用separator分隔(默认" | ")
     /// </summary>
-    public static void PrintDataRow(this DataRow value, string map = " | ")
+    public static void PrintDataRow(this DataRow row, string separator = " | ")
     {
-        Console.WriteLine(string.Join(map, value.GetFieldList()));
+        Console.WriteLine(string.Join(separator, row.GetFieldList()));
     }
 
     /// <summary>

@@ -4,20 +4,20 @@ using ixnotia.Managers;
 public static class DataTable_Extensions_Property
 {
     //************************静态函数****************************
-    public static bool ExistProperty(this DataTable instance, string map)
+    public static bool ExistProperty(this DataTable table, string key)
     {
-        return instance.ExtendedProperties.ContainsKey(map);
+        return table.ExtendedProperties.ContainsKey(key);
     }
 
-    public static void SetProperty(this DataTable info, string token, object temp)
+    public static void SetProperty(this DataTable table, string key, object value)
     {
-        info.ExtendedProperties[token] = temp;
+        table.ExtendedProperties[key] = value;
     }
 
-    public static object GetProperty(this DataTable ident, string map)
+    public static object GetProperty(this DataTable table, string key)
     {
         // 不存在时返回null
-        return ident.ExtendedProperties[map];
+        return table.ExtendedProperties[key];
     }
 
     /// <summary>

@@ -15,9 +15,9 @@ public static class HashSetExtensions
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     // 哈希集合扩展：增加一个列表
-    public static void AddListEx(this HashSet<string> setup, List<string> map)
+    public static void AddListEx(this HashSet<string> set, List<string> list)
     {
-        setup.UnionWith(map);
+        set.UnionWith(list);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
