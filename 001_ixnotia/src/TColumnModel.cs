@@ -7,19 +7,19 @@ using ixnotia.Models;
 /// </summary>
 public class TColumnModel
 {
-    private string m_Parser;
+    private string m_FieldName;
 
-    private string _Wrapper;
+    private string _Caption;
 
     /// <summary>
     /// 英文名
     /// </summary>
     public string sFieldName
     {
-        get => m_Parser;
+        get => m_FieldName;
         set
         {
-            m_Parser = value;
+            m_FieldName = value;
         }
     }
 
@@ -28,20 +28,20 @@ public class TColumnModel
     /// </summary>
     public string sCaption
     {
-        get => _Wrapper;
+        get => _Caption;
         set
         {
-            _Wrapper = value;
+            _Caption = value;
         }
     }
 
     /// <summary>
-    /// def为英文名,ord为中文名
+    /// fieldName为英文名,caption为中文名
     /// </summary>
-    public TColumnModel(string def, string ord)
+    public TColumnModel(string fieldName, string caption)
     {
-        sFieldName = def;
-        sCaption = ord;
+        sFieldName = fieldName;
+        sCaption = caption;
     }
 
     //**************************静态对象************************

@@ -88,22 +88,22 @@ namespace ixnotia.Util
     /// <summary>
     /// buffer替换函数
     /// </summary>
-    /// <param name="res">原始buff</param>
-    /// <param name="visitor">子buff</param>
-    /// <param name="dic">替换buff</param>
+    /// <param name="buffer">原始buff</param>
+    /// <param name="oldPart">子buff</param>
+    /// <param name="newPart">替换buff</param>
     /// <returns>内容</returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static List<byte> BufferReplace(List<byte> res,List<byte> visitor,List<byte> dic)
+    public static List<byte> BufferReplace(List<byte> buffer,List<byte> oldPart,List<byte> newPart)
     {
       // 替换所有出现的子buff
       List<byte> result = new List<byte>();
-      List<byte> rest = res;
+      List<byte> rest = buffer;
       int pos;
-      while (visitor.Count > 0 && (pos = BufferFind(rest, visitor)) >= 0)
+      while (oldPart.Count > 0 && (pos = BufferFind(rest, oldPart)) >= 0)
       {
         result.AddRange(rest.GetRange(0, pos));
-        result.AddRange(dic);
-        rest = rest.GetRange(pos + visitor.Count, rest.Count - pos - visitor.Count);
+        result.AddRange(newPart);
+        rest = rest.GetRange(pos + oldPart.Count, rest.Count - pos - oldPart.Count);
       }
       result.AddRange(rest);
       return result;
@@ -113,16 +113,16 @@ namespace ixnotia.Util
     /// Returns the position of the second list inside the first, or -1 when it is not there.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static int BufferFind(List<byte> ident,List<byte> pred)
+    public static int BufferFind(List<byte> buffer,List<byte> part)
     {
-      for (int i = 0; i <= ident.Count - pred.Count; i++)
+      for (int i = 0; i <= buffer.Count - part.Count; i++)
       {
         int j = 0;
-        while (j < pred.Count && ident[i + j] == pred[j])
+        while (j < part.Count && buffer[i + j] == part[j])
         {
           j++;
         }
-        if (j == pred.Count)
+        if (j == part.Count)
         {
           return i;
         }
@@ -134,9 +134,9 @@ namespace ixnotia.Util
     /// 读取图片到buffer中
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static byte[] ReadImageBuffer(string task)
+    public static byte[] ReadImageBuffer(string path)
     {
-      return System.IO.File.ReadAllBytes(task);
+      return System.IO.File.ReadAllBytes(path);
     }
 
     /// <summary>
@@ -154,9 +154,9 @@ namespace ixnotia.Util
     }
     //一行小写十六进制
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static void PrintSimple(byte[] v)
+    public static void PrintSimple(byte[] buffer)
     {
-      Console.WriteLine(HexStringHelper.ToHexString(v));
+      Console.WriteLine(HexStringHelper.ToHexString(buffer));
     }
 
     /// <summary>
@@ -166,11 +166,11 @@ namespace ixnotia.Util
     [MethodImpl(MethodImplOptions.NoInlining)]
     [Conditional("DEBUG")]
     [Conditional("TRACE")]
-    public static void WriteWithColor(object def,ConsoleColor ivk = ConsoleColor.White)
+    public static void WriteWithColor(object value,ConsoleColor color = ConsoleColor.White)
     {
       ConsoleColor old = Console.ForegroundColor;
-      Console.ForegroundColor = ivk;
-      Console.WriteLine(def);
+      Console.ForegroundColor = color;
+      Console.WriteLine(value);
       Console.ForegroundColor = old;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]

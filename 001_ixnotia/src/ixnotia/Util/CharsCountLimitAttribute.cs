@@ -13,9 +13,9 @@ namespace ixnotia.Util
         /// </summary>
         public int CharsCountLimit { get; protected set; }
 
-        public CharsCountLimitAttribute(int init)
+        public CharsCountLimitAttribute(int charsCountLimit)
         {
-            CharsCountLimit = init;
+            CharsCountLimit = charsCountLimit;
         }
     }
 }

@@ -36,12 +36,12 @@ namespace ixnotia.Util
     public static Color Gray = Color.Gray;
     internal static ColorEx EnableSpecification;
     /// <summary>
-    /// The colour whose 32-bit ARGB value is initlow.
+    /// The colour whose 32-bit ARGB value is argb.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static Color GetColorFromInt(int initlow)
+    public static Color GetColorFromInt(int argb)
     {
-      return Color.FromArgb(initlow);
+      return Color.FromArgb(argb);
     }
 
     /// <summary>
@@ -49,9 +49,9 @@ namespace ixnotia.Util
     /// name gives a transparent colour whose IsKnownColor is false.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static Color GetColorFromName(string init)
+    public static Color GetColorFromName(string name)
     {
-      return Color.FromName(init);
+      return Color.FromName(name);
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     public ColorEx()

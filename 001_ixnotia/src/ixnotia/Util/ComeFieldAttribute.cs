@@ -21,9 +21,9 @@ namespace ixnotia.Util
             }
         }// 依赖于什么字段，用什么字段。
 
-        public ComeFieldAttribute(string init)
+        public ComeFieldAttribute(string comeField)
         {
-            ComeField = init;
+            ComeField = comeField;
         }
     }
 }

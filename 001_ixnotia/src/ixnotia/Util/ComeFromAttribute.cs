@@ -13,9 +13,9 @@ namespace ixnotia.Util
         /// </summary>
         public string ComeFrom { get; protected set; }
 
-        public ComeFromAttribute(string init)
+        public ComeFromAttribute(string comeFrom)
         {
-            ComeFrom = init;
+            ComeFrom = comeFrom;
         }
     }
 }

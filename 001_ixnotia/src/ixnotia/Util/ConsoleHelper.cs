@@ -18,12 +18,12 @@ namespace ixnotia.Util
         [DllImport("kernel32.dll", SetLastError = true)]
         internal static extern bool SetConsoleMode(IntPtr v, uint ivk_low);
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void Setting(string info)
+        public static void Setting(string title)
         {
             // 设置控制台标题并关闭快速编辑模式
             try
             {
-                Console.Title = info;
+                Console.Title = title;
             }
             catch (Exception e)
             {

@@ -91,12 +91,12 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string get_cur_proc_used_memory(string asset)
+        public static string get_cur_proc_used_memory(string prefix)
         {
-            // 当前进程占用的内存(工作集), asset 为前缀文字, 如 "内存:12.34MB"
+            // 当前进程占用的内存(工作集), prefix 为前缀文字, 如 "内存:12.34MB"
             using (var proc = Process.GetCurrentProcess())
             {
-                return asset + (proc.WorkingSet64 / 1024.0 / 1024.0).ToString("0.00") + "MB";
+                return prefix + (proc.WorkingSet64 / 1024.0 / 1024.0).ToString("0.00") + "MB";
             }
         }
 

@@ -10,12 +10,12 @@ namespace ixnotia.Util
     {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string DynamicRead(string res)
+        public static string DynamicRead(string path)
         {
             // 每次调用都重新读取模板文件; 文件不存在时返回 null, 调用方解析 JSON 前需判断
-            if (!File.Exists(res))
+            if (!File.Exists(path))
                 return null;
-            return File.ReadAllText(res, System.Text.Encoding.UTF8);
+            return File.ReadAllText(path, System.Text.Encoding.UTF8);
         }
         internal static DynamicTemplateReader FindProxy;
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -12,12 +12,12 @@ namespace ixnotia.Util
     public class OtherCaller
     {
         /// <summary>
-        /// 运行程序 command (参数 second), 等它结束, 返回它的标准输出; 启动失败时返回 null
+        /// 运行程序 command (参数 args), 等它结束, 返回它的标准输出; 启动失败时返回 null
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string RemoteCall(string command, string second)
+        public static string RemoteCall(string command, string args)
         {
-            var info = new ProcessStartInfo(command, second ?? "")
+            var info = new ProcessStartInfo(command, args ?? "")
             {
                 UseShellExecute = false,
                 CreateNoWindow = true,

@@ -26,14 +26,14 @@ namespace ixnotia.Util
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void Play(string task)
+        public static void Play(string path)
         {
-            // task 为 wav 文件路径; 文件不存在时不播放, 放不出来时只打印异常
-            if (!System.IO.File.Exists(task))
+            // path 为 wav 文件路径; 文件不存在时不播放, 放不出来时只打印异常
+            if (!System.IO.File.Exists(path))
                 return;
             try
             {
-                new SoundPlayer(task).Play();
+                new SoundPlayer(path).Play();
             }
             catch (System.Exception e)
             {

@@ -13,9 +13,9 @@ namespace ixnotia.Util
         /// </summary>
         public string PrimaryKey { get; protected set; }
 
-        public PrimaryKeyAttribute(string init)
+        public PrimaryKeyAttribute(string primaryKey)
         {
-            PrimaryKey = init;
+            PrimaryKey = primaryKey;
         }
     }
 }

@@ -9,12 +9,12 @@ namespace ixnotia.Util
     public static class PropertyInfo_Extensions
     {
         /// <summary>
-        /// 取得result对象上该(非索引)属性的值
+        /// 取得obj对象上该(非索引)属性的值
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static object GetValueEx(this PropertyInfo config, object result)
+        public static object GetValueEx(this PropertyInfo property, object obj)
         {
-            return config.GetValue(result, null);
+            return property.GetValue(obj, null);
         }
 
 

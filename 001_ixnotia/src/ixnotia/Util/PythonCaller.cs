@@ -8,7 +8,7 @@ namespace ixnotia.Util
     /// </summary>
     public class PythonCaller
     {
-        private static string m_Mapper;
+        private static string m_PythonExe;
         /// <summary>
         /// Python 解释器路径, 未设置时为 "python" (从 PATH 中找)
         /// </summary>
@@ -17,19 +17,19 @@ namespace ixnotia.Util
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return m_Mapper ?? "python";
+                return m_PythonExe ?? "python";
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                m_Mapper = value;
+                m_PythonExe = value;
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string RemoteCall(string info)
+        public static string RemoteCall(string args)
         {
-            // info 为脚本及其参数, 返回脚本的标准输出
-            return OtherCaller.RemoteCall(PythonEXE, info);
+            // args 为脚本及其参数, 返回脚本的标准输出
+            return OtherCaller.RemoteCall(PythonEXE, args);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public PythonCaller()

@@ -50,9 +50,9 @@ namespace ixnotia.Util
         /// With default(Color), this overload and the string one differ only in the color type; a
         /// null color string picks the string overload. 颜色按名字大写发送(如 RED), 默认颜色为 BLACK。
         /// </summary>
-        public static void SendStatusLog(string v, Color color = default, bool dobuleLine = false)
+        public static void SendStatusLog(string text, Color color = default, bool isDoubleLine = false)
         {
-            SendStatusLog(v, color.IsEmpty ? "BLACK" : color.Name.ToUpper(), dobuleLine);
+            SendStatusLog(text, color.IsEmpty ? "BLACK" : color.Name.ToUpper(), isDoubleLine);
         }
 
         /// <summary>

@@ -13,9 +13,9 @@ namespace ixnotia.Util
         /// </summary>
         public string Table { get; protected set; }
 
-        public TableAttribute(string init)
+        public TableAttribute(string table)
         {
-            Table = init;
+            Table = table;
         }
     }
 }
