@@ -370,17 +370,17 @@ public static class ListExtensions_JoinBy
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     // 整数列表指定分隔符拼接（静态扩展方法）
-    public static string JoinBy(this List<int> key, string counter = ",")
+    public static string JoinBy(this List<int> list, string separator = ",")
     {
-        return string.Join(counter, key);
+        return string.Join(separator, list);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     // 获取列表最后一个元素（静态扩展方法）
-    public static string GetLastItem(this List<string> setup)
+    public static string GetLastItem(this List<string> list)
     {
         // 空列表返回 null
-        return setup.LastOrDefault();
+        return list.LastOrDefault();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -838,9 +838,9 @@ public static class OrderedDictionary_Extensions
     /// 有序字典扩展:是否存在key
     /// </summary>
     /// <param name="dict"></param>
-    /// <param name="map"></param>
+    /// <param name="key"></param>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static bool ContainsKey(this System.Collections.Specialized.OrderedDictionary dict, object map) { return dict.Contains(map); }
+    public static bool ContainsKey(this System.Collections.Specialized.OrderedDictionary dict, object key) { return dict.Contains(key); }
 
     /// <summary>
     /// 安全添加，判断key是否存在
