@@ -15,10 +15,10 @@ namespace alvonor
         /// either.
         /// </summary>
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void DoIdFieldReceved(DataTable dt, List<string> fileds)
+        public static void DoIdFieldReceved(DataTable dt, List<string> idFields)
         {
             // 报告表中没有收到的 id 字段
-            TraceLines(fileds.Where(f => dt.Columns.Contains(f) == false).Select(f => "id字段未收到:" + f).ToList());
+            TraceLines(idFields.Where(f => dt.Columns.Contains(f) == false).Select(f => "id字段未收到:" + f).ToList());
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
@@ -29,16 +29,16 @@ namespace alvonor
         }
 
         [Conditional("DEBUG"), Conditional("TRACE")]
-        public static void DoIdFieldReceved(List<string> splitedTimeFileds, List<string> idOrBsmOrPhrFileds)
+        public static void DoIdFieldReceved(List<string> receivedFields, List<string> idFields)
         {
-            TraceLines(idOrBsmOrPhrFileds.Where(f => splitedTimeFileds.Contains(f) == false).Select(f => "id字段未收到:" + f).ToList());
+            TraceLines(idFields.Where(f => receivedFields.Contains(f) == false).Select(f => "id字段未收到:" + f).ToList());
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
-        public static void DoSameFieldListCheck(string sign, List<string> oldSparatedFileds, List<string> tmpSparatedFileds)
+        public static void DoSameFieldListCheck(string sign, List<string> oldFields, List<string> newFields)
         {
             // 报告两个字段列表中只在一边出现的字段
-            TraceLines(oldSparatedFileds.Except(tmpSparatedFileds).Union(tmpSparatedFileds.Except(oldSparatedFileds)).Select(f => sign + " 字段列表不同:" + f).ToList());
+            TraceLines(oldFields.Except(newFields).Union(newFields.Except(oldFields)).Select(f => sign + " 字段列表不同:" + f).ToList());
         }
 
         [Conditional("TRACE"), Conditional("DEBUG")]
