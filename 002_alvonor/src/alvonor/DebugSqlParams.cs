@@ -13,22 +13,22 @@ namespace alvonor
         /// <summary>
         /// output data
         /// </summary>
-        /// <param name="info">SqlParameter array</param>
-        /// <param name="second">param desc</param>
-        /// <param name="util">Console foreground color</param>
+        /// <param name="paras">SqlParameter array</param>
+        /// <param name="title">param desc</param>
+        /// <param name="color">Console foreground color</param>
         [System.Diagnostics.Conditional("TRACE"), System.Diagnostics.Conditional("DEBUG")]
-        public static void Print(SqlParameter[] info, string second = "SqlParameter参数列表:", ConsoleColor util = ConsoleColor.Yellow)
+        public static void Print(SqlParameter[] paras, string title = "SqlParameter参数列表:", ConsoleColor color = ConsoleColor.Yellow)
         {
             // The colour is set before the null check, so both return paths reset it.
-            System.Console.ForegroundColor = util;
-            if (info == null)
+            System.Console.ForegroundColor = color;
+            if (paras == null)
             {
                 System.Console.WriteLine("参数数组为空！");
                 System.Console.ResetColor();
                 return;
             }
-            Console.WriteLine(second);
-            foreach (SqlParameter para in info)
+            Console.WriteLine(title);
+            foreach (SqlParameter para in paras)
             {
                 // A null element prints a notice and is skipped, so one missing entry does not
                 // stop the list.
@@ -55,35 +55,35 @@ namespace alvonor
         /// <summary>
         /// output data
         /// </summary>
-        /// <param name="v">SqlParameterCollection</param>
-        /// <param name="b">param desc</param>
-        /// <param name="tag">Console foreground color</param>
-        public static void Print(SqlParameterCollection v, string b = "SqlParameter参数列表:", ConsoleColor tag = ConsoleColor.Yellow)
+        /// <param name="parameters">SqlParameterCollection</param>
+        /// <param name="title">param desc</param>
+        /// <param name="color">Console foreground color</param>
+        public static void Print(SqlParameterCollection parameters, string title = "SqlParameter参数列表:", ConsoleColor color = ConsoleColor.Yellow)
         {
             // This overload is not conditional itself, but its call to the array overload is.
             // Without DEBUG or TRACE it still copies the collection and then prints nothing.
             SqlParameter[] paras = null;
-            if (v != null)
+            if (parameters != null)
             {
-                paras = new SqlParameter[v.Count];
-                v.CopyTo(paras, 0);
+                paras = new SqlParameter[parameters.Count];
+                parameters.CopyTo(paras, 0);
             }
-            Print(paras, b, tag);
+            Print(paras, title, color);
         }
 
         /// <summary>
         /// output data
         /// </summary>
-        /// <param name="last">IDataParameterCollection</param>
-        /// <param name="vis">param desc</param>
-        /// <param name="state">Console foreground color</param>
-        public static void Print(System.Data.IDataParameterCollection last, string vis = "SqlParameter参数列表:", ConsoleColor state = ConsoleColor.Yellow)
+        /// <param name="parameters">IDataParameterCollection</param>
+        /// <param name="title">param desc</param>
+        /// <param name="color">Console foreground color</param>
+        public static void Print(System.Data.IDataParameterCollection parameters, string title = "SqlParameter参数列表:", ConsoleColor color = ConsoleColor.Yellow)
         {
             SqlParameter[] paras = null;
-            if (last != null)
+            if (parameters != null)
             {
                 List<SqlParameter> list = new List<SqlParameter>();
-                foreach (object item in last)
+                foreach (object item in parameters)
                 {
                     // An item that is not a SqlParameter becomes null here and is printed as an
                     // empty element.
@@ -91,7 +91,7 @@ namespace alvonor
                 }
                 paras = list.ToArray();
             }
-            Print(paras, vis, state);
+            Print(paras, title, color);
         }
     }
 }
