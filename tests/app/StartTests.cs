@@ -93,11 +93,11 @@ namespace tests.app
             Assembly asm = typeof(FrmMain).Assembly;
             var swaps = new (string, string, object)[]
             {
-                ("WorkerWrapper", "CreateWrapper", new Func<Assembly>(() => asm)),
-                ("ListWrapper", "ComputeWrapper", new Func<string, string, string>((a, b) => name)),
-                ("ReaderSystem", "ConnectEvent", new Func<string, DialogResult>(text => { calls.Add("message"); return DialogResult.OK; })),
-                ("DicWrapper", "MapEvent", new Action(() => calls.Add("exit"))),
-                ("ValSystem", "SetEvent", new Action<Type>(type => calls.Add("splash"))),
+                ("AssemblyGetEntryAssemblyProxy", "AssemblyGetEntryAssembly", new Func<Assembly>(() => asm)),
+                ("StringConcatTwoProxy", "StringConcat", new Func<string, string, string>((a, b) => name)),
+                ("MessageBoxShowProxy", "MessageBoxShow", new Func<string, DialogResult>(text => { calls.Add("message"); return DialogResult.OK; })),
+                ("ApplicationActionProxy", "ApplicationExit", new Action(() => calls.Add("exit"))),
+                ("SplashScreenManagerShowFormProxy", "SplashScreenManagerShowForm", new Action<Type>(type => calls.Add("splash"))),
             };
             FieldInfo Field(string type, string field) => asm.GetType("SkuApp.Serialization." + type).GetField(field, BindingFlags.Static | BindingFlags.NonPublic);
             object[] saved = swaps.Select(w => Field(w.Item1, w.Item2).GetValue(null)).ToArray();

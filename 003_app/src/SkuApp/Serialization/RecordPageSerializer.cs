@@ -18,9 +18,9 @@ namespace SkuApp.Serialization
         static void Main(string[] args)
         {
             ProducerPageSerializer.CancelIssuer();
-            string baseName = ComparatorModel.CreateUtils(WorkerWrapper.CreateUtils(WorkerWrapper.CreateWrapper), ComparatorModel.StartEvent);
-            string mutexName = ListWrapper.CreateUtils(baseName, app.Structs.ServiceStructStruct.CallStruct(21586), ListWrapper.ComputeWrapper);
-            IssuerWrapper.CreateUtils(PoolWrapper.CreateUtils(app.Structs.ServiceStructStruct.CallStruct(21624), baseName, app.Structs.ServiceStructStruct.CallStruct(21640), mutexName, PoolWrapper.AssetSetter), app.Structs.ServiceStructStruct.CallStruct(1672), IssuerWrapper.ForgotWrapper);
+            string baseName = AssemblyGetNameProxy.Invoke(AssemblyGetEntryAssemblyProxy.Invoke(AssemblyGetEntryAssemblyProxy.AssemblyGetEntryAssembly), AssemblyGetNameProxy.AssemblyGetName);
+            string mutexName = StringConcatTwoProxy.Invoke(baseName, app.Structs.ServiceStructStruct.CallStruct(21586), StringConcatTwoProxy.StringConcat);
+            DebugWriteLineProxy.Invoke(StringConcatFourProxy.Invoke(app.Structs.ServiceStructStruct.CallStruct(21624), baseName, app.Structs.ServiceStructStruct.CallStruct(21640), mutexName, StringConcatFourProxy.StringConcat), app.Structs.ServiceStructStruct.CallStruct(1672), DebugWriteLineProxy.DebugWriteLine);
             bool createdNew = false;
             // The mutex is requested as initially owned; createdNew comes back false when another
             // process already holds this name.
@@ -30,25 +30,25 @@ namespace SkuApp.Serialization
             createdNew = createdNew && InstanceFileLock.Hold(mutexName);
             // On a second copy, Main returns here before the splash screen or main window are
             // created.
-            if (VisitorWrapper.CreateUtils(createdNew, VisitorWrapper.FillUtils))
+            if (LogicalNotProxy.Invoke(createdNew, LogicalNotProxy.LogicalNot))
             {
-                ReaderSystem.CreateUtils(app.Structs.ServiceStructStruct.CallStruct(21670), ReaderSystem.ConnectEvent);
-                DicWrapper.CreateUtils(DicWrapper.MapEvent);
+                MessageBoxShowProxy.Invoke(app.Structs.ServiceStructStruct.CallStruct(21670), MessageBoxShowProxy.MessageBoxShow);
+                ApplicationActionProxy.Invoke(ApplicationActionProxy.ApplicationExit);
                 return;
             }
-            DicWrapper.CreateUtils(DicWrapper.ListEvent);
-            RulesWrapper.CreateUtils(false, RulesWrapper.CollectEvent);
+            ApplicationActionProxy.Invoke(ApplicationActionProxy.ApplicationEnableVisualStyles);
+            ApplicationSetCompatibleTextRenderingDefaultProxy.Invoke(false, ApplicationSetCompatibleTextRenderingDefaultProxy.ApplicationSetCompatibleTextRenderingDefault);
             app.Instances.ClassTokenizerInstance.CalculateExporter();
             // OnAssemblyResolve is passed as a ResolveEventHandler, so it is called when an assembly
             // cannot be resolved.
-            TagSystem.CreateUtils(WriterSystem.CreateUtils(WriterSystem.VerifyEvent), new ResolveEventHandler(OnAssemblyResolve), TagSystem.InstantiateEvent);
-            ValSystem.CreateUtils(RegistryModel.CreateUtils(typeof(SplashScreen1).TypeHandle, RegistryModel.DisableCollection), ValSystem.SetEvent);
+            AppDomainAddAssemblyResolveProxy.Invoke(AppDomainCurrentDomainProxy.Invoke(AppDomainCurrentDomainProxy.AppDomainCurrentDomain), new ResolveEventHandler(OnAssemblyResolve), AppDomainAddAssemblyResolveProxy.AppDomainAddAssemblyResolve);
+            SplashScreenManagerShowFormProxy.Invoke(TypeGetTypeFromHandleProxy.Invoke(typeof(SplashScreen1).TypeHandle, TypeGetTypeFromHandleProxy.TypeGetTypeFromHandle), SplashScreenManagerShowFormProxy.SplashScreenManagerShowForm);
             // The steps after this line run only once this call returns.
             app.AppUtils.Run();
-            MappingSystem.CreateUtils(app.FrmMain.GetRef(), MappingSystem.ConcatEvent);
+            ApplicationRunProxy.Invoke(app.FrmMain.GetRef(), ApplicationRunProxy.ApplicationRun);
             // Main still uses the mutex here, after the main window step, so the object stays
             // referenced for the whole run of the first copy.
-            CustomerWrapper.CreateUtils(mutex, CustomerWrapper.CalcEvent);
+            GCKeepAliveProxy.Invoke(mutex, GCKeepAliveProxy.GCKeepAlive);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         static Assembly OnAssemblyResolve(object sender, object args)

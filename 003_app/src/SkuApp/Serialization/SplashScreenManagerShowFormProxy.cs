@@ -7,12 +7,12 @@ namespace SkuApp.Serialization
     /// <summary>
     /// 代理调用：显示启动画面
     /// </summary>
-    internal static class ValSystem
+    internal static class SplashScreenManagerShowFormProxy
     {
-        internal static Action<Type> SetEvent = SplashScreenManager.ShowForm;
+        internal static Action<Type> SplashScreenManagerShowForm = SplashScreenManager.ShowForm;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void CreateUtils(Type type, Action<Type> proxy)
+        internal static void Invoke(Type type, Action<Type> proxy)
         {
             proxy(type);
         }

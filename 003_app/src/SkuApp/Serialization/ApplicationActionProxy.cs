@@ -7,13 +7,13 @@ namespace SkuApp.Serialization
     /// <summary>
     /// 代理调用：程序级的无参调用：退出、启用视觉样式
     /// </summary>
-    internal static class DicWrapper
+    internal static class ApplicationActionProxy
     {
-        internal static Action MapEvent = Application.Exit;
-        internal static Action ListEvent = Application.EnableVisualStyles;
+        internal static Action ApplicationExit = Application.Exit;
+        internal static Action ApplicationEnableVisualStyles = Application.EnableVisualStyles;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void CreateUtils(Action proxy)
+        internal static void Invoke(Action proxy)
         {
             proxy();
         }

@@ -7,12 +7,12 @@ namespace SkuApp.Serialization
     /// <summary>
     /// 代理调用：运行主窗体的消息循环
     /// </summary>
-    internal static class MappingSystem
+    internal static class ApplicationRunProxy
     {
-        internal static Action<Form> ConcatEvent = Application.Run;
+        internal static Action<Form> ApplicationRun = Application.Run;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void CreateUtils(Form form, Action<Form> proxy)
+        internal static void Invoke(Form form, Action<Form> proxy)
         {
             proxy(form);
         }

@@ -7,12 +7,12 @@ namespace SkuApp.Serialization
     /// <summary>
     /// 代理调用：写调试信息(信息、类别)
     /// </summary>
-    internal static class IssuerWrapper
+    internal static class DebugWriteLineProxy
     {
-        internal static Action<string, string> ForgotWrapper = (message, category) => Debug.WriteLine(message, category);
+        internal static Action<string, string> DebugWriteLine = (message, category) => Debug.WriteLine(message, category);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void CreateUtils(string message, string category, Action<string, string> proxy)
+        internal static void Invoke(string message, string category, Action<string, string> proxy)
         {
             proxy(message, category);
         }

@@ -7,12 +7,12 @@ namespace SkuApp.Serialization
     /// <summary>
     /// 代理调用：取程序集
     /// </summary>
-    internal static class WorkerWrapper
+    internal static class AssemblyGetEntryAssemblyProxy
     {
-        internal static Func<Assembly> CreateWrapper = Assembly.GetEntryAssembly;
+        internal static Func<Assembly> AssemblyGetEntryAssembly = Assembly.GetEntryAssembly;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Assembly CreateUtils(Func<Assembly> proxy)
+        internal static Assembly Invoke(Func<Assembly> proxy)
         {
             return proxy();
         }

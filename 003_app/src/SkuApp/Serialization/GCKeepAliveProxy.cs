@@ -6,12 +6,12 @@ namespace SkuApp.Serialization
     /// <summary>
     /// 代理调用：保持对象存活到此处
     /// </summary>
-    internal static class CustomerWrapper
+    internal static class GCKeepAliveProxy
     {
-        internal static Action<object> CalcEvent = GC.KeepAlive;
+        internal static Action<object> GCKeepAlive = GC.KeepAlive;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void CreateUtils(object value, Action<object> proxy)
+        internal static void Invoke(object value, Action<object> proxy)
         {
             proxy(value);
         }

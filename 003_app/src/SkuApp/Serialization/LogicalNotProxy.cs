@@ -6,12 +6,12 @@ namespace SkuApp.Serialization
     /// <summary>
     /// 代理调用：取反
     /// </summary>
-    internal static class VisitorWrapper
+    internal static class LogicalNotProxy
     {
-        internal static Func<bool, bool> FillUtils = value => !value;
+        internal static Func<bool, bool> LogicalNot = value => !value;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool CreateUtils(bool value, Func<bool, bool> proxy)
+        internal static bool Invoke(bool value, Func<bool, bool> proxy)
         {
             return proxy(value);
         }

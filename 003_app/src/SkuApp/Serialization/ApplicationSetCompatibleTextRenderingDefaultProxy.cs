@@ -7,12 +7,12 @@ namespace SkuApp.Serialization
     /// <summary>
     /// 代理调用：设置默认文本呈现方式
     /// </summary>
-    internal static class RulesWrapper
+    internal static class ApplicationSetCompatibleTextRenderingDefaultProxy
     {
-        internal static Action<bool> CollectEvent = Application.SetCompatibleTextRenderingDefault;
+        internal static Action<bool> ApplicationSetCompatibleTextRenderingDefault = Application.SetCompatibleTextRenderingDefault;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void CreateUtils(bool value, Action<bool> proxy)
+        internal static void Invoke(bool value, Action<bool> proxy)
         {
             proxy(value);
         }

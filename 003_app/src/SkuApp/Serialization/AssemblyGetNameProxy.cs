@@ -7,12 +7,12 @@ namespace SkuApp.Serialization
     /// <summary>
     /// 代理调用：程序集名作程序名
     /// </summary>
-    internal static class ComparatorModel
+    internal static class AssemblyGetNameProxy
     {
-        internal static Func<Assembly, string> StartEvent = assembly => assembly.GetName().Name;
+        internal static Func<Assembly, string> AssemblyGetName = assembly => assembly.GetName().Name;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string CreateUtils(Assembly assembly, Func<Assembly, string> proxy)
+        internal static string Invoke(Assembly assembly, Func<Assembly, string> proxy)
         {
             return proxy(assembly);
         }

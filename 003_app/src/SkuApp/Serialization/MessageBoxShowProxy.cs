@@ -7,12 +7,12 @@ namespace SkuApp.Serialization
     /// <summary>
     /// 代理调用：显示消息框
     /// </summary>
-    internal static class ReaderSystem
+    internal static class MessageBoxShowProxy
     {
-        internal static Func<string, DialogResult> ConnectEvent = MessageBox.Show;
+        internal static Func<string, DialogResult> MessageBoxShow = MessageBox.Show;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static DialogResult CreateUtils(string text, Func<string, DialogResult> proxy)
+        internal static DialogResult Invoke(string text, Func<string, DialogResult> proxy)
         {
             return proxy(text);
         }
