@@ -24,8 +24,8 @@ namespace app.Properties
             app.Structs.ServiceStructStruct.FillStruct();
             ConcatInfo();
             CalcInfo();
-            defaultInstance = (Settings)CodeSystem.
-                CreateUtils(new Settings(), CodeSystem.CheckFactory);
+            defaultInstance = (Settings)SettingsBaseSynchronizedProxy.
+                Invoke(new Settings(), SettingsBaseSynchronizedProxy.SettingsBaseSynchronized);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ConcatInfo()
