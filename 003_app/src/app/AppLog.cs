@@ -5,7 +5,7 @@ namespace app
 {
     public class AppLog
     {
-        public static readonly ILog SystemLog = MessageWrapper.CreateUtils(app.Structs.ServiceStructStruct.CallStruct(738), MessageWrapper.StopUtils);
-        public static readonly ILog ErrorLog = MessageWrapper.CreateUtils(app.Structs.ServiceStructStruct.CallStruct(754), MessageWrapper.StopUtils);
+        public static readonly ILog SystemLog = MessageWrapper.Invoke(app.Structs.ServiceStructStruct.CallStruct(738), MessageWrapper.LogManagerGetLogger);
+        public static readonly ILog ErrorLog = MessageWrapper.Invoke(app.Structs.ServiceStructStruct.CallStruct(754), MessageWrapper.LogManagerGetLogger);
     }
 }

@@ -68,20 +68,20 @@ namespace app
 
                 if (WindowsService.ServiceIsExisted(_service))
                 {
-                    MessageWrapper.PrintUtils("服务已经安装");
+                    MessageWrapper.ConsoleWriteLine("服务已经安装");
                     WindowsService.StopService(_service);
-                    MessageWrapper.PrintUtils("服务已经停止");
+                    MessageWrapper.ConsoleWriteLine("服务已经停止");
                     WindowsService.UninstallService(EnvironmentHelper.GetInstallDir() + "\\Monitor.exe");
-                    MessageWrapper.PrintUtils("服务已经注销");
+                    MessageWrapper.ConsoleWriteLine("服务已经注销");
                 }
                 else
                 {
-                    MessageWrapper.PrintUtils("服务可能没有安装");
+                    MessageWrapper.ConsoleWriteLine("服务可能没有安装");
                 }
             }
             catch (Exception exp)
             {
-                MessageWrapper.PrintUtils(exp.Message);
+                MessageWrapper.ConsoleWriteLine(exp.Message);
                 return false;
             }
             return true;

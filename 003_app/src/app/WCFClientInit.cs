@@ -77,7 +77,7 @@ namespace app
         private static string GetServerType()
         {
             //settingPath-serverType
-            string path = MessageWrapper.CloneTest() + "\\settings\\serverType";
+            string path = MessageWrapper.AppDomainBaseDirectory() + "\\settings\\serverType";
 
             return File.ReadAllText(path);
         }

@@ -9,17 +9,17 @@ namespace DataCollect.CCL
     /// </summary>
     internal static class MessageWrapper
     {
-        internal static Func<string, ILog> StopUtils = LogManager.GetLogger;
+        internal static Func<string, ILog> LogManagerGetLogger = LogManager.GetLogger;
 
-        internal static Action<string> PrintUtils = Console.WriteLine;
+        internal static Action<string> ConsoleWriteLine = Console.WriteLine;
 
         /// <summary>
         /// 设置目录：程序所在目录
         /// </summary>
-        internal static Func<string> CloneTest = () => AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
+        internal static Func<string> AppDomainBaseDirectory = () => AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static ILog CreateUtils(string name, Func<string, ILog> proxy)
+        internal static ILog Invoke(string name, Func<string, ILog> proxy)
         {
             return proxy(name);
         }
