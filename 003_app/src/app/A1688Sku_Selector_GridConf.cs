@@ -208,17 +208,17 @@ namespace app
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool UpdateColumnWidthByUser(string ident, int counter_low)
+        public bool UpdateColumnWidthByUser(string name, int width)
         {
             JObject jo = null;
             bool hasUpd = false;
             foreach (var v in JArrGridConf)
             {
-                if (v.Value<string>("name") == ident)
+                if (v.Value<string>("name") == name)
                 {
                     jo = (JObject)v;
                     // The width is stored as a string, while the comparison reads it as an int.
-                    if (jo.Value<int>("counter_low") != counter_low) { jo["edited"] = true; jo["counter_low"] = counter_low + ""; hasUpd = true; }
+                    if (jo.Value<int>("counter_low") != width) { jo["edited"] = true; jo["counter_low"] = width + ""; hasUpd = true; }
                     break;
                 }
             }
