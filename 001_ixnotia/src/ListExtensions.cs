@@ -133,9 +133,9 @@ public static class ListExtensions_GetRepeatItems
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static List<string> GetRepeatItems(this List<string> spec)
     {
-        return spec.GroupBy(RepeatHelper.m_RulesWrapper ?? (RepeatHelper.m_RulesWrapper = RepeatHelper.m_RegWrapper.ResetWrapper))
-            .Where(RepeatHelper._HelperWrapper ?? (RepeatHelper._HelperWrapper = RepeatHelper.m_RegWrapper.MapWrapper))
-            .Select(RepeatHelper.m_AttrWrapper ?? (RepeatHelper.m_AttrWrapper = RepeatHelper.m_RegWrapper.ExcludeWrapper)).ToList();
+        return spec.GroupBy(RepeatHelper.RepeatKeyDelegate ?? (RepeatHelper.RepeatKeyDelegate = RepeatHelper.Instance.RepeatKey))
+            .Where(RepeatHelper.IsRepeatedDelegate ?? (RepeatHelper.IsRepeatedDelegate = RepeatHelper.Instance.IsRepeated))
+            .Select(RepeatHelper.RepeatGroupKeyDelegate ?? (RepeatHelper.RepeatGroupKeyDelegate = RepeatHelper.Instance.RepeatGroupKey)).ToList();
     }
 
     /// <summary>
@@ -145,9 +145,9 @@ public static class ListExtensions_GetRepeatItems
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static List<string> GetUnRepeatItems(this List<string> task)
     {
-        return task.GroupBy(RepeatHelper._ListWrapper ?? (RepeatHelper._ListWrapper = RepeatHelper.m_RegWrapper.RegisterWrapper))
-            .Where(RepeatHelper._ThreadWrapper ?? (RepeatHelper._ThreadWrapper = RepeatHelper.m_RegWrapper.PublishWrapper))
-            .Select(RepeatHelper.writerWrapper ?? (RepeatHelper.writerWrapper = RepeatHelper.m_RegWrapper.FillWrapper)).ToList();
+        return task.GroupBy(RepeatHelper.UniqueKeyDelegate ?? (RepeatHelper.UniqueKeyDelegate = RepeatHelper.Instance.UniqueKey))
+            .Where(RepeatHelper.IsUniqueDelegate ?? (RepeatHelper.IsUniqueDelegate = RepeatHelper.Instance.IsUnique))
+            .Select(RepeatHelper.UniqueGroupKeyDelegate ?? (RepeatHelper.UniqueGroupKeyDelegate = RepeatHelper.Instance.UniqueGroupKey)).ToList();
     }
 
     /// <summary>
@@ -161,7 +161,7 @@ public static class ListExtensions_GetRepeatItems
     {
         FieldHelper<T> helper = new FieldHelper<T>();
         helper.fieldName = counter;
-        PropertyInfo property = typeof(T).GetProperties().First(helper.CloneWrapper);
+        PropertyInfo property = typeof(T).GetProperties().First(helper.HasFieldName);
         HashSet<object> values = new HashSet<object>();
         return asset.Where(item => values.Add(property.GetValue(item, null))).ToList();
     }
@@ -205,19 +205,19 @@ public static class ListExtensions_GetRepeatItems
         /// This is readonly, so only the static constructor can set it. It is still null while the
         /// calls before its assignment run.
         /// </summary>
-        public static readonly RepeatHelper m_RegWrapper;
+        public static readonly RepeatHelper Instance;
         /// <summary>
         /// The string and group delegate fields are separate per method pair. One pair of fields
         /// must not be reused for the other method.
         /// </summary>
-        public static Func<string, string> m_RulesWrapper;
-        public static Func<IGrouping<string, string>, bool> _HelperWrapper;
-        public static Func<IGrouping<string, string>, string> m_AttrWrapper;
-        public static Func<string, string> _ListWrapper;
-        public static Func<IGrouping<string, string>, bool> _ThreadWrapper;
-        public static Func<IGrouping<string, string>, string> writerWrapper;
+        public static Func<string, string> RepeatKeyDelegate;
+        public static Func<IGrouping<string, string>, bool> IsRepeatedDelegate;
+        public static Func<IGrouping<string, string>, string> RepeatGroupKeyDelegate;
+        public static Func<string, string> UniqueKeyDelegate;
+        public static Func<IGrouping<string, string>, bool> IsUniqueDelegate;
+        public static Func<IGrouping<string, string>, string> UniqueGroupKeyDelegate;
         /// <summary>
-        /// This is separate from m_RegWrapper, and nothing in this class assigns it.
+        /// This is separate from Instance, and nothing in this class assigns it.
         /// </summary>
         private static RepeatHelper ResetSerializer;
 
@@ -232,8 +232,8 @@ public static class ListExtensions_GetRepeatItems
             CompareSerializer();
             MoveSerializer();
             // This is assigned only after the three serializer calls return. Moving it earlier
-            // would change what those calls see in m_RegWrapper.
-            m_RegWrapper = new RepeatHelper();
+            // would change what those calls see in Instance.
+            Instance = new RepeatHelper();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -242,22 +242,22 @@ public static class ListExtensions_GetRepeatItems
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal string ResetWrapper(string item) { return item; }
+        internal string RepeatKey(string item) { return item; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool MapWrapper(IGrouping<string, string> group) { return group.Count() > 1; }
+        internal bool IsRepeated(IGrouping<string, string> group) { return group.Count() > 1; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal string ExcludeWrapper(IGrouping<string, string> group) { return group.Key; }
+        internal string RepeatGroupKey(IGrouping<string, string> group) { return group.Key; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal string RegisterWrapper(string item) { return item; }
+        internal string UniqueKey(string item) { return item; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool PublishWrapper(IGrouping<string, string> group) { return group.Count() == 1; }
+        internal bool IsUnique(IGrouping<string, string> group) { return group.Count() == 1; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal string FillWrapper(IGrouping<string, string> group) { return group.Key; }
+        internal string UniqueGroupKey(IGrouping<string, string> group) { return group.Key; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InterruptSerializer()
@@ -305,7 +305,7 @@ public static class ListExtensions_GetRepeatItems
         /// name.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool CloneWrapper(PropertyInfo property) { return property.Name == fieldName; }
+        internal bool HasFieldName(PropertyInfo property) { return property.Name == fieldName; }
 
         /// <summary>
         /// This runs again for every new T used with FieldHelper.
@@ -499,7 +499,7 @@ public static class ListExtensions_Oper
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void ParamSort(this List<string> res)
     {
-        res.Sort(SortHelper._IndexerWrapper ?? (SortHelper._IndexerWrapper = SortHelper.annotationWrapper.ReadWrapper));
+        res.Sort(SortHelper.CompareOrdinalDelegate ?? (SortHelper.CompareOrdinalDelegate = SortHelper.Instance.CompareOrdinal));
     }
 
     /// <summary>
@@ -535,13 +535,13 @@ public static class ListExtensions_Oper
         /// <summary>
         /// This is readonly and set only at the end of the static constructor.
         /// </summary>
-        public static readonly SortHelper annotationWrapper;
+        public static readonly SortHelper Instance;
         /// <summary>
         /// A Comparison&lt;string&gt; that is handed to List&lt;string&gt;.Sort must give a
         /// consistent order. If x &lt; y then y &gt; x, and a value must compare 0 to itself, or
         /// Sort may throw or misorder.
         /// </summary>
-        public static Comparison<string> _IndexerWrapper;
+        public static Comparison<string> CompareOrdinalDelegate;
         internal static SortHelper ListSerializer;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -553,9 +553,9 @@ public static class ListExtensions_Oper
             GetSerializer();
             RegistryWrapperModel.CalcCustomer();
             CodeTag.CallTask();
-            // This is created after CallTask returns, so the earlier calls see annotationWrapper
+            // This is created after CallTask returns, so the earlier calls see Instance
             // still null.
-            annotationWrapper = new SortHelper();
+            Instance = new SortHelper();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -568,7 +568,7 @@ public static class ListExtensions_Oper
         /// before, equal to or after y.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal int ReadWrapper(string x, string y) { return string.CompareOrdinal(x, y); }
+        internal int CompareOrdinal(string x, string y) { return string.CompareOrdinal(x, y); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void GetSerializer()
