@@ -16,11 +16,11 @@ namespace ixnotia.Util
     internal static BuffHelper RateSpecification;
     /// <summary>
     /// Nested holder for a slice of a buffer; its field is public so the enclosing class can read
-    /// it directly. Print sets tokenWrapper to the bytes per line.
+    /// it directly. Print sets bytesPerLine.
     /// </summary>
     private sealed class BufferBlock
     {
-      public int tokenWrapper;
+      public int bytesPerLine;
       private static BufferBlock PrepareTemplate;
       [MethodImpl(MethodImplOptions.NoInlining)]
       public BufferBlock()
@@ -32,12 +32,12 @@ namespace ixnotia.Util
       /// buffer.
       /// </summary>
       [MethodImpl(MethodImplOptions.NoInlining)]
-      internal void SortTag(byte[] tmp_buff,int start_pos,int len)
+      internal void PrintLine(byte[] tmp_buff,int start_pos,int len)
       {
-        // 一行：偏移、十六进制 (不足 tokenWrapper 个补空格)、可见字符
+        // 一行：偏移、十六进制 (不足 bytesPerLine 个补空格)、可见字符
         var hex = new System.Text.StringBuilder();
         var text = new System.Text.StringBuilder();
-        for (int i = 0; i < tokenWrapper; i++)
+        for (int i = 0; i < bytesPerLine; i++)
         {
           if (i < len)
           {
@@ -146,10 +146,10 @@ namespace ixnotia.Util
     public static void Print(byte[] buffer,int line_unit_len = 16)
     {
       BufferBlock block = new BufferBlock();
-      block.tokenWrapper = line_unit_len;
+      block.bytesPerLine = line_unit_len;
       for (int i = 0; i < buffer.Length; i += line_unit_len)
       {
-        block.SortTag(buffer, i, Math.Min(line_unit_len, buffer.Length - i));
+        block.PrintLine(buffer, i, Math.Min(line_unit_len, buffer.Length - i));
       }
     }
     //一行小写十六进制
