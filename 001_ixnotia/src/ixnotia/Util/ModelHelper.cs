@@ -94,17 +94,17 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// 检查字符串成员的长度不超过其CharsCountLimit(0表示不限);visitor为要检查的成员列表(逗号分隔,空为全部)
+        /// 检查字符串成员的长度不超过其CharsCountLimit(0表示不限);strColList为要检查的成员列表(逗号分隔,空为全部)
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool CheckMembersLimit<T>(T res, string visitor)
+        public static bool CheckMembersLimit<T>(T model, string strColList)
         {
-            foreach (PropertyInfo p in GetProps(res.GetType(), visitor))
+            foreach (PropertyInfo p in GetProps(model.GetType(), strColList))
             {
                 CharsCountLimitAttribute limit = GetAttr<CharsCountLimitAttribute>(p);
                 if (limit == null || limit.CharsCountLimit <= 0 || p.PropertyType != typeof(string))
                     continue;
-                string s = (string)p.GetValueEx(res);
+                string s = (string)p.GetValueEx(model);
                 if (s != null && s.Length > limit.CharsCountLimit)
                 {
                     Console.WriteLine(p.Name + " 超过字符个数上限 " + limit.CharsCountLimit + ": " + s.Length);
@@ -115,16 +115,16 @@ namespace ixnotia.Util
         }
 
         /// <summary>
-        /// 比较state中列出的成员(逗号分隔,空为全部)的值是否都相等;两个null相等
+        /// 比较strColList中列出的成员(逗号分隔,空为全部)的值是否都相等;两个null相等
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsEqualWith<T>(T res, T cfg, string state)
+        public static bool IsEqualWith<T>(T model, T other, string strColList)
         {
-            if (res == null || cfg == null)
-                return res == null && cfg == null;
-            foreach (PropertyInfo p in GetProps(typeof(T), state))
+            if (model == null || other == null)
+                return model == null && other == null;
+            foreach (PropertyInfo p in GetProps(typeof(T), strColList))
             {
-                if (!Equals(p.GetValueEx(res), p.GetValueEx(cfg)))
+                if (!Equals(p.GetValueEx(model), p.GetValueEx(other)))
                     return false;
             }
             return true;
@@ -134,30 +134,30 @@ namespace ixnotia.Util
         /// IsEqualWith的反面
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsDiffWith<T>(T def, T ord, string rule)
+        public static bool IsDiffWith<T>(T model, T other, string strColList)
         {
-            return !IsEqualWith(def, ord, rule);
+            return !IsEqualWith(model, other, strColList);
         }
 
         /// <summary>
-        /// 把v的值填入col并返回col:col的每个成员取v中ComeField所指(无ComeField时同名)的成员;
-        /// consumer为只转换的成员列表,cust2为不转换的成员列表(均逗号分隔,空为不限)
+        /// 把source的值填入target并返回target:target的每个成员取source中ComeField所指(无ComeField时同名)的成员;
+        /// strColList为只转换的成员列表,strExceptColList为不转换的成员列表(均逗号分隔,空为不限)
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static T ConvertModel<F, T>(F v, T col, string consumer = "", string cust2 = "")
+        public static T ConvertModel<F, T>(F source, T target, string strColList = "", string strExceptColList = "")
         {
-            List<string> except = GetColList(cust2);
-            foreach (PropertyInfo p in GetProps(col.GetType(), consumer))
+            List<string> except = GetColList(strExceptColList);
+            foreach (PropertyInfo p in GetProps(target.GetType(), strColList))
             {
                 ComeFieldAttribute come = GetAttr<ComeFieldAttribute>(p);
-                PropertyInfo from = v.GetType().GetProperty(come?.ComeField ?? p.Name);
+                PropertyInfo from = source.GetType().GetProperty(come?.ComeField ?? p.Name);
                 if (from == null || !p.CanWrite || except.Contains(p.Name))
                     continue;
-                object val = from.GetValueEx(v);
+                object val = from.GetValueEx(source);
                 Type type = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
-                p.SetValue(col, val == null ? null : Convert.ChangeType(val, type), null);
+                p.SetValue(target, val == null ? null : Convert.ChangeType(val, type), null);
             }
-            return col;
+            return target;
         }
 
 
@@ -165,78 +165,78 @@ namespace ixnotia.Util
         /// 逐个用ConvertModel转换为新的T
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<T> ConvertModelList<F, T>(List<F> asset, string token = "", string proc = "")
+        public static List<T> ConvertModelList<F, T>(List<F> list, string strColList = "", string strExceptColList = "")
         {
-            return asset.ConvertAll(f => ConvertModel(f, Activator.CreateInstance<T>(), token, proc));
+            return list.ConvertAll(f => ConvertModel(f, Activator.CreateInstance<T>(), strColList, strExceptColList));
         }
 
         /// <summary>
-        /// 把info所有字段的深拷贝值赋给selection,返回selection
+        /// 把source所有字段的深拷贝值赋给target,返回target
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static T DeepCopyAllFieldValue<T>(T info, T selection)
+        public static T DeepCopyAllFieldValue<T>(T source, T target)
         {
-            T copy = DeepCopyMode(info);
+            T copy = DeepCopyMode(source);
             foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
             {
-                f.SetValue(selection, f.GetValue(copy));
+                f.SetValue(target, f.GetValue(copy));
             }
-            return selection;
+            return target;
         }
 
         /// <summary>
-        /// 经JSON序列化后反序列化,得到reference的深拷贝
+        /// 经JSON序列化后反序列化,得到model的深拷贝
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static T DeepCopyMode<T>(T reference)
+        public static T DeepCopyMode<T>(T model)
         {
-            return DeserializeObject<T>(SerializeObject(reference));
+            return DeserializeObject<T>(SerializeObject(model));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<T> DeepCopyModeList<T>(List<T> info)
+        public static List<T> DeepCopyModeList<T>(List<T> list)
         {
-            return info.ConvertAll(DeepCopyMode);
+            return list.ConvertAll(DeepCopyMode);
         }
 
         /// <summary>
-        /// 把v中state列出的成员(逗号分隔,空为全部)的值赋给second;任一为null时返回false
+        /// 把source中strColList列出的成员(逗号分隔,空为全部)的值赋给target;任一为null时返回false
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool GiveTo<T>(T v, T second, string state = "")
+        public static bool GiveTo<T>(T source, T target, string strColList = "")
         {
-            if (v == null || second == null)
+            if (source == null || target == null)
                 return false;
-            foreach (PropertyInfo p in GetProps(typeof(T), state))
+            foreach (PropertyInfo p in GetProps(typeof(T), strColList))
             {
                 if (p.CanWrite)
-                    p.SetValue(second, p.GetValueEx(v), null);
+                    p.SetValue(target, p.GetValueEx(source), null);
             }
             return true;
         }
 
         /// <summary>
-        /// 模型列表转为表,ord为列名列表(逗号分隔,空为全部成员)
+        /// 模型列表转为表,strColList为列名列表(逗号分隔,空为全部成员)
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static DataTable GetDataTable<T>(List<T> param, string ord)
+        public static DataTable GetDataTable<T>(List<T> list, string strColList)
         {
-            return GetDataTable(param, GetColList(ord));
+            return GetDataTable(list, GetColList(strColList));
         }
 
         /// <summary>
-        /// 模型列表转为表:表名取Table,列标题取Remark,列按counter的顺序(空为全部成员)
+        /// 模型列表转为表:表名取Table,列标题取Remark,列按cols的顺序(空为全部成员)
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static DataTable GetDataTable<T>(List<T> config, List<string> counter)
+        public static DataTable GetDataTable<T>(List<T> list, List<string> cols)
         {
-            List<PropertyInfo> props = GetProps(typeof(T), counter);
+            List<PropertyInfo> props = GetProps(typeof(T), cols);
             DataTable dt = new DataTable(GetAttr<TableAttribute>(typeof(T))?.Table ?? typeof(T).Name);
             foreach (PropertyInfo p in props)
             {
                 dt.AddColumnEx(p.Name, GetAttr<RemarkAttribute>(p)?.Remark, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
             }
-            foreach (T item in config)
+            foreach (T item in list)
             {
                 dt.AddRowEx(props.ConvertAll(p => p.GetValueEx(item)));
             }
@@ -248,47 +248,47 @@ namespace ixnotia.Util
         /// 所有公共属性名
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<string> GetAllCols<T>(T config)
+        public static List<string> GetAllCols<T>(T model)
         {
-            return GetAllCols(config == null ? typeof(T) : config.GetType());
+            return GetAllCols(model == null ? typeof(T) : model.GetType());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<string> GetAllCols(Type setup)
+        public static List<string> GetAllCols(Type type)
         {
-            return setup.GetProperties().Select(p => p.Name).ToList();
+            return type.GetProperties().Select(p => p.Name).ToList();
         }
 
         /// <summary>
         /// 去掉decimal成员末尾多余的0(如1.500变为1.5)。列表重载对每个元素同样处理。
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void ToBestDecimals<T>(T item)
+        public static void ToBestDecimals<T>(T model)
         {
-            foreach (PropertyInfo p in GetProps(item.GetType(), ""))
+            foreach (PropertyInfo p in GetProps(model.GetType(), ""))
             {
-                if (p.CanWrite && p.GetValueEx(item) is decimal d)
-                    p.SetValue(item, d / 1.000000000000000000000000000000000m, null);
+                if (p.CanWrite && p.GetValueEx(model) is decimal d)
+                    p.SetValue(model, d / 1.000000000000000000000000000000000m, null);
             }
         }
  
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void ToBestDecimals<T>(List<T> task)
+        public static void ToBestDecimals<T>(List<T> list)
         {
-            task.ForEach(ToBestDecimals);
+            list.ForEach(ToBestDecimals);
         }
 
         /// <summary>
         /// 把所有可写成员置为类型默认值
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void ClearModel<T>(T asset)
+        public static void ClearModel<T>(T model)
         {
-            foreach (PropertyInfo p in GetProps(asset.GetType(), ""))
+            foreach (PropertyInfo p in GetProps(model.GetType(), ""))
             {
                 if (p.CanWrite)
-                    p.SetValue(asset, p.PropertyType.IsValueType ? Activator.CreateInstance(p.PropertyType) : null, null);
+                    p.SetValue(model, p.PropertyType.IsValueType ? Activator.CreateInstance(p.PropertyType) : null, null);
             }
         }
 
@@ -306,21 +306,21 @@ namespace ixnotia.Util
 		}
 
         /// <summary>
-        /// 逐个Print,strFlag为序号,b为只显示的成员列表
+        /// 逐个Print,strFlag为序号,strFocusedColList为只显示的成员列表
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void PrintList<T>(List<T> info, string b = "")
+        public static void PrintList<T>(List<T> list, string strFocusedColList = "")
 		{
-            for (int i = 0; i < info.Count; i++)
+            for (int i = 0; i < list.Count; i++)
             {
-                Print(info[i], i.ToString(), b);
+                Print(list[i], i.ToString(), strFocusedColList);
             }
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string SerializeObject(object key)
+        public static string SerializeObject(object obj)
         {
-            return JsonConvert.SerializeObject(key);
+            return JsonConvert.SerializeObject(obj);
         }
 
         /// <summary>
@@ -328,59 +328,59 @@ namespace ixnotia.Util
         /// default(T).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static T DeserializeObject<T>(string param)
+        public static T DeserializeObject<T>(string json)
         {
-            T ret = JsonConvert.DeserializeObject<T>(param);
+            T ret = JsonConvert.DeserializeObject<T>(json);
             return ret;
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string ToFormatedJsonStr(object config)
+        public static string ToFormatedJsonStr(object obj)
         {
-            return JsonConvert.SerializeObject(config, Formatting.Indented);
+            return JsonConvert.SerializeObject(obj, Formatting.Indented);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JObject ToJObject(object param)
+        public static JObject ToJObject(object obj)
         {
-            return JObject.FromObject(param);
+            return JObject.FromObject(obj);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string Model2String<T>(T v)
+        public static string Model2String<T>(T model)
         {
-            return SerializeObject(v);
+            return SerializeObject(model);
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string ModelList2String<T>(List<T> value)
+        public static string ModelList2String<T>(List<T> list)
         {
-            return SerializeObject(value);
+            return SerializeObject(list);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JObject Model2JObject<T>(T res)
+        public static JObject Model2JObject<T>(T model)
         {
-            return ToJObject(res);
+            return ToJObject(model);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static T JObject2Model<T>(JObject reference)
+        public static T JObject2Model<T>(JObject jObject)
         {
-            return reference.ToObject<T>();
+            return jObject.ToObject<T>();
         }
  
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static JArray ModelList2JArray<T>(List<T> ident)
+        public static JArray ModelList2JArray<T>(List<T> list)
         {
-            return JArray.FromObject(ident);
+            return JArray.FromObject(list);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<T> JArray2ModelList<T>(JArray setup)
+        public static List<T> JArray2ModelList<T>(JArray jArray)
         {
-            return setup.ToObject<List<T>>();
+            return jArray.ToObject<List<T>>();
         }
     }
 }
