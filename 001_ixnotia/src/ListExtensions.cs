@@ -18,13 +18,13 @@ public static class ListExtensions_ExistItem
     /// <summary>
     /// 拷贝列表扩展
     /// </summary>
-    /// <param name="setup"></param>
-    /// <param name="visitor"></param>
+    /// <param name="list"></param>
+    /// <param name="source"></param>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static void CloneFrom(this List<string> setup, List<string> visitor)
+    public static void CloneFrom(this List<string> list, List<string> source)
     {
-        setup.Clear();
-        setup.AddRange(visitor);
+        list.Clear();
+        list.AddRange(source);
     }
 
     /// <summary>
@@ -336,22 +336,22 @@ public static class ListExtensions_JoinBy
     /// <summary>
     /// 将字符串列表中的每一项用逗号拼接为一个字符串（列表扩展方法）
     /// </summary>
-    /// <param name="setup">调用此扩展方法的列表</param>
+    /// <param name="list">调用此扩展方法的列表</param>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static string JoinByComma(this List<string> setup)
+    public static string JoinByComma(this List<string> list)
     {
-        return setup.JoinBy(",");
+        return list.JoinBy(",");
     }
 
     /// <summary>
     /// 将字符串列表中的每一项用指定的分隔符拼接为一个字符串（列表扩展方法）
     /// </summary>
-    /// <param name="setup">调用此扩展方法的列表</param>
-    /// <param name="caller">分隔符，默认是逗号</param>
+    /// <param name="list">调用此扩展方法的列表</param>
+    /// <param name="separator">分隔符，默认是逗号</param>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static string JoinBy(this List<string> setup, string caller = ",")
+    public static string JoinBy(this List<string> list, string separator = ",")
     {
-        return string.Join(caller, setup);
+        return string.Join(separator, list);
     }
 
     /// <summary>
@@ -845,18 +845,18 @@ public static class OrderedDictionary_Extensions
     /// <summary>
     /// 安全添加，判断key是否存在
     /// </summary>
+    /// <param name="dict"></param>
+    /// <param name="key"></param>
     /// <param name="value"></param>
-    /// <param name="token"></param>
-    /// <param name="item"></param>
-    /// <param name="issetup2"></param>
+    /// <param name="overwrite"></param>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static void SafeAdd(this System.Collections.Specialized.OrderedDictionary value, object token, object item, bool issetup2 = true)
+    public static void SafeAdd(this System.Collections.Specialized.OrderedDictionary dict, object key, object value, bool overwrite = true)
     {
-        // key 已存在时，issetup2 为真则覆盖旧值，否则保留旧值
-        if (!value.Contains(token))
-            value.Add(token, item);
-        else if (issetup2)
-            value[token] = item;
+        // key 已存在时，overwrite 为真则覆盖旧值，否则保留旧值
+        if (!dict.Contains(key))
+            dict.Add(key, value);
+        else if (overwrite)
+            dict[key] = value;
     }
 
     /// <summary>
