@@ -285,19 +285,19 @@ namespace ixnotia.Models.processUtility
         /// Round-trips through a formatted string to trim trailing zeros; any failure returns
         /// def_val.
         /// </summary>
-        public static decimal ToBestDecimal(this decimal var1, decimal def_val = 0, string serv = "0.########")
+        public static decimal ToBestDecimal(this decimal value, decimal def_val = 0, string format = "0.########")
         {
             var res = def_val;
             try
             {
-                res = var1.ToJsonString(serv).ToDecimal();
+                res = value.ToJsonString(format).ToDecimal();
             }
             catch { }
             return res;
         }
-        public static decimal ToBestRound(this decimal asset, int startcust)
+        public static decimal ToBestRound(this decimal value, int decimals)
         {
-            var res = System.Math.Round(asset, startcust);
+            var res = System.Math.Round(value, decimals);
             // Comparing to zero and reassigning drops a negative-zero sign and extra scale, such
             // as -0.00.
             if (res == 0) { res = 0; }
@@ -307,17 +307,17 @@ namespace ixnotia.Models.processUtility
         /// The threshold uses the absolute value, so -25000 becomes -2.5萬; only values below 10000
         /// use the caller's number of decimal places.
         /// </summary>
-        public static string ToTotalRound(this decimal init, int caller = 2)
+        public static string ToTotalRound(this decimal value, int decimals = 2)
         {
-            var I_ = init;
+            var I_ = value;
             if (I_<0) {I_ = -I_; }
             var res2 = "";
             if (I_ >= 100000000) { // 億
-                res2 = System.Math.Round(init/100000000, 2)+"億";
+                res2 = System.Math.Round(value/100000000, 2)+"億";
             } else if (I_ >= 10000) { // 萬
-                res2 = System.Math.Round(init/10000, 2)+"萬";
+                res2 = System.Math.Round(value/10000, 2)+"萬";
             } else {
-                res2 = System.Math.Round(init, caller)+"";
+                res2 = System.Math.Round(value, decimals)+"";
             }
             return res2;
         }
