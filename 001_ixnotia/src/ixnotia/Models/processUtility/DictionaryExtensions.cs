@@ -46,22 +46,22 @@ namespace ixnotia.Models.processUtility
             return value;
         }
         /// <summary>
-        /// Copies entries from item into ivk, overwriting keys they share; ivk is changed and item
+        /// Copies entries from source into target, overwriting keys they share; target is changed and source
         /// is left as it is.
         /// </summary>
-        public static void Update(this Dictionary<string, string> item, Dictionary<string, string> ivk)
+        public static void Update(this Dictionary<string, string> source, Dictionary<string, string> target)
         {
-            // 不可前後顛倒 -> ivk.Update(item)
-            // 保留 ivk 其他欄位
-            foreach (KeyValuePair<string, string> kv in item)
+            // 不可前後顛倒 -> target.Update(source)
+            // 保留 target 其他欄位
+            foreach (KeyValuePair<string, string> kv in source)
             {
-                if (ivk.ContainsKey(kv.Key))
+                if (target.ContainsKey(kv.Key))
                 {
-                    ivk[kv.Key] = kv.Value;
+                    target[kv.Key] = kv.Value;
                 }
                 else
                 {
-                    ivk.Add(kv.Key, kv.Value);
+                    target.Add(kv.Key, kv.Value);
                 }
             }
         }
