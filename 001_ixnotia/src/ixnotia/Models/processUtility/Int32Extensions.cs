@@ -11,21 +11,21 @@ namespace ixnotia.Models.processUtility
         /// <summary>
         /// Zero counts as a success; only negative ids count as failures.
         /// </summary>
-        public static bool IsSuccRowId(this int flagsv)
+        public static bool IsSuccRowId(this int rowId)
         {
-            return (flagsv >= 0);
+            return (rowId >= 0);
         }
-        public static bool IsFailedRowId(this int num_instance)
+        public static bool IsFailedRowId(this int rowId)
         {
-            return (num_instance < 0);
+            return (rowId < 0);
         }
-        public static bool IsZero0(this int def_Low)
+        public static bool IsZero0(this int value)
         {
-            return (def_Low == 0);
+            return (value == 0);
         }
-        public static bool IsOne1(this int column_config)
+        public static bool IsOne1(this int value)
         {
-            return (column_config == 1);
+            return (value == 1);
         }
     }
 }
