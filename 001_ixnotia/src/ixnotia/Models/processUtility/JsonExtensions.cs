@@ -25,11 +25,11 @@ namespace ixnotia.Models.processUtility
                 first[item.Name] = item.Value;
             }
         }
-        public static void Extend(this JArray i, JArray cust)
+        public static void Extend(this JArray array, JArray items)
         {
-            foreach (JToken item in cust)
+            foreach (JToken item in items)
             {
-                i.Add(item);
+                array.Add(item);
             }
         }
         /// <summary>
